@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using Burst;
+using DG.Tweening;
+
+/// <summary>
+/// Generated empty subclass. All behaviour comes from SIButtonControl.
+/// </summary>
+public class ButtonControl_AutoGen : TORTEVIO.UI.Controls.SIButtonControl
+{
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public enum SFXType
+{
+    /// <summary>
+    /// touch to g4boomb are 0 to 21, so End, 22, is the count.
+    /// </summary>
+    None = -1,
+    touch = 0,
+    disable,
+    achieve,
+    hit,
+    fail,
+    sell,
+    star1,
+    star2,
+    result,
+    run,
+    hurry,
+    start,
+    clear,
+    over,
+    g1angry,
+    g1smile,
+    g2angry,
+    g2punch,
+    g2happy,
+    g2appear,
+    g3eat,
+    g4boomb,
+    End
+}

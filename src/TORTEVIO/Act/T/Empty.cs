@@ -1,0 +1,9 @@
+namespace TORTEVIO.Act.T
+{
+    /// <summary>
+    /// Holds no members or data.
+    /// </summary>
+    public class Empty
+    {
+    }
+}

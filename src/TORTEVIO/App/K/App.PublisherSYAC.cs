@@ -1,0 +1,19 @@
+#region auto generate : class define scope
+
+#endregion // auto generate : class define scope
+namespace TORTEVIO.App.K {
+    /// <summary>
+    /// None is zero and End is 4, bracketing three publishers.
+    /// </summary>
+    public enum Publisher
+    {
+        #region auto generate : etc class define scope
+
+        #endregion // auto generate : etc class define scope
+        None,
+        BludSkyGames,
+        Ludic,
+        Shark,
+        End
+    }
+}

@@ -1,0 +1,9 @@
+namespace TORTEVIO.Game
+{
+	/// <summary>
+	/// Empty type.
+	/// </summary>
+	public class Enum
+	{
+	}
+}

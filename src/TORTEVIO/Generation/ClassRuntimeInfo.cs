@@ -1,0 +1,11 @@
+namespace TORTEVIO.Generation
+{
+    /// <summary>
+    /// Pairs a module kind with a file name without its extension.
+    /// </summary>
+    public class ClassRuntimeInfo
+    {
+        public ProjectModuleKind ProjectKind;
+        public string FileNameWithoutExtention;
+    }
+}

@@ -1,0 +1,22 @@
+using C.Json;
+using T.Packet;
+
+namespace TORTEVIO.Packet
+{
+    /// <summary>
+    /// Empty packet type that sits on top of its generated base.
+    /// </summary>
+    public sealed class Act : Act_AutoGen
+    {
+        public Act()
+        {
+        }
+    }
+    
+    public abstract class Act_AutoGen
+    {
+        protected Act_AutoGen()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TORTEVIO.R
+{
+    /// <summary>
+    /// Placeholder type with no members.
+    /// </summary>
+    public class SpriteGroupsRuntimeDatas
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace TORTEVIO.Sprite
+{
+    /// <summary>
+    /// Directory name constants.
+    /// </summary>
+    public static class D
+    {
+        public static string RootSpriteAtlasDirectoryName = "SpriteAtlas";
+    }
+}

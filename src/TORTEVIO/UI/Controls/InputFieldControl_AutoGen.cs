@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using DG.Tweening;
+
+namespace TORTEVIO.UI.Controls
+{
+    /// <summary>
+    /// Generated empty subclass of SIInputFieldControl.
+    /// </summary>
+    public class InputFieldControl_AutoGen : SIInputFieldControl
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Burst;
+using UnityEngine;
+
+namespace TORTEVIO.UI.Controls
+{
+    /// <summary>
+    /// Generated empty subclass of SIPanelControl.
+    /// </summary>
+    public class PanelControl_AutoGen : SIPanelControl
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace TORTEVIO.UI.Controls
+{
+    /// <summary>
+    /// Generated empty subclass of SIPenguinObjControl.
+    /// </summary>
+    public class PenguinObjControl_AutoGen : SIPenguinObjControl
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Burst;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using TORTEVIO.UnityShare;
+using DG.Tweening;
+
+namespace TORTEVIO.UI.Controls
+{
+    /// <summary>
+    /// Generated empty subclass of SIToggleControl.
+    /// </summary>
+    public class ToggleControl_AutoGen : SIToggleControl
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+using VV.B;
+using VV.Base;
+
+namespace TORTEVIO.UI.Group
+{
+	namespace GemStoneMine
+    {
+		/// <summary>
+		/// Move states; Normal is 0 and therefore the default value.
+		/// </summary>
+		internal enum NazarMoveState
+		{
+			Normal
+			, Collect
+			, FindNazar
+		}
+    }
+}

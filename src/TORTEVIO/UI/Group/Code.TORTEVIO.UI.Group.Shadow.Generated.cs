@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+using VV.B;
+using VV.Base;
+
+namespace TORTEVIO.UI.Group
+{
+	namespace Shadow
+    {
+
+		/// <summary>
+		/// Only the sentinels and Root, so this group has a single element.
+		/// </summary>
+		public enum GroupKeys
+		{
+			None
+			, Root
+			, End
+		}
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+using VV.B;
+using VV.Base;
+
+namespace TORTEVIO.UI.Group
+{
+	namespace ShiningStar
+    {
+		/// <summary>
+		/// Horizontal move direction; Stop is 0, so a default value means no movement.
+		/// </summary>
+		internal enum LutieMoveState
+		{
+			Stop
+			, Left
+			, Right
+		}
+    }
+}

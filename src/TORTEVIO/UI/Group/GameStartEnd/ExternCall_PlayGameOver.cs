@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.GameStartEnd
+{
+	public static partial class ExternCall
+	{
+		public static System.Action<bool> s_PlayGameOver;
+
+		/// <summary>
+		/// Passes clear straight through to the attached handler.
+		/// </summary>
+		[TORTEVIO.VVAttribute.T.GeneratedUIGroupExternCall]
+		public static void PlayGameOver(bool clear)
+		{
+			s_PlayGameOver(clear);
+		}
+	} 
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.GameStartEnd.FromGroupInner
+{
+	public partial struct StartEnd
+	{
+		/// <summary>
+		/// Start-sequence message carrying the group and the play flag.
+		/// </summary>
+		public readonly FromGroup FormGroup;
+		public readonly bool play;
+
+		/// <summary>
+		/// The value is fixed once it is constructed.
+		/// </summary>
+		public StartEnd(FromGroup _FormGroup, bool _play)
+		{
+			this.FormGroup = _FormGroup;
+			this.play = _play;
+		}
+	}
+}

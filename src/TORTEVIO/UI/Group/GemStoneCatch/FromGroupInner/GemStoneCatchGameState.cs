@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.UI.Group;
+
+namespace TORTEVIO.UI.Group.GemStoneCatch.FromGroupInner
+{
+	public partial struct GemStoneCatchGameState
+	{
+		/// <summary>
+		/// Message with the sending group and whether GemStoneCatch is in play.
+		/// </summary>
+		public readonly FromGroup FormGroup;
+		public readonly bool play;
+
+		/// <summary>
+		/// Both readonly fields are set once here.
+		/// </summary>
+		public GemStoneCatchGameState(FromGroup _FormGroup, bool _play)
+		{
+			this.FormGroup = _FormGroup;
+			this.play = _play;
+		}
+	}
+}

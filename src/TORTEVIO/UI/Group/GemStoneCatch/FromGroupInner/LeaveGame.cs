@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.UI.Group;
+
+namespace TORTEVIO.UI.Group.GemStoneCatch.FromGroupInner
+{
+	public partial struct LeaveGame
+	{
+		/// <summary>
+		/// Leave message for GemStoneCatch; NoUse only fills the int slot.
+		/// </summary>
+		public readonly FromGroup FormGroup;
+		public readonly int NoUse;
+
+		/// <summary>
+		/// Fields are fixed at construction.
+		/// </summary>
+		public LeaveGame(FromGroup _FormGroup, int _NoUse)
+		{
+			this.FormGroup = _FormGroup;
+			this.NoUse = _NoUse;
+		}
+	}
+}

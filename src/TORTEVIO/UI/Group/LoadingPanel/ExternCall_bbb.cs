@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.LoadingPanel
+{
+	public static partial class ExternCall
+	{
+		public static System.Action<float> s_bbb;
+
+		/// <summary>
+		/// Passes a straight through to the attached handler.
+		/// </summary>
+		[TORTEVIO.VVAttribute.T.GeneratedUIGroupExternCall]
+		public static void bbb(float a)
+		{
+			s_bbb(a);
+		}
+	} 
+}

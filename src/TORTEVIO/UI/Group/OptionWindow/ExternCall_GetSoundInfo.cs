@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.OptionWindow
+{
+	public static partial class ExternCall
+	{
+		public static System.Action s_GetSoundInfo;
+
+		/// <summary>
+		/// Runs the attached handler, or the default.
+		/// </summary>
+		[TORTEVIO.VVAttribute.T.GeneratedUIGroupExternCall]
+		public static void GetSoundInfo()
+		{
+			s_GetSoundInfo();
+		}
+	} 
+}

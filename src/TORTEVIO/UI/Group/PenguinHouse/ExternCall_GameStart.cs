@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.PenguinHouse
+{
+	public static partial class ExternCall
+	{
+		public static System.Action s_GameStart;
+
+		/// <summary>
+		/// Runs the attached GameStart handler, or the default.
+		/// </summary>
+		[TORTEVIO.VVAttribute.T.GeneratedUIGroupExternCall]
+		public static void GameStart()
+		{
+			s_GameStart();
+		}
+	} 
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.PenguinHouse
+{
+	public static partial class ExternCall
+	{
+		public static System.Action s_LeaveGameFromPauseWindow;
+
+		/// <summary>
+		/// Called when leaving through the pause window; the default runs until a handler is set.
+		/// </summary>
+		[TORTEVIO.VVAttribute.T.GeneratedUIGroupExternCall]
+		public static void LeaveGameFromPauseWindow()
+		{
+			s_LeaveGameFromPauseWindow();
+		}
+	} 
+}

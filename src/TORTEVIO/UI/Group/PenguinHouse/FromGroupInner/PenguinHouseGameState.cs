@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.UI.Group;
+
+namespace TORTEVIO.UI.Group.PenguinHouse.FromGroupInner
+{
+	public partial struct PenguinHouseGameState
+	{
+		/// <summary>
+		/// Tells the receiver whether PenguinHouse is in play.
+		/// </summary>
+		public readonly FromGroup FormGroup;
+		public readonly bool play;
+
+		/// <summary>
+		/// Fields are set once here.
+		/// </summary>
+		public PenguinHouseGameState(FromGroup _FormGroup, bool _play)
+		{
+			this.FormGroup = _FormGroup;
+			this.play = _play;
+		}
+	}
+}

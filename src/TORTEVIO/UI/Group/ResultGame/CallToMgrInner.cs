@@ -1,0 +1,34 @@
+using UnityEngine;
+using TORTEVIO.VVAttribute.T;
+using TORTEVIO.VVAttribute.P;
+using TORTEVIO.Encryption;
+using TORTEVIO.Font;
+using TORTEVIO.Web.Ranking;
+using TORTEVIO;
+using S;
+using TORTEVIO.UI.Managers;
+using TORTEVIO.UI.Group.TitlePage;
+using TORTEVIO.R.K;
+using TORTEVIO.R.N;
+using TORTEVIO.UI;
+using TORTEVIO.UI.K;
+
+namespace TORTEVIO.UI.Group.ResultGame
+{
+    /// <summary>
+    ///  このグループの Extern コール情報の名前を定義するクラス
+    /// </summary>
+    ///
+    [UIGroupCallToMgrInner(GroupKeys.Length)]
+    public class CallToMgrInner
+    {
+        /// <summary>
+        /// The key numbers must match the extern keys that the generated manager calls use for this
+        /// group.
+        /// </summary>
+        [UIGroupCallToMgrInnerExternKeys(0)]
+        public struct GoMainPageFromResultGame { public int Int1; }
+        [UIGroupCallToMgrInnerExternKeys(1)]
+        public struct OpenClickerDownLoadLink { public int Int1; }
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.VVAttribute;
+
+namespace TORTEVIO.UI.Group.Shadow
+{
+	public static partial class ExternCall
+	{
+		/// <summary>
+		/// Has the same shape as the other groups, but declares no calls at all.
+		/// </summary>
+		static ExternCall()
+		{
+			MakeDefault();
+		}
+
+		public static void MakeDefault()
+		{
+		}
+
+		/// <summary>
+		/// Every name is ignored.
+		/// </summary>
+		public static void Set(string funcName, System.Delegate del)
+		{
+		}
+	} 
+}

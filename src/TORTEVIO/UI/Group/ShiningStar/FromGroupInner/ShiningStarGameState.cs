@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using T;
+using T.Data.Game;
+using T.Data.Game.Item;
+using T.Data.With;
+using TORTEVIO.UI.Group;
+
+namespace TORTEVIO.UI.Group.ShiningStar.FromGroupInner
+{
+	public partial struct ShiningStarGameState
+	{
+		/// <summary>
+		/// Tells the receiver whether ShiningStar is in play.
+		/// </summary>
+		public readonly FromGroup FormGroup;
+		public readonly bool play;
+
+		/// <summary>
+		/// Both fields are set once here.
+		/// </summary>
+		public ShiningStarGameState(FromGroup _FormGroup, bool _play)
+		{
+			this.FormGroup = _FormGroup;
+			this.play = _play;
+		}
+	}
+}

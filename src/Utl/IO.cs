@@ -1,0 +1,20 @@
+using System.Text;
+using UnityEngine;
+using UG;
+using Utl.Loader;
+using B.Deco;
+
+namespace Utl {
+    public class IO {
+        public static WWW SyncReadStreamAsset(string filePathFromStreamingAssetsFolder) {
+            StringBuilder sb = new StringBuilder();
+            if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor) {
+                sb.Append("file://");
+            }
+            sb.Append(Application.streamingAssetsPath + "/" + filePathFromStreamingAssetsFolder);
+            WWW www = new WWW(sb.ToString());
+            while (!www.isDone) { }
+            return www;
+        }
+    }
+}
