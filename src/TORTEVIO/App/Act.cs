@@ -3,12 +3,11 @@ namespace TORTEVIO.App
     using VVApp = TORTEVIO.App.K;
     using System.Reflection;
     using System;
-    using TORTEVIO.UnityEditorShare;
     using TORTEVIO.UnityShare;
     using UnityEngine;
     using TORTEVIO.UI;
 
-    public class Act : TORTEVIO.SpecialPurpuse.SIAct
+    public class Act : SIAct
     {
         public Act()
             : base()

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace TORTEVIO.App {
 	/// <summary>
-	/// A static facade. Every public method forwards to one Inner.Act instance.
+	/// A static facade. Every public method forwards to one App.Act instance.
 	/// </summary>
 	public abstract class SIAct : SIAct_AutoGen {
 		private static SIAct _instance;
@@ -16,7 +16,7 @@ namespace TORTEVIO.App {
             get {
 				// The instance is created on the first call to any of the static methods.
 				if(_instance == null) {
-					_instance = new TORTEVIO.App.Inner.Act();
+					_instance = new Act();
 				}
 				return _instance;
 			} 

@@ -3,7 +3,7 @@
 #endregion // auto generate : class define scope
 namespace TORTEVIO.App.K {
     /// <summary>
-    /// None is zero and End is 4, bracketing three publishers.
+    /// None is zero and End is 6, bracketing five publishers.
     /// </summary>
     public enum Publisher
     {
@@ -14,6 +14,8 @@ namespace TORTEVIO.App.K {
         BludSkyGames,
         Ludic,
         Shark,
+        CalmeRix,
+        LandeVoGames,
         End
     }
 }
