@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Burst;
-using DG.Tweening;
 
 /// <summary>
 /// Generated empty subclass. All behaviour comes from SIButtonControl.

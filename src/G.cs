@@ -4,14 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using TORTEVIO;
-using T.ServerData;
-using C.Local;
 using Newtonsoft.Json;
 using T.Packet;
-using C.Json;
-using C.Player;
-using R.Local;
-using R.Service;
 using T.Data;
 using TORTEVIO.Time;
 

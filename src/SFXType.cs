@@ -3,7 +3,7 @@ using UnityEngine;
 public enum SFXType
 {
     /// <summary>
-    /// touch to g4boomb are 0 to 21, so End, 22, is the count.
+    /// touch to bingo are 0 to 24, so End, 25, is the count.
     /// </summary>
     None = -1,
     touch = 0,
@@ -28,5 +28,8 @@ public enum SFXType
     g2appear,
     g3eat,
     g4boomb,
+    g2ooh,
+    adjust_click,
+    bingo,
     End
 }

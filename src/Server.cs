@@ -1,4 +1,4 @@
-using Melvania; using C;
+using Melvania;
 using Newtonsoft.Json.Linq;
 using P;
 using System;
@@ -7,8 +7,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using T;
+using T.Service;
 using UnityEngine;
-using UnityEngine.Networking;
 using TORTEVIO;
 using TORTEVIO.Compress;
 using TORTEVIO.Server;
@@ -176,7 +176,7 @@ public sealed class Server : MonoBehaviour
 
     public static string MakeUrl(P.Packet packet)
     {
-        return BSServer.Url + packet.ToString();
+        return C.BSServer.Url + packet.ToString();
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ public sealed class Server : MonoBehaviour
     /// </summary>
     public static byte[] MakeData(P.IReq req, bool isCompress)
     {
-        string str = Melvania.Json.ToJson(req);
+        string str = TORTEVIO.Json.F.ToJson(req);
         if (isCompress == true)
         {
             var packet = new T.Packet.PacketText();
@@ -194,7 +194,7 @@ public sealed class Server : MonoBehaviour
             byte[] compressed = TORTEVIO.Compress.Act.Compress(rawData);
             packet.Bytes = compressed;
 
-            string compressedStr = Melvania.Json.ToJson(packet);
+            string compressedStr = TORTEVIO.Json.F.ToJson(packet);
             byte[] sendData = System.Text.Encoding.UTF8.GetBytes(compressedStr);
             return sendData;
         }
@@ -402,7 +402,7 @@ public sealed class Server : MonoBehaviour
                 // The reply is expected in the same PacketText wrapper as the request: JSON, then
                 // decompress, then UTF-8.
                 T.Packet.PacketText switchPacket
-                    = Melvania.Json.ToObject<T.Packet.PacketText>(request.Response.DataAsText);
+                    = TORTEVIO.Json.F.ToObject<T.Packet.PacketText>(request.Response.DataAsText);
                 var bytes = TORTEVIO.Compress.Act.Decompress(switchPacket.Bytes);
                 string rawJson = Encoding.UTF8.GetString(bytes);
 

@@ -1,12 +1,8 @@
 using UnityEngine;
 using System.Collections;
-using Utl.Loader;
 using TData = T.Data;
 using T;
-using GTx;
 using UI;
-using TP;
-using SD;
 using Api;
 
 /// <summary>

@@ -219,13 +219,13 @@ public sealed class ValidChecker
 
             // Once the gathered result is no longer a success, scanning stops and that result is
             // returned with its warnings.
-            if (finalResult.ErrorCode != Utl.Result.Code.Success)
+            if (finalResult.ErrorCode != ValidTypes.ErrorCode.Success)
                 break;
 
             // 9. 체크한다.
             var result = validData.Check(memberProxy, instanceName, memberInfo.Name);
             // A failing rule stops the loop, so members after it are never checked.
-            if (result.ErrorCode != Utl.Result.Code.Success)
+            if (result.ErrorCode != ValidTypes.ErrorCode.Success)
             {
                 // The warnings from earlier members are added after the rule's own warnings.
                 result.AddWarnings(finalResult.Warnings);

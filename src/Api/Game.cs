@@ -7,8 +7,6 @@ namespace Api
     using TORTEVIO.Game;
     using TORTEVIO.Option;
     using T.Packet;
-    using VV.SoundItem;
-    using VV.Vibration;
 
     using UI;
 

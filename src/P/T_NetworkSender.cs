@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using UnityEngine;
-using UnityEngine.Networking;
 using TORTEVIO;
 
 namespace P

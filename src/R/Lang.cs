@@ -128,7 +128,7 @@ namespace R
             else
             {
                 T.Ld.Option option = new T.Ld.Option();
-                option = Melvania.Json.ToObject<T.Ld.Option>(jsonFormat);
+                option = TORTEVIO.Json.F.ToObject<T.Ld.Option>(jsonFormat);
                 lang = option.SupportLanguge;
             }
             Reset(lang, true);

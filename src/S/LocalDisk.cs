@@ -43,11 +43,11 @@ namespace S
             if (string.IsNullOrEmpty(jsonFormat))
             {
                 OptionValue.SupportLanguge = DefaultSystemLanguage();
-                Api.Disk.SetString(diskKey, Melvania.Json.ToJson(OptionValue));
+                Api.Disk.SetString(diskKey, TORTEVIO.Json.F.ToJson(OptionValue));
             }
             else
             {
-                OptionValue = Melvania.Json.ToObject<T.Ld.Option>(jsonFormat);
+                OptionValue = TORTEVIO.Json.F.ToObject<T.Ld.Option>(jsonFormat);
             }
 
             // 디스크 시스템 언어는 항상 시스템언어를 갖도록 강제함.
@@ -87,7 +87,7 @@ namespace S
                                 OptionValue.IsVibrate = e.Enabled;
                                 break;
                             case TORTEVIO.Option.OptionType.LowMode:
-                                OptionValue.Optimization = e.Enabled ? TORTEVIO.Option.Optimization.Low : TORTEVIO.Option.Optimization.Normal;
+                                OptionValue.Optimization = e.Enabled ? TORTEVIO.Option.Optimization.Low : TORTEVIO.Option.Optimization.Default;
                                 break;
                         }
                         // Every option change is written to disk immediately.
@@ -111,8 +111,8 @@ namespace S
                 case SystemLanguage.English: startUpLanguage = TORTEVIO.Option.SupportLanguge.US; break;
             }
 
-            // Guards against a value at or past Size, falling back to KR.
-            if (TORTEVIO.Option.SupportLanguge.Size <= startUpLanguage)
+            // Guards against a value at or past End, falling back to KR.
+            if (TORTEVIO.Option.SupportLanguge.End <= startUpLanguage)
             {
                 startUpLanguage = TORTEVIO.Option.SupportLanguge.KR;
             }
@@ -125,7 +125,7 @@ namespace S
             if (null == Instance) return;
 
             string diskKey = Casting.TypeToDiskKey(Instance.GetType());
-            Api.Disk.SetString(diskKey, Melvania.Json.ToJson(Instance.OptionValue));
+            Api.Disk.SetString(diskKey, TORTEVIO.Json.F.ToJson(Instance.OptionValue));
         }
     }
 }

@@ -11,7 +11,6 @@ namespace S
     using Api;
     using T;
     using T.Unity;
-    using T.Gms;
     using Utl;
     using SceneManager = UnityEngine.SceneManagement.SceneManager;
 
@@ -161,7 +160,7 @@ namespace S
                 yield return null;
 
                 // 다음 씬들을 로드한다.
-                for (int i = (int)Scene.MainScene_UI; i < (int)Scene.MainScene_End; ++i)
+                for (int i = (int)TORTEVIO.Scene.K.MainScene.Resources; i < (int)TORTEVIO.Scene.K.MainScene.End; ++i)
                 {
                     // 매인 &Splash
                     if (TORTEVIO.App.Act.FindScene((TORTEVIO.Scene.K.MainScene)i).isLoaded == false)
@@ -240,7 +239,7 @@ namespace S
                 yield return StartCoroutine(InitSingleton<UserData>(T.Unity.SpecialGameObject.UserDataGameObject));
                
                 {
-                    bool bsDataLoad = BsData.SetUserDataFromDisk();
+                    bool bsDataLoad = T.BsData.SetUserDataFromDisk();
                     yield return StartCoroutine(GameManager.Login());
                 }
                 TagsCheck();

@@ -1,4 +1,4 @@
-using Melvania; using C;
+using Melvania;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -72,7 +72,7 @@ namespace S
 
             UnityEngine.Object[] sounds = Resources.LoadAll("Sounds");
 
-            // The loop counts must match the enum sizes: BGMType 6, SFXType 22, ComboType 5. Lists
+            // The loop counts must match the enum sizes: BGMType 6, SFXType End, ComboType 5. Lists
             // are indexed by the enum value, so a missing clip shifts later indices.
             int end = 6;
             for(int i = 0; i < end; ++i) //Bgm
@@ -80,7 +80,7 @@ namespace S
                 AddSound(sounds, "bgm_{0}", SoundType.BGM, i);
             }
 
-            end = 22;
+            end = (int)SFXType.End;
             for(int i = 0; i < end;  ++i) //Sfx
             {
                 AddSound(sounds, "sfx_{0}", SoundType.SFX, i);
@@ -310,7 +310,7 @@ namespace S
 
             // Matches by substring, so "sfx_hit" also matches a clip named "sfx_hit2"; the first
             // match in load order wins.
-            string name = Utl.Common.StringFormat(nameFormat, Enum.GetName(type, value));
+            string name = Utl.Common.StringFormat(nameFormat, System.Enum.GetName(type, value));
             int end = sounds.Length;
             for (int i = 0; i < end; ++i)
             {
@@ -334,7 +334,7 @@ namespace S
                         case SoundType.Combo:
                             // Maps the loop index to a ComboType through the enum's value order,
                             // not by casting.
-                            ComboType[] values = (ComboType[])(Enum.GetValues(type));
+                            ComboType[] values = (ComboType[])(System.Enum.GetValues(type));
                             switch (values[value])
                             {
                                 case ComboType.combo1:

@@ -1,4 +1,3 @@
-using Ark;
 using T.Data;
 using UnityEngine;
 
@@ -119,10 +118,32 @@ namespace T
         public static void SaveAtDisk(IBsData.Kind kind)
         {
             var data = Get(kind);
-            var jsonText = Melvania.Json.ToJson(data);
+            var jsonText = TORTEVIO.Json.F.ToJson(data);
             // The disk key comes from the runtime type of the data, so each data type saves under
             // its own single key.
             Api.Disk.SetString(Casting.TypeToDiskKey(data.GetType()), jsonText);
+        }
+
+        /// <summary>
+        /// Loads every user data kind (Ud_Min to Ud_End exclusive) that was saved on disk into its
+        /// slot's instance. Returns false when one or more kinds had nothing saved.
+        /// </summary>
+        public static bool SetUserDataFromDisk()
+        {
+            bool isAllLoaded = true;
+            for (int i = (int)IBsData.Kind.Ud_Min + 1; i < (int)IBsData.Kind.Ud_End; ++i)
+            {
+                var data = Get((IBsData.Kind)i);
+                var jsonText = Api.Disk.GetString(Casting.TypeToDiskKey(data.GetType()), string.Empty);
+                if (string.IsNullOrEmpty(jsonText))
+                {
+                    isAllLoaded = false;
+                    continue;
+                }
+
+                GetInfo(data).SetByJsonText(data, jsonText);
+            }
+            return isAllLoaded;
         }
 
         public static void DeleteAtDisk(IBsData.Kind kind)

@@ -8,8 +8,6 @@ namespace TORTEVIO
     using TORTEVIO.Game;
     using TORTEVIO.UnityShare;
 
-    using vv = TORTEVIO.Game.Constant;
-
     /// <summary>
     /// Starts managers by reflection in ordered phases.
     /// </summary>
@@ -52,8 +50,8 @@ namespace TORTEVIO
                     continue;
 
                 // A result that is not an IVVBehaviour is dropped, so it is neither awaited nor
-                // final-initialised.
-                var obj = methodInfo.Invoke(null, null) as IVVBehaviour;
+                // final-initialised. A MgrStaticInit(Type myType) is handed the concrete type.
+                var obj = methodInfo.Invoke(null, methodInfo.GetParameters().Length == 0 ? null : new object[] { type }) as IVVBehaviour;
 
                 if (obj != null)
                     mgrInstances.Add(obj);

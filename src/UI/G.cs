@@ -7,7 +7,6 @@ namespace UI
     using P;
     using TORTEVIO.Server;
     using TORTEVIO.Game;
-    using U2D = UnityEngine.U2D;
     using T.Packet;
     using T.Data;
 
@@ -23,23 +22,23 @@ namespace UI
         public static bool Purchase = false;
         public static bool ViewAds = false;
 
-        public static DateTime BeginServerInspect = C.Time.BeginTime;
-        public static DateTime EndServerInspect = C.Time.BeginTime;
+        public static DateTime BeginServerInspect = global::C.Time.BeginTime;
+        public static DateTime EndServerInspect = global::C.Time.BeginTime;
 
         public const int GetRankingMinuteTerm = 5;
         /// <summary>
-        /// Every slot starts at C.Time.BeginTime. Measured against the five-minute
+        /// Every slot starts at global::C.Time.BeginTime. Measured against the five-minute
         /// GetRankingMinuteTerm, that always reads as stale, so the first request for each slot is
         /// never skipped.
         /// </summary>
-        public static DateTime[] RankingTop100ReceiveTime = { C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime };
+        public static DateTime[] RankingTop100ReceiveTime = { global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime };
         /// <summary>
         /// Six slots, the same count as the C.Rank arrays. Each list stays null until a ranking is
         /// stored in its slot, so readers must check for null.
         /// </summary>
         public static List<OnlineRanking>[] RankingTop100List = new List<OnlineRanking>[6];
         
-        public static DateTime[] RankingMyRankReceiveTime = { C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime, C.Time.BeginTime };
+        public static DateTime[] RankingMyRankReceiveTime = { global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime, global::C.Time.BeginTime };
         /// <summary>
         /// Same six-slot layout as RankingTop100List. Entries are null until filled.
         /// </summary>

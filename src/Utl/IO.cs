@@ -1,8 +1,5 @@
 using System.Text;
 using UnityEngine;
-using UG;
-using Utl.Loader;
-using B.Deco;
 
 namespace Utl {
     public class IO {

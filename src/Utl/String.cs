@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using TORTEVIO.App;
-using Utl.Loader;
 using T;
-using SD;
 
 namespace Utl {
     /// <summary>

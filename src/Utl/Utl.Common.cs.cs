@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using T;
 using UnityEngine;
-using MiroVex.Util;
 using Random = System.Random;
 
 namespace Utl

@@ -76,7 +76,7 @@ namespace Melvania.Game
             DateTime lastTime = C.Time.BeginTime;
 
             int gameMode = (int)rType;
-            if (vType == TORTEVIO.Ranking.RankingViewType.Top100)
+            if (vType == TORTEVIO.Ranking.RankingViewType.Top)
             {
                 list = UI.G.RankingTop100List[gameMode];
                 lastTime = UI.G.RankingTop100ReceiveTime[gameMode];
@@ -102,7 +102,7 @@ namespace Melvania.Game
             int gameMode = (int)rType;
             DateTime currentTime = DateTime.UtcNow;
 
-            if (vType == TORTEVIO.Ranking.RankingViewType.Top100)
+            if (vType == TORTEVIO.Ranking.RankingViewType.Top)
             {
                 UI.G.RankingTop100List[gameMode] = list;
                 // The time is stored even for a null list; HasRankingList still rejects the null
@@ -123,7 +123,7 @@ namespace Melvania.Game
             int gameMode = (int)rType;
             DateTime currentTime = DateTime.UtcNow;
 
-            if (vType == TORTEVIO.Ranking.RankingViewType.Top100)
+            if (vType == TORTEVIO.Ranking.RankingViewType.Top)
             {
                 return UI.G.RankingTop100List[gameMode];
             }

@@ -11,12 +11,10 @@ namespace TORTEVIO.Act
     using GToGameObjectEvents = TORTEVIO.Act.Inner.GameObjectEvents;
     using GToGameObjectEventsComparer = TORTEVIO.Act.Inner.GameObjectEventsComparer;
     using GF = TORTEVIO.Act.Inner.F;
-    using TORTEVIO.Event.Gui;
     using TORTEVIO.Math;
 
     // 피하고 싶지만, 로딩 부분때문에 추가
     using UnityObject = UnityEngine.Object;
-    using vv = TORTEVIO.Game.Constant;
 
     /// <summary>
     /// Runs the event system. AddEvent queues into the next buffer, IncreaseFrame swaps buffers at

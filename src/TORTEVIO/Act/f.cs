@@ -2,7 +2,6 @@ namespace TORTEVIO.Act
 {
     using System;
     using System.Reflection;
-    using TORTEVIO.Event.Gui;
     using TORTEVIO.Event.K;
     using TORTEVIO.UnityShare;
 

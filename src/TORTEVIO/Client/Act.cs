@@ -5,8 +5,6 @@ namespace TORTEVIO.Client
     using TORTEVIO.Game;
     using TORTEVIO.UnityShare;
 
-    using vv = TORTEVIO.Game.Constant;
-
     public static class Act
     {
         /// <summary>

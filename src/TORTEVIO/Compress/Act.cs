@@ -32,7 +32,7 @@ namespace TORTEVIO.Compress
             {
                 // The deflate stream must be disposed before ToArray, or the final compressed
                 // block is missing.
-                using (var zip = new Unity.IO.Compression.DeflateStream(ms, Unity.IO.Compression.CompressionMode.Compress))
+                using (var zip = new global::Unity.IO.Compression.DeflateStream(ms, global::Unity.IO.Compression.CompressionMode.Compress))
                 {
                     zip.Write(buffer, 0, buffer.Length);
                 }
@@ -51,7 +51,7 @@ namespace TORTEVIO.Compress
         {
             byte[] gzBuffer;
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            using (var zip = new Unity.IO.Compression.DeflateStream(ms, Unity.IO.Compression.CompressionMode.Compress))
+            using (var zip = new global::Unity.IO.Compression.DeflateStream(ms, global::Unity.IO.Compression.CompressionMode.Compress))
             {
                 zip.Write(buffer, 0, buffer.Length);
             }
@@ -65,7 +65,7 @@ namespace TORTEVIO.Compress
         {
             var memStreamOut = new System.IO.MemoryStream();
             using (var memStreamIn = new System.IO.MemoryStream(buffer))
-            using (var zip = new Unity.IO.Compression.DeflateStream(memStreamIn, Unity.IO.Compression.CompressionMode.Decompress))
+            using (var zip = new global::Unity.IO.Compression.DeflateStream(memStreamIn, global::Unity.IO.Compression.CompressionMode.Decompress))
             {
                 // Uses the compressed size as the chunk size; the output is not limited to that
                 // size.
@@ -86,7 +86,7 @@ namespace TORTEVIO.Compress
         {
             var memStreamOut = new System.IO.MemoryStream();
             using (var memStreamIn = new System.IO.MemoryStream(buffer))
-            using (var zip = new Unity.IO.Compression.DeflateStream(memStreamIn, Unity.IO.Compression.CompressionMode.Decompress))
+            using (var zip = new global::Unity.IO.Compression.DeflateStream(memStreamIn, global::Unity.IO.Compression.CompressionMode.Decompress))
             {
                 Act.CopyTo(zip, memStreamOut, buffer.Length);
             }

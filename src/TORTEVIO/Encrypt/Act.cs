@@ -7,11 +7,11 @@ namespace TORTEVIO.Encrypt
 {
     public static class Act
     {
-        public static Byte[] AESEncrypt256(Byte[] PlainText, String Password)
+        public static byte[] AESEncrypt256(byte[] PlainText, String Password)
         {
             RijndaelManaged RijndaelCipher = new RijndaelManaged();
 
-            Byte[] Salt = Encoding.ASCII.GetBytes(Password.Length.ToString());
+            byte[] Salt = Encoding.ASCII.GetBytes(Password.Length.ToString());
 
             PasswordDeriveBytes SecretKey = new PasswordDeriveBytes(Password, Salt);
 
@@ -23,17 +23,17 @@ namespace TORTEVIO.Encrypt
                 cryptoStream.Write(PlainText, 0, PlainText.Length);
                 cryptoStream.FlushFinalBlock();
 
-                Byte[] CipherBytes = memoryStream.ToArray();
+                byte[] CipherBytes = memoryStream.ToArray();
 
                 return CipherBytes;
             }
         }
 
-        public static Byte[] AESDecrypt256(Byte[] EncryptedData, String Password)
+        public static byte[] AESDecrypt256(byte[] EncryptedData, String Password)
         {
             RijndaelManaged RijndaelCipher = new RijndaelManaged();
 
-            Byte[] Salt = Encoding.ASCII.GetBytes(Password.Length.ToString());
+            byte[] Salt = Encoding.ASCII.GetBytes(Password.Length.ToString());
 
             PasswordDeriveBytes SecretKey = new PasswordDeriveBytes(Password, Salt);
 
@@ -42,7 +42,7 @@ namespace TORTEVIO.Encrypt
             using (MemoryStream memoryStream = new MemoryStream(EncryptedData))
             using (CryptoStream cryptoStream = new CryptoStream(memoryStream, Decryptor, CryptoStreamMode.Read))
             {
-                Byte[] PlainText = new Byte[EncryptedData.Length];
+                byte[] PlainText = new byte[EncryptedData.Length];
 
                 int DecryptedCount = cryptoStream.Read(PlainText, 0, PlainText.Length);
 

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using TORTEVIO.Event.K;
-using VV.Input.K;
 using TORTEVIO.UI.Group;
 using TORTEVIO.UI.K;
 using TORTEVIO.UnityShare;

@@ -6,7 +6,7 @@ using TORTEVIO.Game.K;
 using TORTEVIO.Game.T;
 using TORTEVIO.UnityShare;
 using TORTEVIO.Window.Form;
-using TORTEVIO.Window.Form.K;
+using static TORTEVIO.Window.Form.K;
 using TORTEVIO.VVAttribute.T;
 
 namespace TORTEVIO.Game

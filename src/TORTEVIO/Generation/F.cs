@@ -428,11 +428,13 @@ namespace TORTEVIO.Generation
         }
 
         /// <summary>
-        /// The source's parent folder name picks the target folder under X:\Projects. Any other
+        /// The source's parent folder name picks the target folder from pathConfigs: Share gives
+        /// ShareDirectory, UnityShare gives UnityShareDirectory, and a category folder (L3, Clicker,
+        /// MiniGameWorld) the folder of that name beside UnityMainAssetsDirectory. Any other
         /// folder name throws CodeGeneratorException, and so does an extension other than exactly
         /// ".json"; the test is case-sensitive.
         /// </summary>
-        public static GenerateFilePaths MakeGenerateFilePaths(string srcPath, string projectName)
+        public static GenerateFilePaths MakeGenerateFilePaths(string srcPath, string projectName, PathConfigs pathConfigs)
         {
             string extension = Path.GetExtension(srcPath);
             if (extension != ".json")
@@ -456,15 +458,15 @@ namespace TORTEVIO.Generation
             string relatviePath = string.Empty;
             if (dirName == "Share")
             {
-                relatviePath = PathsInfo.ShareFolder;
+                relatviePath = pathConfigs.ShareDirectory;
             }
             else if (dirName == "UnityShare")
             {
-                relatviePath = PathsInfo.UnityShareFolder;
+                relatviePath = pathConfigs.UnityShareDirectory;
             }
             else if (dirName == "L3" || dirName == "Clicker" || dirName == "MiniGameWorld")
             {
-                relatviePath = PathsInfo.GetUnitypProjectsFolder(dirName);
+                relatviePath = Path.Combine(Path.GetDirectoryName(pathConfigs.UnityMainAssetsDirectory.TrimEnd('/', '\\')), dirName);
             }
             else
             {
@@ -474,10 +476,7 @@ namespace TORTEVIO.Generation
                 };
             }
 
-            // A relative folder R gives X:\Projects\R\, trailing backslash included.
-            var path = string.Format(@"{0}\{1}\", @"X:\Projects", relatviePath);
-
-            var generateFilePaths = new GenerateFilePaths(path, projectName, fileName);
+            var generateFilePaths = new GenerateFilePaths(relatviePath, projectName, fileName);
             return generateFilePaths;
         }
 
@@ -2534,7 +2533,7 @@ namespace TORTEVIO.Generation
                 // find the folder name.
                 var srcPath = srcPaths[i].Replace("\\", "/");
 
-                var generateFilePaths = MakeGenerateFilePaths(srcPath, projectName);
+                var generateFilePaths = MakeGenerateFilePaths(srcPath, projectName, projectAllConfigures.PathConfigs);
 
                 var srcLastWriteTime = File.GetLastWriteTimeUtc(srcPath);
                 // Generated files carry the source's write time, and check treats any output at or

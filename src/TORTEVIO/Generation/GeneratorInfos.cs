@@ -54,7 +54,7 @@ namespace TORTEVIO.Generation
         /// </summary>
         public string GetCodeGenerateType(string duplicatedCheck)
         {
-            string generateType = F.GetCodeGenerateType(MemberValueConfigs.Type);
+            string generateType = Types.F.GetCodeGenerateType(MemberValueConfigs.Type);
             generateType = MemberValueConfigs.IsFlag ? "System.UInt32" : generateType;
             generateType = generateType.RemoveDuplicateAtStart(duplicatedCheck);
             return generateType;
@@ -207,7 +207,7 @@ namespace TORTEVIO.Generation
             {
                 if (_typeText == null)
                 {
-                    string typeText = F.GetCodeGenerateType(MemberValueConfigs.Type);
+                    string typeText = Types.F.GetCodeGenerateType(MemberValueConfigs.Type);
                     _typeText = MemberValueConfigs.IsFlag ? "System.UInt32" : typeText;
                 }
                 return _typeText;
@@ -250,14 +250,14 @@ namespace TORTEVIO.Generation
         /// AccessType.Error works as the "not yet computed" sentinel. If F.GetAccessType returns
         /// Error, it is recomputed on every read.
         /// </summary>
-        MemberValueConfigs.AccessType _accessType;
+        MemberValueConfigs.AccessType _accessType = MemberValueConfigs.AccessType.Error;
         public MemberValueConfigs.AccessType AccessType
         {
             get
             {
                 if (_accessType == MemberValueConfigs.AccessType.Error)
                 {
-                    _accessType = F.GetAccessType(MemberValueConfigs.Type, MemberValueConfigs.IsEnum, MemberValueConfigs.IsFlag);
+                    _accessType = Types.F.GetAccessType(MemberValueConfigs.Type, MemberValueConfigs.IsFlag, MemberValueConfigs.IsEnum);
                 }
 
                 return _accessType;

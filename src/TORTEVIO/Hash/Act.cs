@@ -17,7 +17,7 @@ namespace TORTEVIO.Hash
 			if (hash == 0) return MakeHash(text, begin, length);
 
 			// 성능 개쓰레기 ㅋㅋ
-			if(G.Configures.HasDevOptions(K.DevOptions.CheckHashValid)) 
+			if(Share.G.Configures.HasDevOptions(Share.K.DevOptions.CheckHashValid)) 
 			{
 				var hash_ = MakeHash(text, begin, length);
 				if (hash != hash_)

@@ -80,6 +80,10 @@ namespace TORTEVIO.Json
             string stringValue = JsonConvert.SerializeObject(obj,Formatting.Indented);
             return stringValue;
         }
+        public static string ToJson<T>(T obj)
+        {
+            return ToJson((object)obj);
+        }
 
 
         public static string[] GetKeys(JObject jobject)

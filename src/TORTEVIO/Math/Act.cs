@@ -49,7 +49,7 @@ namespace TORTEVIO.Math
 
 		public static bool IsFlagTrue(ulong dest, /* 승*/int position)
 		{
-			ulong mask = Pow(2, position - 1);
+			ulong mask = Pow(2, position);
 
 			var ret = (dest & mask) == 0 ? false : true;
 			return ret;
@@ -107,7 +107,7 @@ namespace TORTEVIO.Math
 
 		public static bool IsFlagTrue(int dest, /* 승*/int position)
 		{
-			int mask = (int)Pow(2, position - 1);
+			int mask = (int)Pow(2, position);
 
 			var ret = (dest & mask) == 0 ? false : true;
 			return ret;
@@ -129,6 +129,17 @@ namespace TORTEVIO.Math
 			// val 비트연산.
 			uint ret = dest & (~val);
 			return ret;
+		}
+	}
+
+	/// <summary>
+	/// Flag calls written on the value: flag.AddFlag(position) is Act.AddFlag(flag, position).
+	/// </summary>
+	public static class ActExtension
+	{
+		public static ulong AddFlag(this ulong dest, /* 승*/int position)
+		{
+			return Act.AddFlag(dest, position);
 		}
 	}
 

@@ -18,7 +18,7 @@ namespace TORTEVIO.Network
             // VersionCheck may not be sent twice, gets up to 3 tries, and waits 5000 ms, which the
             // manager uses as the request timeout.
             PacketProperties[0] = new PacketProperty() {
-                Packet = Packet.VersionCheck,
+                Packet = K.Packet.VersionCheck,
                 MultySendStrategy = MultySendStrategy.NotAllow,
                 MaxTryCount = 3,
                 ResponseWaitMilliseconds = 5000,

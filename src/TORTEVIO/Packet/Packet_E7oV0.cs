@@ -1,4 +1,3 @@
-using C.Json;
 using T.Packet;
 
 namespace TORTEVIO.Packet

@@ -228,7 +228,7 @@ namespace TORTEVIO.R {
         /// Parses one sprite into the batch. Invalid names are skipped. A repeated key keeps the
         /// first entry and only logs a mismatch.
         /// </summary>
-        private static void AddTempSpriteRuntimeInfo(Sprite sprite, string spriteGroup) {
+        private static void AddTempSpriteRuntimeInfo(UnityEngine.Sprite sprite, string spriteGroup) {
             s_TempSpriteRuntimeInfo.ClearInfo();
             bool success = ParseSpriteRuntimeInfo(sprite.name, spriteGroup, ref s_TempSpriteRuntimeInfo);
             if (success == false) {
@@ -317,7 +317,7 @@ namespace TORTEVIO.R {
             s_SpriteRuntimeInfos.Sort();
         }
 
-        public static void RegisteOrUpdateSpriteRuntimeInfos(Sprite[] sprites, string spriteGroup) {
+        public static void RegisteOrUpdateSpriteRuntimeInfos(UnityEngine.Sprite[] sprites, string spriteGroup) {
             // Resets the batch. Scratch entries from the last call are reused, not freed.
             s_TempUseCount = 0;
             //compute

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Burst;
 using UnityEngine;
 using TORTEVIO.R.K;
 using TORTEVIO.R.T;
@@ -36,7 +35,7 @@ namespace TORTEVIO.R
         {
             // groupName must match a SpriteGroups member exactly. Enum.Parse throws on an unknown
             // name.
-            object spriteGroup = Enum.Parse(typeof(SpriteGroups), groupName);
+            object spriteGroup = System.Enum.Parse(typeof(SpriteGroups), groupName);
             if (spriteGroup == null) { return null; }
 
             // The text before the first '_' is the head. The loop below then walks value and

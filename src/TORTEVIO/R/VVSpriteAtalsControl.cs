@@ -26,10 +26,10 @@ namespace TORTEVIO.R
             {
                 if (_spriteAtalsControl == null) 
                 {
-                    // Looks for a type named SpriteGroupsControl in the same namespace.
+                    // Looks for a type named SpriteAtalsControl in the same namespace.
                     // Type.GetType without an assembly name searches only the calling assembly and
                     // mscorlib.
-                    Type _SpriteAtalsControlType = Type.GetType(typeof(ISpriteGroupsControl).FullName.Replace("ISpriteGroupsControl", "SpriteGroupsControl"));
+                    Type _SpriteAtalsControlType = Type.GetType(typeof(ISpriteGroupsControl).FullName.Replace("ISpriteGroupsControl", "SpriteAtalsControl"));
                     _spriteAtalsControl = (ISpriteGroupsControl)Activator.CreateInstance(_SpriteAtalsControlType);
                 }
                 return _spriteAtalsControl;
@@ -46,6 +46,14 @@ namespace TORTEVIO.R
     {
         public SpriteAtalsControl() : base()
         {
+        }
+
+        /// <summary>
+        /// One atlas slot per SpriteGroups index, None included.
+        /// </summary>
+        public override int MaxSpriteGroups()
+        {
+            return (int)SpriteGroups.End;
         }
 
         public override ISpriteAtlas GetSpriteAtlas(int spriteAtlasIndex)

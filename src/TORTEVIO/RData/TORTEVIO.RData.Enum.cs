@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TORTEVIO.Text.CSV;
 
 
 namespace TORTEVIO.RData

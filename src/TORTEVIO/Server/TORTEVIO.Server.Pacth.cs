@@ -1,19 +1,14 @@
 using UnityEngine;
-using TORTEVIO.Package;
 using System;
-using TORTEVIO.Template;
 using TORTEVIO.UnityShare;
 using System.IO.Compression;
 using TORTEVIO.RData;
 
-using P = TORTEVIO.Server.Pacth;
-using Request = TORTEVIO.Server.Pacth.Request;
-using Response = TORTEVIO.Server.Pacth.Response;
+using Pacth = TORTEVIO.Packet.T;
 
 namespace TORTEVIO.Server
 {
     using TORTEVIO.Server.T;
-    using TORTEVIO.GServer;
 
     public sealed class Act : Act_AutoGen
     {
@@ -29,7 +24,7 @@ namespace TORTEVIO.Server
         /// <summary>
         /// The body is empty, so the callback is never invoked.
         /// </summary>
-        public static void WorkPacket<Ty> (Configure configure, P.IReq req, Action<Ty> callBack) 
+        public static void WorkPacket<Ty> (Configure configure, Pacth.IReq req, Action<Ty> callBack) 
         where Ty : Pacth.IRes
         {
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using TORTEVIO.UI.Managers;
 using TORTEVIO.UI.Controls;
 using TORTEVIO;
 using TORTEVIO.UI;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TORTEVIO.Device;
 
 
 namespace TORTEVIO.Sprite

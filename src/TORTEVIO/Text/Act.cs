@@ -369,9 +369,9 @@ namespace TORTEVIO.Text
         /// is a linear search, so the total cost grows with the product of the two counts. A null
         /// element throws.
         /// </summary>
-        static public ContainerMatchResult<string> ContainerMatch(IList<string> lhss, IList<string> rhss)
+        static public global::Utl.Common.ContainerMatchResult<string> ContainerMatch(IList<string> lhss, IList<string> rhss)
         {
-            var ret = new ContainerMatchResult<string>();
+            var ret = new global::Utl.Common.ContainerMatchResult<string>();
             for (int i = 0; i < lhss.Count; ++i)
             {
                 var lhs = lhss[i];

@@ -1,5 +1,4 @@
 using System;
-using TORTEVIO.Time.T;
 using TORTEVIO.UnityShare;
 
 namespace TORTEVIO.Time

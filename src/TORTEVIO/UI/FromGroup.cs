@@ -217,8 +217,8 @@ namespace TORTEVIO.UI
         }
 
         /// <summary>
-        /// Only the header counters are cleared. The data-info counter and the typed-value counters
-        /// keep growing, so the values from earlier rounds stay in the lists.
+        /// Clears the header counters and the data-info and typed-value counters, so the next round
+        /// overwrites the slots of the last one.
         /// </summary>
         public void Reset()
         {
@@ -228,6 +228,7 @@ namespace TORTEVIO.UI
             {
                 AddFromGroupHeaderIndexes[i] = 0;
             }
+            AddFromGroupDataInfoIndex = AddBoolExternCallIndex = AdduIntExternCallIndex = AddIntExternCallIndex = AddFloatExternCallIndex = AddDoubleExternCallIndex = AddStringExternCallIndex = 0;
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TORTEVIO.App;
 using TORTEVIO.Event;
-using TORTEVIO.Event.T.UI;
+using static TORTEVIO.Event.T.UI;
 using TORTEVIO.Hash;
 using TORTEVIO.R;
 using TORTEVIO.RData.T;
@@ -55,7 +55,7 @@ namespace TORTEVIO.UI
                     return null;
                 }
 
-                List<IUIVVMgr> sis = F.GetComponentsAtLoadedScene<IUIVVMgr>();
+                List<IUIVVMgr> sis = Unity.Hierarchy.F.GetComponentsAtLoadedScene<IUIVVMgr>();
                 if (sis.Count == 1)
                 {
                     s_uiVVMgr = sis[0].GetInstance();
@@ -372,7 +372,7 @@ namespace TORTEVIO.UI
             VVMgr_Update();
 
 
-            int currentFrameCount = Time.frameCount;
+            int currentFrameCount = UnityEngine.Time.frameCount;
             // The two FromGroups alternate by frame parity; the one for this frame is reset.
             int frameCountMod2 = currentFrameCount % 2;
 

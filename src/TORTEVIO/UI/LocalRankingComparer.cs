@@ -10,12 +10,12 @@ namespace TORTEVIO.UI
 	/// <summary>
 	/// 랭킹을 계산할때 사용되는 비교자(점수 내림차순)
 	/// </summary>
-	public class LocalRankingComparer : IComparer<T.Data.LocalRanking>
+	public class LocalRankingComparer : IComparer<global::T.Data.LocalRanking>
 	{
 		/// <summary>
 		/// Sorts higher scores first. For example, scores 300 and 200 give -1, so 300 comes first.
 		/// </summary>
-		public int Compare(T.Data.LocalRanking x, T.Data.LocalRanking y)
+		public int Compare(global::T.Data.LocalRanking x, global::T.Data.LocalRanking y)
 		{
 			// Equal scores are ordered by RecordTime, earliest first.
 			if (x.Score == y.Score)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
-using A;
 using Utl;
 using Melvania;
 ///---------------------------------------------------------
@@ -118,7 +117,7 @@ namespace TORTEVIO.UI
         /// </summary>
         private void OnApplicationPause(bool pause)
         {
-            if(pause && Starter.GetStartStep() > Starter.K.Step.Inited && IsPlayingMiniGame())
+            if(pause && Starter.GetStartStep() >= Starter.K.Step.Inited && IsPlayingMiniGame())
             {
                 // While DelayPauseWindow is still in the future, the pause is suppressed and the
                 // delay is pushed two seconds past now. Repeated pauses inside the window keep
@@ -346,7 +345,7 @@ namespace TORTEVIO.UI
                         UnShowGroup(K.Group.NicknameWindow);
                         Api.Process.SendSignal("ChangeNickName");
                     }
-                    else if(err == Server.Err.AlreadyExistNickName)
+                    else if(err == Server.Err.AlreadyUseNickName)
                     {
                         Group.NicknameWindow.ExternCall.SetWarningText(res.Result);
                     }
@@ -941,12 +940,12 @@ namespace TORTEVIO.UI
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(E.ButtonClickType.EnableButton));
             if(show)
             {
-                Melvania.Timer.SetState(Timer.State.Pause);
+                Melvania.Timer.SetState(Melvania.Timer.State.Pause);
                 ShowGroup(TORTEVIO.UI.K.Group.PauseWindow);
             }
             else
             {
-                Melvania.Timer.SetState(Timer.State.Default);
+                Melvania.Timer.SetState(Melvania.Timer.State.Default);
                 UnShowGroup(TORTEVIO.UI.K.Group.PauseWindow);
             }
         }
@@ -962,9 +961,9 @@ namespace TORTEVIO.UI
                 Group.GameStartEnd.ExternCall.PlayGameOver(clear);
                 ShowGroup(K.Group.GameStartEnd);
             }
-            // One sound per call: start when play is true, otherwise win or lose according to
+            // One sound per call: start when play is true, otherwise clear or over according to
             // clear.
-            Api.Events.AddEvent(E.PlaySFX.GetFromPool(play ? SFXType.start : ((clear) ? SFXType.win : SFXType.lose)));
+            Api.Events.AddEvent(E.PlaySFX.GetFromPool(play ? SFXType.start : ((clear) ? SFXType.clear : SFXType.over)));
         }
         private void ShowMinigame(Game.MiniGame gameType)
         {
@@ -1658,7 +1657,7 @@ namespace TORTEVIO.UI
                         G.MiniGameKey = 0;
                         UnshowMinigames();
                         G.Game.ResultScore = res.Score;
-                        global::T.Data.LocalCatch t = new global::T.Data.LocalCatch();
+                        global::T.Data.LocalMine t = new global::T.Data.LocalMine();
                         t.Score = res.Score;
                         t.RecordTime = DateTime.UtcNow;
                         var stars = UserData.Instance.LocalMineValue.Ranks;

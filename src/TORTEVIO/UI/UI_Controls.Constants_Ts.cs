@@ -7,9 +7,7 @@ using TORTEVIO.Scene.K;
 using TORTEVIO.Game.K;
 using Newtonsoft.Json;
 using TORTEVIO.Guardian.K;
-using TORTEVIO.Mastery.K;
 using TORTEVIO.SQL;
-using TORTEVIO.Share.T;
 using TORTEVIO.Storage;
 
 namespace TORTEVIO.UI

@@ -1,7 +1,4 @@
-using U.Popup;
 using TORTEVIO.UI;
-using TORTEVIO.UI.Goods;
-using TORTEVIO.UI.Profile;
 
 namespace TORTEVIO.UI
 {

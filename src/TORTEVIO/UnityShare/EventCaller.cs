@@ -7,14 +7,14 @@ namespace TORTEVIO.UnityShare
 {
     public abstract class IEvent
     {
-        public IEvent(K.Header header)
+        public IEvent(Event.K.Header header)
         {
             // New events start free; Acquire is what marks them in use.
             IsUsing = false;
             Header = header;
         }
 
-        public K.Header Header { get; private set; }
+        public Event.K.Header Header { get; private set; }
         public bool IsUsing { get; set; }
     }
 
@@ -25,7 +25,7 @@ namespace TORTEVIO.UnityShare
     public abstract class IEvent<Ty> : IEvent where Ty : IEvent, new()
     {
         public static List<Ty> Buffer = new List<Ty>();
-        public IEvent(K.Header header)
+        public IEvent(Event.K.Header header)
             : base(header)
         {
         }
@@ -68,7 +68,7 @@ namespace TORTEVIO.UnityShare
     {
         public Type EventType;
 
-        public K.Header Header { get; protected set; }
+        public Event.K.Header Header { get; protected set; }
         protected Delegate Delegate { get; private set; }
 
         public IEventCaller(Delegate del)

@@ -61,8 +61,8 @@ namespace TORTEVIO.UnityShare
                 return tempP as T;
             }
             GameObject obj = new GameObject();
-            obj.name = typeof(T).Name;
-            T ss = obj.AddComponent<T>();
+            obj.name = myType.Name;
+            T ss = obj.AddComponent(myType) as T;
             return ss;
         }
         public static IVVBehaviour MgrStaticInit(Type myType = null)

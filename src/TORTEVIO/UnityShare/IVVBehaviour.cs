@@ -46,7 +46,7 @@ namespace TORTEVIO.UnityShare
         {
             // The cache key is whole milliseconds: 1.5 s gives key 1500, and anything under 1 ms
             // shares key 0.
-            int key = (int)(Math.Floor(seconds * 1000));
+            int key = (int)(System.Math.Floor(seconds * 1000));
             if (!_waitForSeconds.ContainsKey(key))
             {
                 _waitForSeconds.Add(key, new WaitForSeconds(seconds));

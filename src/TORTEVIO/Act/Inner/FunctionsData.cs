@@ -102,6 +102,20 @@ namespace TORTEVIO.Act.Inner
     public static partial class F
     {
         /// <summary>
+        /// An event class nested in a sort class maps to the Header member "Sort_Name", e.g.
+        /// Event.T.UI.SimpleRequest to UI_SimpleRequest; a name that is no Header member maps to None.
+        /// </summary>
+        public static TORTEVIO.Event.K.Header TypeToEventHeader(Type eventType)
+        {
+            var name = eventType.DeclaringType == null ? eventType.Name : eventType.DeclaringType.Name + "_" + eventType.Name;
+
+            if (System.Enum.IsDefined(typeof(TORTEVIO.Event.K.Header), name) == false)
+                return TORTEVIO.Event.K.Header.None;
+
+            return (TORTEVIO.Event.K.Header)System.Enum.Parse(typeof(TORTEVIO.Event.K.Header), name);
+        }
+
+        /// <summary>
         /// Folds the type's header into a bit index of a ulong, which has 64 bits. For example,
         /// header 130 maps to bit 2.
         /// </summary>

@@ -10,7 +10,7 @@ namespace TORTEVIO.Clicker.Storage
 		/// One row per player, keyed by UserId, so a second record for the same user id collides on
 		/// the key.
 		/// </summary>
-		[Key()]
+		[KeyAttribute()]
 		public string UserId { get; set; }
 		/// <summary>
 		/// Columns are flattened per guardian: the suffix is the guardian number, and guardian 28's

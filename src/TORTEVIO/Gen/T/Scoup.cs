@@ -191,11 +191,11 @@ namespace TORTEVIO.Gen.T {
             StringBuilder stringBuilder = new StringBuilder();
             if (IsUseSpaceindent == true) {
                 int count = Root.Deepest.Indent + addCount;
-                count = Math.Max(0, count);
+                count = System.Math.Max(0, count);
                 stringBuilder.Append(' ', count * Scoup.SpaceLength);
             } else {
                 int count = Root.Deepest.Indent + addCount;
-                count = Math.Max(0, count);
+                count = System.Math.Max(0, count);
                 stringBuilder.Append('\t', count);
             }
             return stringBuilder.ToString();

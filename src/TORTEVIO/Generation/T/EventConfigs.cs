@@ -91,7 +91,7 @@ namespace TORTEVIO.Generation.T
                     // The property name is read through a lambda, so renaming ParamType_0 still
                     // gives the right prefix. The trailing number is removed to leave the stem
                     // used for lookup by index.
-                    _onlyParamType = Act.RemoveLastNumber(propName);
+                    _onlyParamType = Text.Act.RemoveLastNumber(propName);
                 }
 
                 return _onlyParamType;
@@ -117,7 +117,7 @@ namespace TORTEVIO.Generation.T
                 {
                     var instatnce = new EventConfigs();
                     var propName = ReflectionF.GetPropertyName(() => instatnce.ParamName_0);
-                    _onlyParamName = Act.RemoveLastNumber(propName);
+                    _onlyParamName = Text.Act.RemoveLastNumber(propName);
                 }
 
                 return _onlyParamName;
@@ -143,7 +143,7 @@ namespace TORTEVIO.Generation.T
                 {
                     var instatnce = new EventConfigs();
                     var propName = ReflectionF.GetPropertyName(() => instatnce.ParamComment_0);
-                    _onlyParamComment = Act.RemoveLastNumber(propName);
+                    _onlyParamComment = Text.Act.RemoveLastNumber(propName);
                 }
 
                 return _onlyParamComment;
@@ -169,7 +169,7 @@ namespace TORTEVIO.Generation.T
                 {
                     var instatnce = new EventConfigs();
                     var propName = ReflectionF.GetPropertyName(() => instatnce.IsParamTypeIsEnum_0);
-                    _onlyIsParamTypeIsEnum = Act.RemoveLastNumber(propName);
+                    _onlyIsParamTypeIsEnum = Text.Act.RemoveLastNumber(propName);
                 }
 
                 return _onlyIsParamTypeIsEnum;

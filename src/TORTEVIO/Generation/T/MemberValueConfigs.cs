@@ -7,6 +7,7 @@ namespace TORTEVIO.Generation.T
     {
         public enum AccessType
         {
+            Error = -1,
             None = 0,
             Bool = 1,
             Enum = 2,

@@ -57,7 +57,7 @@ namespace TORTEVIO.Generation.T
                 // Backslashes on both sides, so the prefix removal matches whatever separator the
                 // paths came with.
                 string checkVAl = file.Replace('/', '\\');
-                string compileFileFullPath = Act.RemoveDuplicateAtStart(checkVAl, vsProjectDirectory.Replace('/', '\\'));
+                string compileFileFullPath = Text.Act.RemoveDuplicateAtStart(checkVAl, vsProjectDirectory.Replace('/', '\\'));
                 collectFile.Add(compileFileFullPath);
             }
 
@@ -78,7 +78,7 @@ namespace TORTEVIO.Generation.T
             {
                 var item = _orderedInfo.GetItemByIndex(this, i);
 
-                string csprojPath = Act.EndBy(rootDirectory, '\\') + item.VsProjectPath;
+                string csprojPath = Text.Act.EndBy(rootDirectory, '\\') + item.VsProjectPath;
                 if (!File.Exists(csprojPath))
                 {
                     throw new CodeGeneratorException($"{"Error".Red().Bold()} csproj {item.VsProjectPath}이 존재하지 않는다")
@@ -118,7 +118,7 @@ namespace TORTEVIO.Generation.T
 
                 foreach (var syncDir in item.SyncDirectories)
                 {
-                    string syncFullPath = Act.EndBy(rootDirectory, '\\') + syncDir;
+                    string syncFullPath = Text.Act.EndBy(rootDirectory, '\\') + syncDir;
                     if (!Directory.Exists(syncFullPath))
                     {
                         throw new CodeGeneratorException($"{"Error".Red().Bold()} directory {syncFullPath}이 존재하지 않는다")

@@ -4,7 +4,7 @@ using TORTEVIO.Client.T;
 using TORTEVIO.UnityShare;
 using TORTEVIO.Window.Form;
 using TORTEVIO.Window.Form.T;
-using TORTEVIO.Window.Form.K;
+using static TORTEVIO.Window.Form.K;
 using TORTEVIO.Utl.Unity;
 
 

@@ -31,7 +31,7 @@ namespace TORTEVIO.R.T
                     // used. For example, "size_2" hashes "size".
                     _KeyEndIndex = (_KeyEndIndex == -1) ? Name.Length : _KeyEndIndex;
 
-                    _hash = Act.Compute32(0, Name, _KeyEndIndex, 0);
+                    _hash = TORTEVIO.Hash.Act.Compute32(0, Name, _KeyEndIndex, 0);
                 }
                 return _hash;
             }

@@ -26,7 +26,7 @@ namespace TORTEVIO.R.T
                 // recomputed on each read.
                 if (_primeKey == 0)
                 {
-                    _primeKey = Act.Compute32(0, GroupDetailName, 0, 0);
+                    _primeKey = Hash.Act.Compute32(0, GroupDetailName, 0, 0);
                 }
                 return _primeKey;
             }

@@ -501,7 +501,7 @@ namespace TORTEVIO.R.TSample
                 {
                     TORTEVIO.R.T.FindResult findResult = Act.FindSpriteRuntimeInfo(this.SpriteName, this.Group);
 
-                    if (findResult.Result == K.FindResult.KeyFinded)
+                    if (findResult.Result == K.FindResult.Success)
                     {
                         _spriteRuntimeInfo = findResult.Data;
                     }
@@ -579,7 +579,7 @@ namespace TORTEVIO.R.TSample
         /// </summary>
         /// <param name="sprites"></param>
         /// <returns></returns>
-        public Sprite GetSprite(Sprite[] sprites)
+        public UnityEngine.Sprite GetSprite(UnityEngine.Sprite[] sprites)
         {
             string targetName = SpriteNameByRuntimeData();
 
@@ -809,7 +809,7 @@ namespace TORTEVIO.R.TSample
             this.SpriteName = string.Empty;
             this.Group = group;
             // SpriteName is cleared, so a later lazy lookup by name cannot replace this info.
-            this._spriteRuntimeInfo = TORTEVIO.R.TSample.Act.FindSpriteRuntimeInfoByKey(spriteNameKeyHash, new Hash32(group).Hash);
+            this._spriteRuntimeInfo = TORTEVIO.R.Act.FindSpriteRuntimeInfoByKey(spriteNameKeyHash, new Hash32(group).Hash);
             this.ResetValues();
         }
 

@@ -29,7 +29,7 @@ namespace TORTEVIO.ResourceData.T
     public abstract class IDatas
     {
         // 저장매체 종류
-        public Storage Storage;
+        public K.Storage Storage;
         // 카테고리별 List(키는 카테고리. ResourceData의 Category값.
         public List<int>[] Categories;
         // 리소스 데이터 리스트

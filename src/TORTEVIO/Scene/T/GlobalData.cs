@@ -1,7 +1,6 @@
 using TORTEVIO.T;
 using TORTEVIO.Scene.K;
 using TORTEVIO.UnityShare;
-using VV.Define;
 
 namespace TORTEVIO.Scene.T
 {

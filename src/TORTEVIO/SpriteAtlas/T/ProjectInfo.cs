@@ -1,4 +1,3 @@
-using Burst;
 using UnityEngine;
 
 namespace TORTEVIO.SpriteAtlas.T

@@ -84,7 +84,7 @@ namespace TORTEVIO.UI.CheckAndFixer
 
             // The target must match the source size before the position check below, because a
             // content rect's expected position depends on its height.
-            if (Act.Equal(srcTransfrom.sizeDelta, destTransform.sizeDelta) == false)
+            if (Math.Act.Equal(srcTransfrom.sizeDelta, destTransform.sizeDelta) == false)
             {
                 check += string.Format("{0}의 크기는 {1}과 같아야 한다.\n", destTransform.name, srcTransfrom.name);
 
@@ -105,7 +105,7 @@ namespace TORTEVIO.UI.CheckAndFixer
                     destTransform.sizeDelta.y * 0.5f,
                     0.0f);
             }
-            if (Act.Equal(destTransform.localPosition, position) == false)
+            if (Math.Act.Equal(destTransform.localPosition, position) == false)
             {
                 check += string.Format("{0}의 위치는 {1}이어야 한다.\n", destTransform.name, position);
 
@@ -155,7 +155,7 @@ namespace TORTEVIO.UI.CheckAndFixer
             }
             if (control as SITextControl != null)
             {
-                said.Add(typeof(Text));
+                said.Add(typeof(UnityEngine.UI.Text));
                 said.Add(typeof(CanvasRenderer));
 
                 // A ContentSizeFitter already on the text control counts as required, so it is

@@ -3,9 +3,7 @@ using TORTEVIO.UI.K;
 using System.Collections.Generic;
 using TORTEVIO.UI.T;
 using TORTEVIO.UI.Group;
-using TORTEVIO.UI.Group.T;
 using TORTEVIO.RData;
-using TORTEVIO.UI.Conditions;
 using TORTEVIO.UI.Controls;
 
 namespace TORTEVIO.UI.Controls

@@ -2,8 +2,6 @@ namespace TORTEVIO.UI.Controls
 {
     using T;
     using Group;
-    using Group.T;
-    using Conditions;
     using K;
     using UnityEngine;
     using UnityEngine.UI;

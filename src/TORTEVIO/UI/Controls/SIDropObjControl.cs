@@ -160,7 +160,7 @@ namespace TORTEVIO.UI.Controls
         {
             // Hide parks the object off-screen; Update does nothing until SetDropStart sets Drop.
             State = DropObjectState.Hide;
-            anchoredPosition = C.Game.DropObjectHidePos;
+            anchoredPosition = global::C.Game.DropObjectHidePos;
             DoMove = true;
         }
 
@@ -191,7 +191,7 @@ namespace TORTEVIO.UI.Controls
                 bool isChange = false;
                 // Sets isChange only when the two speeds differ, so the vectors are rebuilt once
                 // per speed change and not every frame.
-                Utl.Common.IsDifference(_speed, _moveSpeed, ref isChange);
+                global::Utl.Common.IsDifference(_speed, _moveSpeed, ref isChange);
                 if (isChange)
                 {
                     // The same speed drives both spin and fall, e.g. speed 200 gives 200 degrees
@@ -208,7 +208,7 @@ namespace TORTEVIO.UI.Controls
                     // always true and the reset branch is never taken.
                     if (ChildRt.rotation.z > -360)
                     {
-                        ChildRt.Rotate(_rotate * Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation));
+                        ChildRt.Rotate(_rotate * Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation));
                     }
                     else
                         ChildRt.rotation = U.Quaternion.Euler(0, 0, 0);
@@ -216,7 +216,7 @@ namespace TORTEVIO.UI.Controls
 
                 // Scaled by the animation timer, so pausing or slowing that timer also pauses or
                 // slows the fall.
-                anchoredPosition += _down * Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+                anchoredPosition += _down * Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
             }
         }
     }

@@ -201,10 +201,10 @@ namespace TORTEVIO.UI.Controls
         public void HideObject()
         {
             State = PenguinObjectState.Hide;
-            anchoredPosition = C.Game.PenguinObjectHidePos;
+            anchoredPosition = global::C.Game.PenguinObjectHidePos;
             // Hiding always sets the 60% shadow color, so a later move will fade from it toward
             // the target color.
-            SetColor(C.Ui.ShadowPer60);
+            SetColor(global::C.Ui.ShadowPer60);
             ChildRt.localRotation = U.Quaternion.Euler(0, 0, 0);
             _time = 0;
         }
@@ -259,7 +259,7 @@ namespace TORTEVIO.UI.Controls
 
                 // A penguin that starts pure white keeps its color; only non-white ones fade
                 // toward _destColor.
-                if (_currentColor != C.Ui.White)
+                if (_currentColor != global::C.Ui.White)
                     SetColor((U.Color.Lerp(_currentColor, _destColor, _time)));
             }
             else
@@ -267,7 +267,7 @@ namespace TORTEVIO.UI.Controls
                 RectTransform.anchoredPosition = _dest;
                 localScale = U.Vector3.one * _destScale;
 
-                if (_currentColor != C.Ui.White)
+                if (_currentColor != global::C.Ui.White)
                     SetColor(_destColor);
 
                 // Back to 0 after the snap, so while the penguin is not hidden each later call

@@ -6,7 +6,6 @@ using TORTEVIO.UI.K;
 using TORTEVIO.T;
 using TORTEVIO.UI;
 
-using UnityEngine.Serialization;
 
 namespace TORTEVIO.UI.Controls
 {
@@ -536,9 +535,9 @@ namespace TORTEVIO.UI.Controls
         }
         public ScrollDirection ScrollDirection;
 
-        public Range ShowControlRange()
+        public global::Utl.Common.Range ShowControlRange()
         {
-            return new Range()
+            return new global::Utl.Common.Range()
             {
                 Begin = 0,
                 End = 0,
@@ -740,7 +739,7 @@ namespace TORTEVIO.UI.Controls
             {
                 float xPos = 0;
                 float yPos = 0;
-                if (ScrollDirection == ScrollDirection.Vertical)
+                if (ScrollDirection == ScrollDirection.Verical)
                 {
                     // For a vertical list, places the upper row flush with the top of a content
                     // whose pivot is at its centre.

@@ -80,7 +80,7 @@ namespace TORTEVIO.UI.Controls
             base.Init_Inner();
         }
 
-        public Sprite GetBackgroundSprite()
+        public UnityEngine.Sprite GetBackgroundSprite()
         {
             return Background.sprite;
         }
@@ -89,27 +89,27 @@ namespace TORTEVIO.UI.Controls
         /// Background returns null when no child named "Background" exists, so this call then
         /// throws.
         /// </summary>
-        public void SetBackgroundSprite(Sprite sprite)
+        public void SetBackgroundSprite(UnityEngine.Sprite sprite)
         {
             Background.sprite = sprite;
         }
 
-        public Sprite GetFillImageSprite()
+        public UnityEngine.Sprite GetFillImageSprite()
         {
             return FillImage.sprite;
         }
 
-        public void SetFillImageSprite(Sprite sprite)
+        public void SetFillImageSprite(UnityEngine.Sprite sprite)
         {
             FillImage.sprite = sprite;
         }
 
-        public Sprite GetHandleImageSprite()
+        public UnityEngine.Sprite GetHandleImageSprite()
         {
             return HandleImage.sprite;
         }
 
-        public void SetHandleImageSprite(Sprite sprite)
+        public void SetHandleImageSprite(UnityEngine.Sprite sprite)
         {
             HandleImage.sprite = sprite;
         }

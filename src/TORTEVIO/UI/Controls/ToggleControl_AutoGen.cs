@@ -1,10 +1,8 @@
-using Burst;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using TORTEVIO.UnityShare;
-using DG.Tweening;
 
 namespace TORTEVIO.UI.Controls
 {

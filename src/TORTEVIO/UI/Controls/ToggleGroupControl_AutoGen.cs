@@ -1,4 +1,3 @@
-using Burst;
 using UnityEngine;
 using UnityEngine.UI;
 using TORTEVIO.UnityShare;

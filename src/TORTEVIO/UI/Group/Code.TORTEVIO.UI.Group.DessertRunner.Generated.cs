@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using VV.B;
-using VV.Base;
 
 namespace TORTEVIO.UI.Group
 {

@@ -62,9 +62,9 @@ namespace TORTEVIO.UI.Group
         /// </summary>
         protected override void MakeGroupKeysLength(ref int groupKeysLength)
         {
-            if (Enum.IsDefined(typeof(TGroupKeys), "End"))
+            if (System.Enum.IsDefined(typeof(TGroupKeys), "End"))
             {
-                object enumValue = Enum.Parse(typeof(TGroupKeys), "End", true);
+                object enumValue = System.Enum.Parse(typeof(TGroupKeys), "End", true);
                 groupKeysLength = Convert.ToInt32(enumValue);
             }
         }

@@ -167,12 +167,12 @@ namespace TORTEVIO.UI.Group
         /// </summary>
         public static int InnerTextToKeysIndex(Type enumType, string name)
         {
-            if (!Enum.IsDefined(enumType, name))
+            if (!System.Enum.IsDefined(enumType, name))
             {
                 return 0;
             }
 
-            int key = (int)Enum.Parse(enumType, name);
+            int key = (int)System.Enum.Parse(enumType, name);
             return key;
         }
         #endregion Util
@@ -185,7 +185,7 @@ namespace TORTEVIO.UI.Group
         /// </summary>
         private void InnerPlayAnimation(ControlAnimation controlAnimation)
         {
-            if (controlAnimation == null || controlAnimation.AnimationKind == UI.K.Animation.Invalid 
+            if (controlAnimation == null || controlAnimation.AnimationKind == UI.K.Animation.None 
                     || controlAnimation.AnimationControl == null || controlAnimation.Control == null)
             {
                 return;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using VV.Base;
 
 namespace TORTEVIO.UI.K
 {

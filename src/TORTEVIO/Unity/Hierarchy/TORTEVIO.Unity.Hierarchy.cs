@@ -15,7 +15,7 @@ namespace TORTEVIO.Unity.Hierarchy
 
             for (int i = 0; i < cnt; ++i)
             {
-                Scene scene = SceneManager.GetSceneAt(i);
+                UnityEngine.SceneManagement.Scene scene = SceneManager.GetSceneAt(i);
                 GameObject go = FindGameObjectByName(scene, name);
 
                 if (go != null)
@@ -24,7 +24,7 @@ namespace TORTEVIO.Unity.Hierarchy
 
             return null;
         }
-        public static GameObject FindGameObjectByName(Scene scene, string name)
+        public static GameObject FindGameObjectByName(UnityEngine.SceneManagement.Scene scene, string name)
         {
             // A scene that is not loaded yields null instead of being searched.
             if (!scene.isLoaded)
@@ -49,7 +49,7 @@ namespace TORTEVIO.Unity.Hierarchy
 
             for (int i = 0; i < cnt; ++i)
             {
-                Scene scene = SceneManager.GetSceneAt(i);
+                UnityEngine.SceneManagement.Scene scene = SceneManager.GetSceneAt(i);
 
                 if (!scene.isLoaded)
                 { continue; }
@@ -63,7 +63,7 @@ namespace TORTEVIO.Unity.Hierarchy
         /// <summary>
         /// Includes each root itself; with the default argument, inactive objects are skipped.
         /// </summary>
-        public static List<T> GetComponentsInChildren<T>(Scene scene) where T : MonoBehaviour
+        public static List<T> GetComponentsInChildren<T>(UnityEngine.SceneManagement.Scene scene) where T : MonoBehaviour
         {
             List<T> ret = new List<T>();
             GameObject[] gos = scene.GetRootGameObjects();

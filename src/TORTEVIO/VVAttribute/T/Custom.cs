@@ -22,7 +22,7 @@ namespace TORTEVIO.VVAttribute.T
         public string Ttile = string.Empty;
         public string Comment = string.Empty;
 
-        public HtmlText(string title, string comment)
+        public HtmlText(string title, string comment = "")
         {
             Ttile = title;
             Comment = comment;

@@ -35,7 +35,7 @@ namespace TORTEVIO.UI.Group.ContinueWindow
 			IUIVVMgr uivvMgr = IUIVVMgr.GetMgr();
 			// Picks one of two buffers by the parity of the next frame. For example, frame 7 gives
 			// (7+1)%2 = 0, so the call lands in the buffer for frame 8.
-			int fromGroupLen = Time.frameCount + 1;
+			int fromGroupLen = UnityEngine.Time.frameCount + 1;
 			fromGroupLen %= 2;
 			FromGroup fromGroup = uivvMgr.FromGroups[fromGroupLen];
 			// The header carries the group index and the call id: 0 for MgrCallTest1 and 1 for
@@ -59,7 +59,7 @@ namespace TORTEVIO.UI.Group.ContinueWindow
 		public static void MgrCallTest2(int Int1)
 		{
 			IUIVVMgr uivvMgr = IUIVVMgr.GetMgr();
-			int fromGroupLen = Time.frameCount + 1;
+			int fromGroupLen = UnityEngine.Time.frameCount + 1;
 			fromGroupLen %= 2;
 			FromGroup fromGroup = uivvMgr.FromGroups[fromGroupLen];
 			fromGroup.AddFromGroupHeader( Enum.Group.EnumToIndex(Group.ContinueWindow), 1 );

@@ -108,11 +108,11 @@ namespace TORTEVIO.UI.Group.DessertRunner
                 {
                     ActionEscape();
                 }
-                else if (kind >= GroupKeys.Image25 && kind <= GroupKeys.Image39)
+                else if (kind >= GroupKeys.Dish01 && kind <= GroupKeys.Dish15)
                 {
-                    // Maps the fifteen board buttons Image25 to Image39 onto indices 0 to 14,
+                    // Maps the fifteen board buttons Dish01 to Dish15 onto indices 0 to 14,
                     // which index both _board and _frames.
-                    int index = (int)kind - (int)GroupKeys.Image25;
+                    int index = (int)kind - (int)GroupKeys.Dish01;
                     Touched(index);
                 }
             }
@@ -144,7 +144,7 @@ namespace TORTEVIO.UI.Group.DessertRunner
                     }
 
                     // After more than three pauses, leaving while paused ends the session.
-                    if (G.PauseCount > 3 && Melvania.Timer.GetState() == Timer.State.Pause)
+                    if (G.PauseCount > 3 && Melvania.Timer.GetState() == Melvania.Timer.State.Pause)
                     {
                         CallToMgr.DessertRunnerLeaveGame(true);
                         return;
@@ -157,7 +157,7 @@ namespace TORTEVIO.UI.Group.DessertRunner
                         return;
                     }
 
-                    var time = Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+                    var time = Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
                     _playTime += time;
 
                     ShowHidePanel(time);
@@ -170,7 +170,7 @@ namespace TORTEVIO.UI.Group.DessertRunner
                     {
                         if (_touchDelayTime < 0.1f)
                         {
-                            _touchDelayTime += Time.deltaTime;
+                            _touchDelayTime += UnityEngine.Time.deltaTime;
                         }
                         else
                         {
@@ -343,7 +343,7 @@ namespace TORTEVIO.UI.Group.DessertRunner
             }
             // A factor of 8 makes each fade direction take about 1/8 s, because the lerp parameter
             // reaches 1 after that much time.
-            _warningTime += Time.deltaTime * 8f;
+            _warningTime += UnityEngine.Time.deltaTime * 8f;
         }
         private void PlayResult(float time)
         {

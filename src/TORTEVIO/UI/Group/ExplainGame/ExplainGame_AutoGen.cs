@@ -7,7 +7,7 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 	/// list at a fixed slot, so the order of the properties below must match the order of the
 	/// group's layout.
 	/// </summary>
-	public abstract class ExplainGame_AutoGen : TORTEVIO.UI.Group.IUIGroup<TORTEVIO.UI.Group.GroupKeys>{
+	public abstract class ExplainGame_AutoGen : TORTEVIO.UI.Group.IUIGroup<GroupKeys>{
 		#region 資料
 		private TORTEVIO.UI.Group.ExplainGame.ExplainGame_AutoGen.InnerLocalSprite _localSprite;
 		private UIVVMgr _uIVVMgr;
@@ -71,11 +71,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///CloseButton(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///CloseButton(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen CloseButton{
+		public global::ButtonControl_AutoGen CloseButton{
 			get{
-				return Controls[7] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[7] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -89,11 +89,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///ViewAdsButton(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///ViewAdsButton(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen ViewAdsButton{
+		public global::ButtonControl_AutoGen ViewAdsButton{
 			get{
-				return Controls[9] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[9] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -116,11 +116,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///BuyButton1(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///BuyButton1(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen BuyButton1{
+		public global::ButtonControl_AutoGen BuyButton1{
 			get{
-				return Controls[12] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[12] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -161,11 +161,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///BuyButton2(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///BuyButton2(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen BuyButton2{
+		public global::ButtonControl_AutoGen BuyButton2{
 			get{
-				return Controls[17] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[17] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -206,11 +206,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///BuyButton3(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///BuyButton3(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen BuyButton3{
+		public global::ButtonControl_AutoGen BuyButton3{
 			get{
-				return Controls[22] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[22] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -251,11 +251,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///BuyButton4(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///BuyButton4(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen BuyButton4{
+		public global::ButtonControl_AutoGen BuyButton4{
 			get{
-				return Controls[27] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[27] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -296,11 +296,11 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		}
 		
 		///<summary>
-		///BuyButton5(TORTEVIO.UI.Controls.ButtonControl_AutoGen)
+		///BuyButton5(global::ButtonControl_AutoGen)
 		///</summary>
-		public TORTEVIO.UI.Controls.ButtonControl_AutoGen BuyButton5{
+		public global::ButtonControl_AutoGen BuyButton5{
 			get{
-				return Controls[32] as TORTEVIO.UI.Controls.ButtonControl_AutoGen;
+				return Controls[32] as global::ButtonControl_AutoGen;
 			}
 		}
 		
@@ -402,7 +402,7 @@ namespace TORTEVIO.UI.Group.ExplainGame{
 		protected abstract void VVUI_AfterAllControlInit();
 		#endregion
 		#region 回傳固定值
-		public override int GroupKind(){return (int)GroupKeys.ExplainGame;}
+		public override int GroupKind(){return (int)TORTEVIO.UI.K.Group.ExplainGame;}
 		public override int GroupIndex(){return Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.ExplainGame);}
 		/// <summary>
 		/// This is the number of control slots including slot 0: the highest index used above is

@@ -1,8 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using T.Data.Game;
-using T.Data.Game.Item;
-using T.Data.With;
 using TORTEVIO.VVAttribute;
 
 namespace TORTEVIO.UI.Group.GameStartEnd

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TORTEVIO.Micro;
 namespace TORTEVIO.UI.Group.GameStartEnd{
 	public class CallToMgrInner{
 		/// <summary>
@@ -39,10 +38,10 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
         /// </summary>
         protected override void VVUI_AfterAllControlInit () {
             // Every banner starts fully transparent until a play call arrives.
-            Ready.SetColor(C.Ui.Alpha0);
-            Start.SetColor(C.Ui.Alpha0);
-            GameOver.SetColor(C.Ui.Alpha0);
-            GameClear.SetColor(C.Ui.Alpha0);
+            Ready.SetColor(global::C.Ui.Alpha0);
+            Start.SetColor(global::C.Ui.Alpha0);
+            GameOver.SetColor(global::C.Ui.Alpha0);
+            GameClear.SetColor(global::C.Ui.Alpha0);
         }
 		/// <summary>
 		/// 在控制器被顯示的時候做一些初始化的動作(通常是動畫)
@@ -58,7 +57,7 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
             // Animation only advances while the group is shown. Hiding it pauses the sequence at
             // its current point and does not reset it.
             if (State == Group.K.State.Show) {
-                float deltaTime = Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+                float deltaTime = Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
                 PlayReady(deltaTime);
                 PlayStart(deltaTime);
                 PlayOver(deltaTime);
@@ -73,9 +72,9 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
         private void SetReadyIncrease(bool b) {
             _readyIncrease = b;
             if(b)
-                Ready.SetColor(C.Ui.Alpha0);
+                Ready.SetColor(global::C.Ui.Alpha0);
             else
-                Ready.SetColor(C.Ui.Alpha1);
+                Ready.SetColor(global::C.Ui.Alpha1);
             // Each phase change restarts the shared timer at 0.
             _animationTime = 0;
         }
@@ -85,9 +84,9 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
         private void SetStartIncrease(bool b) {
             _startIncrease = b;
             if (b)
-                Start.SetColor(C.Ui.Alpha0);
+                Start.SetColor(global::C.Ui.Alpha0);
             else
-                Start.SetColor(C.Ui.Alpha1);
+                Start.SetColor(global::C.Ui.Alpha1);
             _animationTime = 0;
         }
         /// <summary>
@@ -96,9 +95,9 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
         private void SetOverIncrease(bool b) {
             _overIncrease = b;
             if (b)
-                GameOver.SetColor(C.Ui.Alpha0);
+                GameOver.SetColor(global::C.Ui.Alpha0);
             else
-                GameOver.SetColor(C.Ui.Alpha1);
+                GameOver.SetColor(global::C.Ui.Alpha1);
             _animationTime = 0;
         }
         /// <summary>
@@ -107,9 +106,9 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
         private void SetClearIncrease(bool b) {
             _clearIncrease = b;
             if (b)
-                GameClear.SetColor(C.Ui.Alpha0);
+                GameClear.SetColor(global::C.Ui.Alpha0);
             else
-                GameClear.SetColor(C.Ui.Alpha1);
+                GameClear.SetColor(global::C.Ui.Alpha1);
             _animationTime = 0;
         }
         private void PlayReady(float time) {
@@ -120,8 +119,8 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
             // about 0.5 s. It then holds at full alpha until the timer reaches 1 again (about 0.5
             // s), and after that it hands off to Start.
             if (_readyIncrease) {
-                if (Ready.GetColor().a < C.Ui.Alpha1.a)
-                    Ready.SetColor(Color.Lerp(C.Ui.Alpha0, C.Ui.Alpha1, _animationTime));
+                if (Ready.GetColor().a < global::C.Ui.Alpha1.a)
+                    Ready.SetColor(Color.Lerp(global::C.Ui.Alpha0, global::C.Ui.Alpha1, _animationTime));
                 else
                     SetReadyIncrease(false);
             }
@@ -142,15 +141,15 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
             // only once its alpha reaches zero.
             if (_startIncrease) {
                 if (_animationTime < 1) {
-                    if (Start.GetColor().a < C.Ui.Alpha1.a)
-                        Start.SetColor(C.Ui.Alpha1);
+                    if (Start.GetColor().a < global::C.Ui.Alpha1.a)
+                        Start.SetColor(global::C.Ui.Alpha1);
                 }
                 else
                     SetStartIncrease(false);
             }
             else {
-                if (Start.GetColor().a > C.Ui.Alpha0.a)
-                    Start.SetColor(Color.Lerp(C.Ui.Alpha1, C.Ui.Alpha0, _animationTime));
+                if (Start.GetColor().a > global::C.Ui.Alpha0.a)
+                    Start.SetColor(Color.Lerp(global::C.Ui.Alpha1, global::C.Ui.Alpha0, _animationTime));
                 else {
                     SetStartIncrease(true);
                     _playStart = false;
@@ -167,8 +166,8 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
             // GameOver fades in over about 1 s, because the timer advances at the plain frame
             // delta here. It then holds about 1 s before it reports to the manager.
             if (_overIncrease) {
-                if (GameOver.GetColor().a < C.Ui.Alpha1.a) {
-                    Color color = Color.Lerp(C.Ui.Alpha0, C.Ui.Alpha1, _animationTime);
+                if (GameOver.GetColor().a < global::C.Ui.Alpha1.a) {
+                    Color color = Color.Lerp(global::C.Ui.Alpha0, global::C.Ui.Alpha1, _animationTime);
                     GameOver.SetColor(color);
                 }
                 else
@@ -187,8 +186,8 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
 
             // Same timing as GameOver: about 1 s to fade in and about 1 s of hold.
             if (_clearIncrease) {
-                if (GameClear.GetColor().a < C.Ui.Alpha1.a)
-                    GameClear.SetColor(Color.Lerp(C.Ui.Alpha0, C.Ui.Alpha1, _animationTime));
+                if (GameClear.GetColor().a < global::C.Ui.Alpha1.a)
+                    GameClear.SetColor(Color.Lerp(global::C.Ui.Alpha0, global::C.Ui.Alpha1, _animationTime));
                 else
                     SetClearIncrease(false);
             }

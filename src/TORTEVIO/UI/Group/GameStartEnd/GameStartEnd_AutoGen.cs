@@ -6,7 +6,7 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
 	/// Generated base for the GameStartEnd group. The control slots run from 1 to 6, with
 	/// GroupKeyLength() of 7 including slot 0.
 	/// </summary>
-	public abstract class GameStartEnd_AutoGen : TORTEVIO.UI.Group.IUIGroup<TORTEVIO.UI.Group.GroupKeys>{
+	public abstract class GameStartEnd_AutoGen : TORTEVIO.UI.Group.IUIGroup<GroupKeys>{
 		#region 資料
 		private TORTEVIO.UI.Group.GameStartEnd.GameStartEnd_AutoGen.InnerLocalSprite _localSprite;
 		private UIVVMgr _uIVVMgr;
@@ -166,7 +166,7 @@ namespace TORTEVIO.UI.Group.GameStartEnd{
 		protected abstract void VVUI_AfterAllControlInit();
 		#endregion
 		#region 回傳固定值
-		public override int GroupKind(){return (int)GroupKeys.GameStartEnd;}
+		public override int GroupKind(){return (int)TORTEVIO.UI.K.Group.GameStartEnd;}
 		public override int GroupIndex(){return Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.GameStartEnd);}
 		public override int GroupKeyLength(){return 7;}
 		#endregion

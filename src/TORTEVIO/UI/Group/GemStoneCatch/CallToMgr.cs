@@ -15,7 +15,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             // Writes go to the FromGroups buffer picked by next frame parity, so a call made this
             // frame lands in the buffer the manager reads after the swap.
             IUIVVMgr instance = IUIVVMgr.GetMgr();
-            int index = (Time.frameCount + 1) % 2;
+            int index = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup fromGroup = instance.FromGroups[index];
             // The header pairs this group's index with a subtype; the manager tells the four calls
             // apart only by subtype 0 to 3.
@@ -32,7 +32,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
         public static void LeaveGame(int NoUse)
         {
             IUIVVMgr instance = IUIVVMgr.GetMgr();
-            int index = (Time.frameCount + 1) % 2;
+            int index = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup fromGroup = instance.FromGroups[index];
             int fromId = Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.GemStoneCatch);
             // Subtype 1 carries one int that the receiver ignores, but it must still be written so
@@ -47,7 +47,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
         public static void PauseGemStoneCatchButtonClick(bool isExit)
         {
             IUIVVMgr instance = IUIVVMgr.GetMgr();
-            int index = (Time.frameCount + 1) % 2;
+            int index = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup fromGroup = instance.FromGroups[index];
             int fromId = Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.GemStoneCatch);
             // Subtype 2 carries a single bool, true when the pause comes from the in-game button.
@@ -64,7 +64,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
     float PlayTime)
         {
             IUIVVMgr instance = IUIVVMgr.GetMgr();
-            int index = (Time.frameCount + 1) % 2;
+            int index = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup fromGroup = instance.FromGroups[index];
             int fromId = Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.GemStoneCatch);
             int subType = 3;

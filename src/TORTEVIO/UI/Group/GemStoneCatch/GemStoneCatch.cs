@@ -8,7 +8,6 @@ using TORTEVIO.UI.Controls;
 using TORTEVIO.UI.K;
 
 using Melvania.Game;
-using Melvania.Game.Group.K;
 
 namespace TORTEVIO.UI.Group.GemStoneCatch
 {
@@ -99,7 +98,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             for (int i = 0; i < iconCount; i++)
             {
-                _showList[i] = Controls[(int)GroupKeys.ShowIcon1 + i] as ImageControl_AutoGen;
+                _showList[i] = Controls[(int)GroupKeys.Show01 + i] as ImageControl_AutoGen;
             }
 
             iconCount = 28;
@@ -107,7 +106,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             for (int i = 0; i < iconCount; i++)
             {
-                _gemStones[i] = Controls[(int)GroupKeys.GemStone1 + i] as ImageControl_AutoGen;
+                _gemStones[i] = Controls[(int)GroupKeys.Item01 + i] as ImageControl_AutoGen;
             }
 
             iconCount = 28;
@@ -115,7 +114,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             for (int i = 0; i < iconCount; i++)
             {
-                _frames[i] = Controls[(int)GroupKeys.Frame1 + i] as ImageControl_AutoGen;
+                _frames[i] = Controls[(int)GroupKeys.Frame01 + i] as ImageControl_AutoGen;
             }
 
             iconCount = 35;
@@ -123,7 +122,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             for (int i = 0; i < iconCount; i++)
             {
-                _covers[i] = Controls[(int)GroupKeys.Cover1 + i] as ImageControl_AutoGen;
+                _covers[i] = Controls[(int)GroupKeys.Cover01 + i] as ImageControl_AutoGen;
             }
 
             // With 7 strip icons, Center is 3.
@@ -169,9 +168,9 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
                 {
                     HitIlenoar();
                 }
-                else if (kind >= GroupKeys.GemStone1 && kind <= GroupKeys.GemStone28)
+                else if (kind >= GroupKeys.Box01 && kind <= GroupKeys.Box28)
                 {
-                    int index = (int)(kind - GroupKeys.GemStone1);
+                    int index = (int)(kind - GroupKeys.Box01);
                     Touched(index);
                 }
             }
@@ -190,7 +189,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             {
                 // This is checked every frame as well as on the button, because OnApplicationPause
                 // can raise the count without the button being pressed.
-                if (G.PauseCount > 3 && Melvania.Timer.GetState() == Timer.State.Pause)
+                if (G.PauseCount > 3 && Melvania.Timer.GetState() == Melvania.Timer.State.Pause)
                 {
                     _paused = false;
                     SetHideGemstones();
@@ -200,7 +199,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
                     return;
                 }
 
-                float dt = Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+                float dt = Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
 
                 if (_timerTime > 0f)
                 {
@@ -290,12 +289,12 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             if (b == true)
             {
-                Warning.SetColor(C.Ui.Alpha0);
+                Warning.SetColor(global::C.Ui.Alpha0);
                 _playWarning = false;
             }
             else
             {
-                Warning.SetColor(C.Ui.AlphaPer5);
+                Warning.SetColor(global::C.Ui.AlphaPer5);
             }
         }
 
@@ -305,9 +304,9 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             if (_warningIncrease == true)
             {
-                if (Warning.GetColor().a < C.Ui.AlphaPer5.a)
+                if (Warning.GetColor().a < global::C.Ui.AlphaPer5.a)
                 {
-                    Warning.SetColor(Color.Lerp(C.Ui.Alpha0, C.Ui.AlphaPer5, _warningTime));
+                    Warning.SetColor(Color.Lerp(global::C.Ui.Alpha0, global::C.Ui.AlphaPer5, _warningTime));
                 }
                 else
                 {
@@ -316,9 +315,9 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             }
             else
             {
-                if (Warning.GetColor().a > C.Ui.Alpha0.a)
+                if (Warning.GetColor().a > global::C.Ui.Alpha0.a)
                 {
-                    Warning.SetColor(Color.Lerp(C.Ui.AlphaPer5, C.Ui.Alpha0, _warningTime));
+                    Warning.SetColor(Color.Lerp(global::C.Ui.AlphaPer5, global::C.Ui.Alpha0, _warningTime));
                 }
                 else
                 {
@@ -328,7 +327,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
             // Time.deltaTime is used here, so the warning keeps pulsing while the game timer is
             // paused. Each fade takes 1/8 s.
-            _warningTime += Time.deltaTime * 8f;
+            _warningTime += UnityEngine.Time.deltaTime * 8f;
         }
 
         private void PlayCombo(float time)
@@ -339,8 +338,8 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             // recorded and cleared unless another match restarts the fade.
             if (_comboTime < 1f)
             {
-                Combo.SetColor(Color.Lerp(C.Ui.Alpha1, C.Ui.Alpha0, _comboTime));
-                _outline.effectColor = Color.Lerp(C.Ui.BlackAlpha1, C.Ui.BlackAlpha0, _comboTime);
+                Combo.SetColor(Color.Lerp(global::C.Ui.Alpha1, global::C.Ui.Alpha0, _comboTime));
+                _outline.effectColor = Color.Lerp(global::C.Ui.BlackAlpha1, global::C.Ui.BlackAlpha0, _comboTime);
 
                 _comboTime += time * DeltaCombo;
             }
@@ -367,9 +366,9 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             if (_combo > 0)
             {
                 Combo.SetText(string.Format(ComboFormat, _combo));
-                Combo.SetColor(C.Ui.Alpha1);
+                Combo.SetColor(global::C.Ui.Alpha1);
 
-                _outline.effectColor = C.Ui.BlackAlpha1;
+                _outline.effectColor = global::C.Ui.BlackAlpha1;
             }
             else
             {
@@ -474,7 +473,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             {
                 _hasGemState = state;
 
-                Sprite ilenoarImage = LocalSprite.Ilenoar1;
+                UnityEngine.Sprite ilenoarImage = LocalSprite.Ilenoar1;
 
                 switch (_hasGemState)
                 {
@@ -692,7 +691,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             }
         }
 
-        private Sprite GetGraySprite(int index)
+        private UnityEngine.Sprite GetGraySprite(int index)
         {
             // Ids 1–9, 10–18 and 19–27 map to the three grey placeholder sprites.
             if (index < 10)
@@ -934,7 +933,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
 
         private void SetPreScoreText()
         {
-            List<T.Data.LocalRanking> ranks = UserData.Instance.LocalCatchValue.Ranks;
+            List<global::T.Data.LocalRanking> ranks = UserData.Instance.LocalCatchValue.Ranks;
             
             if(ranks == null)
             {

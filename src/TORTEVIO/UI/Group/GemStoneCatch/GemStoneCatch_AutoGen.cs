@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TORTEVIO.DesignToCode;
 using TORTEVIO.R;
 using TORTEVIO.R.K;
 using TORTEVIO.Reflection;
@@ -720,55 +719,55 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             /// </summary>
             public static readonly int[] s_SpriteStartIndices = new int[] { 0, 1, 2, 3, 4, 5, 6, 7,8,9,10,11,12,12,40,41, 42, 43, 44, 45, 46, 47, 48, 49 };
 
-            public Sprite Background
+            public UnityEngine.Sprite Background
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[0] + 0]; }
             }
-            public Sprite BarBottom
+            public UnityEngine.Sprite BarBottom
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[1] + 0]; }
             }
-            public Sprite BarTop
+            public UnityEngine.Sprite BarTop
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[2] + 0]; }
             }
-            public Sprite Bg
+            public UnityEngine.Sprite Bg
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[3] + 0]; }
             }
-            public Sprite Box
+            public UnityEngine.Sprite Box
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[4] + 0]; }
             }
-            public Sprite BoxTop
+            public UnityEngine.Sprite BoxTop
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[5] + 0]; }
             }
-            public Sprite Empty
+            public UnityEngine.Sprite Empty
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[6] + 0]; }
             }
-            public Sprite Frame
+            public UnityEngine.Sprite Frame
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[7] + 0]; }
             }
-            public Sprite Frame2
+            public UnityEngine.Sprite Frame2
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[8] + 0]; }
             }
-            public Sprite GrayBox
+            public UnityEngine.Sprite GrayBox
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[9] + 0]; }
             }
-            public Sprite GrayGemsotn1
+            public UnityEngine.Sprite GrayGemsotn1
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[10] + 0]; }
             }
-            public Sprite GrayGemsotn2
+            public UnityEngine.Sprite GrayGemsotn2
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[11] + 0]; }
             }
-            public Sprite GrayGemsotn3
+            public UnityEngine.Sprite GrayGemsotn3
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[12] + 0]; }
             }
@@ -778,47 +777,47 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
             /// An idx outside the range the atlas holds for icons reads a neighbouring sprite or
             /// goes past the end of the atlas.
             /// </summary>
-            public Sprite GetIconItem(Item idx)
+            public UnityEngine.Sprite GetIconItem(Item idx)
             {
                 return _group.LocalSpriteAtlas[s_SpriteStartIndices[13] + (int)idx];
             }
-            public Sprite Ilenoar
+            public UnityEngine.Sprite Ilenoar
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[14] + 0]; }
             }
-            public Sprite Ilenoar1
+            public UnityEngine.Sprite Ilenoar1
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[15] + 0]; }
             }
-            public Sprite Ilenoar2
+            public UnityEngine.Sprite Ilenoar2
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[16] + 0]; }
             }
-            public Sprite Ilenoar3
+            public UnityEngine.Sprite Ilenoar3
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[17] + 0]; }
             }
-            public Sprite Ilenoar4
+            public UnityEngine.Sprite Ilenoar4
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[18] + 0]; }
             }
-            public Sprite Stop
+            public UnityEngine.Sprite Stop
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[19] + 0]; }
             }
-            public Sprite TimeBar
+            public UnityEngine.Sprite TimeBar
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[20] + 0]; }
             }
-            public Sprite TimeBar2
+            public UnityEngine.Sprite TimeBar2
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[21] + 0]; }
             }
-            public Sprite TrapIllenoar
+            public UnityEngine.Sprite TrapIllenoar
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[22] + 0]; }
             }
-            public Sprite Warning
+            public UnityEngine.Sprite Warning
             {
                 get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[23] + 0]; }
             }
@@ -884,7 +883,7 @@ VVUI_OnDisplay(onDisplay);
         {
             // Position of this screen in the group enumeration, looked up from the GemStoneCatch
             // key.
-            return Enum.Group.EnumToIndex(K.Group.GemStoneCatch);
+            return Enum.Group.EnumToIndex(UI.K.Group.GemStoneCatch);
         }
 
         public override int GroupKeyLength()

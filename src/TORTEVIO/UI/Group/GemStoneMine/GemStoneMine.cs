@@ -4,7 +4,6 @@ using TORTEVIO.UI.Group;
 using TORTEVIO.UI.Controls;
 using Melvania.Game;
 using TORTEVIO.R.K;
-using LS = LocalSprite;
 using Item = TORTEVIO.R.K.Item;
 using BF = Melvania.Game.F;
 
@@ -88,6 +87,8 @@ namespace TORTEVIO.UI.Group.GemStoneMine
 
 		ImageControl_AutoGen[] _frames;
 
+		InnerLocalSprite LS { get { return LocalSprite; } }
+
 		protected override void VVUI_AfterAllControlInit()
 		{
 			TimeBar.SliderMaxValue = 100.0f;
@@ -147,9 +148,9 @@ namespace TORTEVIO.UI.Group.GemStoneMine
 						CallToMgr.PauseGemStoneMineButtonClick(true);
 					}
 				}
-				else if (kind >= GroupKeys.V1_Box1 && kind <= GroupKeys.V1_Box42)
+				else if (kind >= GroupKeys.Box01 && kind <= GroupKeys.Box42)
 				{
-					int t = kind - GroupKeys.V1_Box1;
+					int t = kind - GroupKeys.Box01;
 					this.Touched(t); 
 				}
 			}
@@ -171,13 +172,13 @@ namespace TORTEVIO.UI.Group.GemStoneMine
 			{
 				// Leaving is deferred until the timer is paused, so a limit hit while backgrounded
 				// exits on return.
-				if(G.PauseCount > 3 && Melvania.Timer.GetState() == Timer.State.Pause)
+				if(G.PauseCount > 3 && Melvania.Timer.GetState() == Melvania.Timer.State.Pause)
 				{
 					CallToMgr.LeaveGame(0);
                     return;
 				}
 
-				float deltaTime = Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+				float deltaTime = Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
 				if (this._timerTime > 0.0f)
 				{
 					this._timerTime -= deltaTime;
@@ -318,7 +319,7 @@ namespace TORTEVIO.UI.Group.GemStoneMine
 			}
 			// Fades run eight times faster than real time, so one half blink of the warning takes
 			// about 1/8 second.
-			this._warningTime += Time.deltaTime * 8.0f;
+			this._warningTime += UnityEngine.Time.deltaTime * 8.0f;
 		}
 
 		void HidePreView()
@@ -479,7 +480,7 @@ namespace TORTEVIO.UI.Group.GemStoneMine
 			{
 				this._nazarState = state;
 
-				Sprite s = LS.Nazar1;
+				UnityEngine.Sprite s = LS.Nazar1;
 				switch(this._nazarState)
 				{
 					case NazarMoveState.Collect:

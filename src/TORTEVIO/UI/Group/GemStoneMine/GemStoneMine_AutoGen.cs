@@ -253,27 +253,27 @@ namespace TORTEVIO.UI.Group.GemStoneMine
             /// A fixed index is passed straight into the atlas. If the atlas has fewer sprites than
             /// the table expects, the lookup fails here and not at load time.
             /// </summary>
-            public Sprite Background    { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  0 ]     ]; } }
-            public Sprite BarBottom     { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  1 ]     ]; } }
-            public Sprite BarTop        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  2 ]     ]; } }
-            public Sprite Bg            { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  3 ]     ]; } }
-            public Sprite Box           { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  4 ]     ]; } }
-            public Sprite BoxTop        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  5 ]     ]; } }
-            public Sprite Empty         { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  6 ]     ]; } }
-            public Sprite Frame         { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  7 ]     ]; } }
+            public UnityEngine.Sprite Background    { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  0 ]     ]; } }
+            public UnityEngine.Sprite BarBottom     { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  1 ]     ]; } }
+            public UnityEngine.Sprite BarTop        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  2 ]     ]; } }
+            public UnityEngine.Sprite Bg            { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  3 ]     ]; } }
+            public UnityEngine.Sprite Box           { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  4 ]     ]; } }
+            public UnityEngine.Sprite BoxTop        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  5 ]     ]; } }
+            public UnityEngine.Sprite Empty         { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  6 ]     ]; } }
+            public UnityEngine.Sprite Frame         { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  7 ]     ]; } }
             /// <summary>
             /// The item enum value is added to the IconItem start index. For example, item value 3
             /// reads atlas index 7 + 3 = 10. Values from 0 to 27 stay below Nazar1's start at 35.
             /// </summary>
-            public Sprite GetIconItem( TORTEVIO.R.K.Item idx ) { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  8 ] + (int)idx     ]; }
-            public Sprite Nazar1        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  9 ]     ]; } }
-            public Sprite Nazar2        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  10 ]     ]; } }
-            public Sprite Nazar3        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  11 ]     ]; } }
-            public Sprite Stop          { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  12 ]     ]; } }
-            public Sprite TimeBar       { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  13 ]     ]; } }
-            public Sprite TimeBar2      { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  14 ]     ]; } }
-            public Sprite TrapNazar     { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  15 ]     ]; } }
-            public Sprite Warning       { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  16 ]     ]; } }
+            public UnityEngine.Sprite GetIconItem( TORTEVIO.R.K.Item idx ) { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  8 ] + (int)idx     ]; }
+            public UnityEngine.Sprite Nazar1        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  9 ]     ]; } }
+            public UnityEngine.Sprite Nazar2        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  10 ]     ]; } }
+            public UnityEngine.Sprite Nazar3        { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  11 ]     ]; } }
+            public UnityEngine.Sprite Stop          { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  12 ]     ]; } }
+            public UnityEngine.Sprite TimeBar       { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  13 ]     ]; } }
+            public UnityEngine.Sprite TimeBar2      { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  14 ]     ]; } }
+            public UnityEngine.Sprite TrapNazar     { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  15 ]     ]; } }
+            public UnityEngine.Sprite Warning       { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[  16 ]     ]; } }
         }
 
         /// <summary>

@@ -13,18 +13,18 @@ namespace TORTEVIO.UI.Group.LoadingPanel
             var Mgr = IUIVVMgr.GetMgr();
 
             // Targets the next frame's buffer, chosen by frame parity.
-            var FromGroupIndex = (Time.frameCount + 1) % 2;
+            var FromGroupIndex = (UnityEngine.Time.frameCount + 1) % 2;
             var FromGroup = Mgr.FromGroups[FromGroupIndex];
-            FromGroup.AddFromGroupHeader((TORTEVIO.UI.Group.Enum.Group.EnumToIndex(K.Group.LoadingPanel)), 0);
+            FromGroup.AddFromGroupHeader((TORTEVIO.UI.Enum.Group.EnumToIndex(UI.K.Group.LoadingPanel)), 0);
             FromGroup.AddExternCall(Int1);
         }
         public static void LoginButtonClick(int Int1)
         {
             var Mgr = IUIVVMgr.GetMgr();
 
-            var FromGroupIndex = (Time.frameCount + 1) % 2;
+            var FromGroupIndex = (UnityEngine.Time.frameCount + 1) % 2;
             var FromGroup = Mgr.FromGroups[FromGroupIndex];
-            FromGroup.AddFromGroupHeader((TORTEVIO.UI.Group.Enum.Group.EnumToIndex(K.Group.LoadingPanel)), 1);
+            FromGroup.AddFromGroupHeader((TORTEVIO.UI.Enum.Group.EnumToIndex(UI.K.Group.LoadingPanel)), 1);
             FromGroup.AddExternCall(Int1);
         }
     }

@@ -3,7 +3,6 @@ using TORTEVIO.VVAttribute.T;
 using R;
 using S;
 using T;
-using C;
 using Melvania;
 using Utl;
 using TORTEVIO.App;
@@ -39,7 +38,7 @@ namespace TORTEVIO.UI.Group.LoadingPanel
 
         }
 
-        protected override void VVUI_OnDisplay(K.OnDisplay onDisplay)
+        protected override void VVUI_OnDisplay(UI.K.OnDisplay onDisplay)
         {
 
         }
@@ -59,15 +58,15 @@ namespace TORTEVIO.UI.Group.LoadingPanel
                     Title.SetSprite(LocalSprite.StartLogoTextEng);
                 }
                 
-                if(Act.Plaform == App.K.Plaform.Android)
+                if(App.Act.Plaform == App.K.Plaform.Android)
                 {
                     CALogo.SetSprite(LocalSprite.StartLoginAndroid);
-                    LoginBtnText.SetText(Lang.Text(Lang.UI.LoadingPanel.구글_계정으로_로그인));
+                    LoginBtnText.SetText(global::R.Lang.Text(global::T.Lang.UI.LoadingPanel.구글_계정으로_로그인));
                 }
                 else
                 {
                     CALogo.SetSprite(LocalSprite.StartLoginIOS);
-                    LoginBtnText.SetText(Lang.Text(Lang.UI.LoadingPanel.게임센터_계정으로_로그인));
+                    LoginBtnText.SetText(global::R.Lang.Text(global::T.Lang.UI.LoadingPanel.게임센터_계정으로_로그인));
                 }
 
                 LoadComplete.SetEnable(false);
@@ -83,7 +82,7 @@ namespace TORTEVIO.UI.Group.LoadingPanel
             }
         }
 
-        protected override void VVUI_OnControl(GroupKeys kind, K.OnControl onControl)
+        protected override void VVUI_OnControl(GroupKeys kind, UI.K.OnControl onControl)
         {
             switch (kind)
             {
@@ -105,13 +104,13 @@ namespace TORTEVIO.UI.Group.LoadingPanel
         /// <summary>
         /// Registered as an extern call under the name "Aaa" with a float argument.
         /// </summary>
-        [UIGroupExternCallAutoGen(Duration)]
+        [UIGroupExternCallAutoGen(new object[] { Duration })]
         public void Aaa(float a)
         {
 
         }
 
-        [UIGroupExternCallAutoGen(Duration)]
+        [UIGroupExternCallAutoGen(new object[] { Duration })]
         public void bbb(float a)
         {
 
@@ -129,7 +128,7 @@ namespace TORTEVIO.UI.Group.LoadingPanel
             if (State == K.State.Show)
             {
                 // 캐릭터 애니메이션
-                var dt = Time.deltaTime; 
+                var dt = UnityEngine.Time.deltaTime; 
                 _animationTime += dt;
                 // Turns clockwise at 12 degrees a second and wraps after one full turn to keep the
                 // angle bounded.
@@ -213,7 +212,7 @@ namespace TORTEVIO.UI.Group.LoadingPanel
             _loadingValue += SliderSpeed * Timer.DeltaTime(Timer.Type.Default);
 
             // 현재 시작가능한 스타팅 퍼센트(초과하지 않도록 고정)
-            _loadingValue = Math.Min(_loadingValue, Melvania.Starter.GetCurrentPercent());
+            _loadingValue = System.Math.Min(_loadingValue, Melvania.Starter.GetCurrentPercent());
             LoadingBar.SetSliderValue(_loadingValue);
             int Percent = (int)(_loadingValue * 100.0f);
 
@@ -231,7 +230,7 @@ namespace TORTEVIO.UI.Group.LoadingPanel
         {
             LoginButton.gameObject.SetActive(false);
             LoadingBar.gameObject.SetActive(false);
-            LoadComplete.SetText(Lang.Text(Lang.UI.Common.화면을_터치해_주세요)/*"Please, touch your screen."*/);
+            LoadComplete.SetText(global::R.Lang.Text(global::T.Lang.UI.Common.화면을_터치해_주세요)/*"Please, touch your screen."*/);
             LoadComplete.SetEnable(true);
             _complete = true;
         }
@@ -246,7 +245,7 @@ namespace TORTEVIO.UI.Group.LoadingPanel
             LoginButton.gameObject.SetActive(false);
             LoadingBar.gameObject.SetActive(true);
             LoadComplete.SetEnable(false);
-            LoadComplete.SetColor(C.Ui.Alpha1);
+            LoadComplete.SetColor(global::C.Ui.Alpha1);
             _complete = false;
         }
     }

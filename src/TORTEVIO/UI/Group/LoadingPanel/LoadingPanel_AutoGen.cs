@@ -5,20 +5,11 @@ using UnityEngine;
 using Utl;
 using TORTEVIO;
 using TORTEVIO.Json;
-using TORTEVIO.Obb;
 using TORTEVIO.Reflection;
-using TORTEVIO.UI.Adapter;
-using TORTEVIO.UI.Controls.Anim;
-using TORTEVIO.UI.Event.Canvas;
-using TORTEVIO.UI.Event.Input;
 using TORTEVIO.UI.Group.K;
 using TORTEVIO.UI.K;
-using TORTEVIO.UI.Tween;
-using TORTEVIO.UI.Util;
 using TORTEVIO.UnityShare;
-using TORTEVIO.UnshareUtl;
 using TORTEVIO.VVAttribute.T;
-using Event = TORTEVIO.UI.Event.Event;
 using Object = UnityEngine.Object;
 
 namespace TORTEVIO.UI.Group.LoadingPanel
@@ -65,25 +56,25 @@ public abstract class LoadingPanel_AutoGen : IUIGroup<GroupKeys>
         /// Identity mapping: each sprite's atlas slot equals its enum value.
         /// </summary>
         public static readonly int[] s_SpriteStartIndices = new int[]{ 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18,};
-        public Sprite CharacterShadow { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[0]]; } }
-        public Sprite Empty { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[1]]; } }
-        public Sprite Lutie1 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[2]]; } }
-        public Sprite Lutie2 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[3]]; } }
-        public Sprite Lutie3 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[4]]; } }
-        public Sprite Lutie4 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[5]]; } }
-        public Sprite MainWallpaper { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[6]]; } }
-        public Sprite StartCloudeUp { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[7]]; } }
-        public Sprite StartCloudLeft { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[8]]; } }
-        public Sprite StartCloudRight { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[9]]; } }
-        public Sprite StartGround { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[10]]; } }
-        public Sprite StartLodingBar { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[11]]; } }
-        public Sprite StartLodingGage { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[12]]; } }
-        public Sprite StartLoginAndroid { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[13]]; } }
-        public Sprite StartLoginBar { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[14]]; } }
-        public Sprite StartLoginIOS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[15]]; } }
-        public Sprite StartLogoDeco { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[16]]; } }
-        public Sprite StartLogoText { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[17]]; } }
-        public Sprite StartLogoTextEng { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[18]]; } }
+        public UnityEngine.Sprite CharacterShadow { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[0]]; } }
+        public UnityEngine.Sprite Empty { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[1]]; } }
+        public UnityEngine.Sprite Lutie1 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[2]]; } }
+        public UnityEngine.Sprite Lutie2 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[3]]; } }
+        public UnityEngine.Sprite Lutie3 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[4]]; } }
+        public UnityEngine.Sprite Lutie4 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[5]]; } }
+        public UnityEngine.Sprite MainWallpaper { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[6]]; } }
+        public UnityEngine.Sprite StartCloudeUp { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[7]]; } }
+        public UnityEngine.Sprite StartCloudLeft { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[8]]; } }
+        public UnityEngine.Sprite StartCloudRight { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[9]]; } }
+        public UnityEngine.Sprite StartGround { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[10]]; } }
+        public UnityEngine.Sprite StartLodingBar { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[11]]; } }
+        public UnityEngine.Sprite StartLodingGage { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[12]]; } }
+        public UnityEngine.Sprite StartLoginAndroid { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[13]]; } }
+        public UnityEngine.Sprite StartLoginBar { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[14]]; } }
+        public UnityEngine.Sprite StartLoginIOS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[15]]; } }
+        public UnityEngine.Sprite StartLogoDeco { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[16]]; } }
+        public UnityEngine.Sprite StartLogoText { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[17]]; } }
+        public UnityEngine.Sprite StartLogoTextEng { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[18]]; } }
     }
 
     private InnerLocalSprite _localSprite;
@@ -116,7 +107,7 @@ public abstract class LoadingPanel_AutoGen : IUIGroup<GroupKeys>
 
         // Collects the methods carrying the extern-call attribute on the runtime type, so methods
         // on the sealed subclass are found.
-        var methods = F.GetMethodAttrebute<UIGroupExternCallAutoGen>(cachedType, c_BindingFlags);
+        var methods = TORTEVIO.Reflection.F.GetMethodAttrebute<UIGroupExternCallAutoGen>(cachedType, c_BindingFlags);
         RegisteExternCallAaa__System_Single(methods);
         RegisteExternCallbbb__System_Single(methods);
         RegisteExternCallSetReLogin(methods);
@@ -136,7 +127,7 @@ public abstract class LoadingPanel_AutoGen : IUIGroup<GroupKeys>
         RegisteExternCall();
         VVUI_AfterAllControlInit();
     }
-    protected override void VVUI_OnDisplayForAutoGen(K.OnDisplay onDisplay)
+    protected override void VVUI_OnDisplayForAutoGen(UI.K.OnDisplay onDisplay)
     {
         VVUI_OnDisplay(onDisplay);
     }
@@ -145,7 +136,7 @@ public abstract class LoadingPanel_AutoGen : IUIGroup<GroupKeys>
     /// Fixed generated identifier for this group kind.
     /// </summary>
     public override int GroupKind() { return -611233393; }
-    public override int GroupIndex() { return UI.Group.Enum.Group.EnumToIndex(K.Group.LoadingPanel); }
+    public override int GroupIndex() { return UI.Enum.Group.EnumToIndex(UI.K.Group.LoadingPanel); }
     /// <summary>
     /// 15 keys, covering slots 0 through 14.
     /// </summary>

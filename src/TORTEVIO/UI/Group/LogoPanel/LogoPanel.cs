@@ -15,12 +15,12 @@ namespace TORTEVIO.UI.Group.LogoPanel
 
         }
 
-        protected override void VVUI_OnDisplay(K.OnDisplay onDisplay)
+        protected override void VVUI_OnDisplay(UI.K.OnDisplay onDisplay)
         {
 
         }
 
-        protected override void VVUI_OnControl(GroupKeys kind, K.OnControl onControl)
+        protected override void VVUI_OnControl(GroupKeys kind, UI.K.OnControl onControl)
         {
 
         }

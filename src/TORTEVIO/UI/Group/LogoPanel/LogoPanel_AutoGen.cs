@@ -3,20 +3,11 @@ using UnityEngine;
 using Utl;
 using TORTEVIO;
 using TORTEVIO.Json;
-using TORTEVIO.Obb;
 using TORTEVIO.Reflection;
-using TORTEVIO.UI.Adapter;
-using TORTEVIO.UI.Controls.Anim;
-using TORTEVIO.UI.Event.Canvas;
-using TORTEVIO.UI.Event.Input;
 using TORTEVIO.UI.Group.K;
 using TORTEVIO.UI.K;
-using TORTEVIO.UI.Tween;
-using TORTEVIO.UI.Util;
 using TORTEVIO.UnityShare;
-using TORTEVIO.UnshareUtl;
 using TORTEVIO.VVAttribute.T;
-using Event = TORTEVIO.UI.Event.Event;
 using Object = UnityEngine.Object;
 
 namespace TORTEVIO.UI.Group.LogoPanel
@@ -44,8 +35,8 @@ public abstract class LogoPanel_AutoGen : IUIGroup<GroupKeys>
         /// </summary>
         public enum Info { Empty=0, Logo=1, }
         public static readonly int[] s_SpriteStartIndices = new int[]{ 0, 1,};
-        public Sprite Empty { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[0]]; } }
-        public Sprite Logo { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[1]]; } }
+        public UnityEngine.Sprite Empty { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[0]]; } }
+        public UnityEngine.Sprite Logo { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[1]]; } }
     }
 
     private InnerLocalSprite _localSprite;
@@ -68,7 +59,7 @@ public abstract class LogoPanel_AutoGen : IUIGroup<GroupKeys>
         RegisteExternCall();
         VVUI_AfterAllControlInit();
     }
-    protected override void VVUI_OnDisplayForAutoGen(K.OnDisplay onDisplay)
+    protected override void VVUI_OnDisplayForAutoGen(UI.K.OnDisplay onDisplay)
     {
         VVUI_OnDisplay(onDisplay);
     }
@@ -77,7 +68,7 @@ public abstract class LogoPanel_AutoGen : IUIGroup<GroupKeys>
     /// Fixed generated identifier for this group kind.
     /// </summary>
     public override int GroupKind() { return 1160102464; }
-    public override int GroupIndex() { return UI.Group.Enum.Group.EnumToIndex(K.Group.LogoPanel); }
+    public override int GroupIndex() { return UI.Enum.Group.EnumToIndex(UI.K.Group.LogoPanel); }
     /// <summary>
     /// 4 keys, slots 0 through 3, where slot 0 is unnamed.
     /// </summary>

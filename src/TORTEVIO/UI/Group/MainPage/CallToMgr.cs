@@ -11,7 +11,7 @@ namespace TORTEVIO.UI.Group.MainPage
             FromGroup curFromGroup = mgr.FromGroups[ cIndex ];
     		// The second argument selects the call: 0 for banner click, 1 for menu click, 2 for
     		// review banner view; the manager side must keep the same numbering.
-    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Group.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.MainPage ), 0 );
+    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.MainPage ), 0 );
     		curFromGroup.AddExternCall( GameType );
     	}
 
@@ -20,7 +20,7 @@ namespace TORTEVIO.UI.Group.MainPage
     		IUIVVMgr mgr = IUIVVMgr.GetMgr();
     		int cIndex = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup curFromGroup = mgr.FromGroups[ cIndex ];
-    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Group.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.MainPage ), 1 );
+    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.MainPage ), 1 );
     		curFromGroup.AddExternCall( MenuType );
     	}
 
@@ -29,7 +29,7 @@ namespace TORTEVIO.UI.Group.MainPage
     		IUIVVMgr mgr = IUIVVMgr.GetMgr();
     		int cIndex = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup curFromGroup = mgr.FromGroups[ cIndex ];
-    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Group.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.MainPage ), 2 );
+    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.MainPage ), 2 );
     		curFromGroup.AddExternCall( NoValue );
     	}
     }

@@ -101,27 +101,27 @@ namespace TORTEVIO.UI.Group.MainPage
             /// </summary>
             public static readonly int[] s_SpriteStartIndices = { 0, 0, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20 };
             
-			public Sprite Background { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[0] ]; } }
+			public UnityEngine.Sprite Background { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[0] ]; } }
 			/// <summary>
 			/// No range check is made: a MiniGame value of 6 or more lands on Board or later
 			/// sprites, and one past the atlas end throws.
 			/// </summary>
-			public Sprite GetBanner( TORTEVIO.R.K.MiniGame idx ) { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[1] + (int)idx ]; }
-			public Sprite Board { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[2] ]; } }
-			public Sprite Dot { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[3] ]; } }
-			public Sprite GameBannerScore { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[4] ]; } }
-			public Sprite Lutie1 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[5] ]; } }
-			public Sprite Lutie2 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[6] ]; } }
-			public Sprite Lutie3 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[7] ]; } }
-			public Sprite Lutie4 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[8] ]; } }
-			public Sprite MainButtonCafe { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[9] ]; } }
-			public Sprite MainButtonFreeStar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[10] ]; } }
-			public Sprite MainButtonOption { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[11] ]; } }
-			public Sprite MainButtonRanking { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[12] ]; } }
-			public Sprite MainButtonStar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[13] ]; } }
-			public Sprite MainButtonStarBack { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[14] ]; } }
-			public Sprite MainGamebuttonReady { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[15] ]; } }
-			public Sprite TopBar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[16] ]; } }
+			public UnityEngine.Sprite GetBanner( TORTEVIO.R.K.MiniGame idx ) { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[1] + (int)idx ]; }
+			public UnityEngine.Sprite Board { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[2] ]; } }
+			public UnityEngine.Sprite Dot { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[3] ]; } }
+			public UnityEngine.Sprite GameBannerScore { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[4] ]; } }
+			public UnityEngine.Sprite Lutie1 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[5] ]; } }
+			public UnityEngine.Sprite Lutie2 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[6] ]; } }
+			public UnityEngine.Sprite Lutie3 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[7] ]; } }
+			public UnityEngine.Sprite Lutie4 { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[8] ]; } }
+			public UnityEngine.Sprite MainButtonCafe { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[9] ]; } }
+			public UnityEngine.Sprite MainButtonFreeStar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[10] ]; } }
+			public UnityEngine.Sprite MainButtonOption { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[11] ]; } }
+			public UnityEngine.Sprite MainButtonRanking { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[12] ]; } }
+			public UnityEngine.Sprite MainButtonStar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[13] ]; } }
+			public UnityEngine.Sprite MainButtonStarBack { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[14] ]; } }
+			public UnityEngine.Sprite MainGamebuttonReady { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[15] ]; } }
+			public UnityEngine.Sprite TopBar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[16] ]; } }
         }
         private InnerLocalSprite _localSprite = null;
         /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using TORTEVIO.VVAttribute.T;
 using R;
 using T;
-using C;
 using Melvania;
 using TORTEVIO.UI.Controls;
 using TORTEVIO.UI.Group;
@@ -63,9 +62,9 @@ namespace TORTEVIO.UI.Group.MainPage
             }
         }
 
-        protected override void VVUI_OnDisplay(K.OnDisplay onDisplay)
+        protected override void VVUI_OnDisplay(UI.K.OnDisplay onDisplay)
         {
-            if(onDisplay == K.OnDisplay.PreVisible)
+            if(onDisplay == UI.K.OnDisplay.PreVisible)
             {
                 if (_startStep != Starter.GetStartStep())
                 {
@@ -89,16 +88,16 @@ namespace TORTEVIO.UI.Group.MainPage
                 // refreshes the text at once.
                 _timerTime = TimerDelay + TimerDelay;
             }
-            else if(onDisplay == K.OnDisplay.Invisible)
+            else if(onDisplay == UI.K.OnDisplay.Invisible)
             {
                 // Clearing _isMax forces a timer recheck the next time the menu shows.
                 _isMax = false;
             }
         }
 
-        protected override void VVUI_OnControl(GroupKeys kind, K.OnControl onControl)
+        protected override void VVUI_OnControl(GroupKeys kind, UI.K.OnControl onControl)
         {
-            if (onControl == K.OnControl.ClickButton)
+            if (onControl == UI.K.OnControl.ClickButton)
             {
                 switch (kind)
                 {
@@ -244,17 +243,17 @@ namespace TORTEVIO.UI.Group.MainPage
             if(_isInit == false && _startStep >= StartStep.Step02_CdnCheck)
             {
                 _isInit = true;
-                Title.SetText(Lang.Text(Lang.UI.MainPage.메인_타이틀));
-                RankingText.SetText(Lang.Text(Lang.UI.MainPage.랭킹));
-                OptionText.SetText(Lang.Text(Lang.UI.MainPage.옵션));
-                CafeText.SetText(Lang.Text(Lang.UI.MainPage.카페));
+                Title.SetText(global::R.Lang.Text(global::T.Lang.UI.MainPage.메인_타이틀));
+                RankingText.SetText(global::R.Lang.Text(global::T.Lang.UI.MainPage.랭킹));
+                OptionText.SetText(global::R.Lang.Text(global::T.Lang.UI.MainPage.옵션));
+                CafeText.SetText(global::R.Lang.Text(global::T.Lang.UI.MainPage.카페));
 
                 // Score slots 6..8 are set to a placeholder string; on iOS this string is empty.
                 var i = 6; //점~
                 var comingSoon = string.Empty;
                 if (App.Act.Plaform != App.K.Plaform.IOS)
                 {
-                    comingSoon = Lang.Text(Lang.UI.MainPage.준비중입니다);
+                    comingSoon = global::R.Lang.Text(global::T.Lang.UI.MainPage.준비중입니다);
                 }
                 for (; i < _scoreTexts.Length; i++)
                 {
@@ -275,12 +274,12 @@ namespace TORTEVIO.UI.Group.MainPage
             var playerData = UserData.Instance.PlayerDataValue;
             var i = 1; //점~
             var text = string.Empty;
-            var textFormat = Lang.Text(Lang.UI.MainPage.점수);
+            var textFormat = global::R.Lang.Text(global::T.Lang.UI.MainPage.점수);
             int minigameCount = (int)Game.MiniGame.End;
 
             for (; i < minigameCount; i++)
             {
-                text = string.Format(textFormat, Lang.Text(SubId.LangMiniGame.Name, i), playerData.GetMiniGameScore((Game.MiniGame)i));
+                text = string.Format(textFormat, global::R.Lang.Text(global::T.SubId.LangMiniGame.Name, i), playerData.GetMiniGameScore((Game.MiniGame)i));
                 _scoreTexts[i].SetText(text);
             }
         }

@@ -9,7 +9,7 @@ namespace TORTEVIO.UI.Group.NicknameWindow
     		// a nickname check.
     		int cIndex = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup curFromGroup = mgr.FromGroups[ cIndex ];
-    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Group.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.NicknameWindow ), 0 );
+    		curFromGroup.AddFromGroupHeader( TORTEVIO.UI.Enum.Group.EnumToIndex( TORTEVIO.UI.K.Group.NicknameWindow ), 0 );
     		curFromGroup.AddExternCall( Name );
     	}
     }

@@ -69,7 +69,7 @@ namespace TORTEVIO.UI.Group.NicknameWindow
                 {
                     if (_warningTime < MaxShowTime)
                     {
-                        _warningTime += Melvania.Timer.DeltaTime( Timer.Type.Default );
+                        _warningTime += Melvania.Timer.DeltaTime( Melvania.Timer.Type.Default );
                     }
                     else
                     {

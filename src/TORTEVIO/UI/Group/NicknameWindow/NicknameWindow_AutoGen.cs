@@ -51,11 +51,11 @@ namespace TORTEVIO.UI.Group.NicknameWindow
             /// </summary>
             public static readonly int[] s_SpriteStartIndices = { 0, 1, 2, 3, 4 };
             
-			public Sprite Board { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[0] ]; } }
-			public Sprite Button { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[1] ]; } }
-			public Sprite Empty { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[2] ]; } }
-			public Sprite InputField { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[3] ]; } }
-			public Sprite TopBar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[4] ]; } }
+			public UnityEngine.Sprite Board { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[0] ]; } }
+			public UnityEngine.Sprite Button { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[1] ]; } }
+			public UnityEngine.Sprite Empty { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[2] ]; } }
+			public UnityEngine.Sprite InputField { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[3] ]; } }
+			public UnityEngine.Sprite TopBar { get { return _group.LocalSpriteAtlas[ s_SpriteStartIndices[4] ]; } }
         }
         private InnerLocalSprite _localSprite = null;
         public InnerLocalSprite LocalSprite { get { if(_localSprite == null) { _localSprite = new InnerLocalSprite( this ); } return _localSprite; } }

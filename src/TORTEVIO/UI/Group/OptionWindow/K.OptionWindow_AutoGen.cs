@@ -7,7 +7,6 @@ using TORTEVIO.Reflection;
 using TORTEVIO.UI.K;
 using TORTEVIO.UnityShare;
 using GroupKey = TORTEVIO.UI.Group.OptionWindow.GroupKeys;
-using MainGroupKey = TORTEVIO.UI.K.GroupKeys;
 
 #endregion
 
@@ -92,20 +91,20 @@ namespace TORTEVIO.UI.Group.OptionWindow
               OptionButtonLogout,OptionButtonQa,OptionButtonTitle,TopBar
             }
             public InnerLocalSprite(IUIGroup<GroupKeys> group) { _group = group; }
-            public Sprite CiBsg => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.CiBsg]];
-            public Sprite CiKmga => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.CiKmga]];
-            public Sprite Empty => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Empty]];
-            public Sprite GameExit => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.GameExit]];
-            public Sprite OptionBoard => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionBoard]];
-            public Sprite OptionButtonBg => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonBg]];
-            public Sprite OptionButtonBug => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonBug]];
-            public Sprite OptionButtonEffect => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonEffect]];
-            public Sprite OptionButtonFlag => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonFlag]];
-            public Sprite OptionButtonLink => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonLink]];
-            public Sprite OptionButtonLogout => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonLogout]];
-            public Sprite OptionButtonQa => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonQa]];
-            public Sprite OptionButtonTitle => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonTitle]];
-            public Sprite TopBar => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.TopBar]];
+            public UnityEngine.Sprite CiBsg => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.CiBsg]];
+            public UnityEngine.Sprite CiKmga => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.CiKmga]];
+            public UnityEngine.Sprite Empty => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Empty]];
+            public UnityEngine.Sprite GameExit => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.GameExit]];
+            public UnityEngine.Sprite OptionBoard => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionBoard]];
+            public UnityEngine.Sprite OptionButtonBg => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonBg]];
+            public UnityEngine.Sprite OptionButtonBug => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonBug]];
+            public UnityEngine.Sprite OptionButtonEffect => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonEffect]];
+            public UnityEngine.Sprite OptionButtonFlag => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonFlag]];
+            public UnityEngine.Sprite OptionButtonLink => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonLink]];
+            public UnityEngine.Sprite OptionButtonLogout => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonLogout]];
+            public UnityEngine.Sprite OptionButtonQa => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonQa]];
+            public UnityEngine.Sprite OptionButtonTitle => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.OptionButtonTitle]];
+            public UnityEngine.Sprite TopBar => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.TopBar]];
         }
 
         private InnerLocalSprite _localSprite;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using T;
 using T.Data;
-using T.Data.With;
 using TORTEVIO.VVAttribute;
 
 namespace TORTEVIO.UI.Group.PauseWindow

@@ -1,8 +1,5 @@
 using System;
 using TORTEVIO.UI.K;
-using TORTEVIO.Boot;
-using TORTEVIO.Logic;
-using TORTEVIO.Util;
 
 using R = global::R;
 using TORTEVIO.Game;
@@ -123,7 +120,7 @@ namespace TORTEVIO.UI.Group.PauseWindow
             // Remaining pauses out of 3. A PauseCount of 1 shows 2. There is no lower bound, so a
             // count above 3 shows a negative number.
             var l = 3 - G.PauseCount;
-            LimitCount.SetText( string.Format(R.Lang.Text(T.Lang.UI.PauseWindow.일시정지_횟수) , l));
+            LimitCount.SetText( string.Format(global::R.Lang.Text(global::T.Lang.UI.PauseWindow.일시정지_횟수) , l));
         }
 
         protected override void VVUI_OnControl(GroupKeys kind, TORTEVIO.UI.K.OnControl onControl)
@@ -160,9 +157,9 @@ namespace TORTEVIO.UI.Group.PauseWindow
             if (_isInit == false && _startStep >= Melvania.StartStep.S2_1000_Started)
             {
                 _isInit = true;
-                Title.SetText(R.Lang.Text(T.Lang.UI.PauseWindow.일시정지));
-                ContinueBtnText.SetText(R.Lang.Text(T.Lang.UI.PauseWindow.계속하기));
-                MainMenuBtnText.SetText(R.Lang.Text(T.Lang.UI.PauseWindow.메인메뉴));
+                Title.SetText(global::R.Lang.Text(global::T.Lang.UI.PauseWindow.일시정지));
+                ContinueBtnText.SetText(global::R.Lang.Text(global::T.Lang.UI.PauseWindow.계속하기));
+                MainMenuBtnText.SetText(global::R.Lang.Text(global::T.Lang.UI.PauseWindow.메인메뉴));
             }
         }
     }

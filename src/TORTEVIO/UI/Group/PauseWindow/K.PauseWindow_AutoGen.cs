@@ -5,7 +5,6 @@ using TORTEVIO.Reflection;
 using TORTEVIO.UI.K;
 using TORTEVIO.UnityShare;
 using GroupKey = TORTEVIO.UI.Group.PauseWindow.GroupKeys;
-using MainGroupKey = TORTEVIO.UI.K.GroupKeys;
 
 #endregion
 
@@ -62,10 +61,10 @@ namespace TORTEVIO.UI.Group.PauseWindow
                 Empty,StopBar,StopBoard,StopBoard2
             }
             public InnerLocalSprite(IUIGroup<GroupKeys> group) { _group = group; }
-            public Sprite Empty => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Empty]];
-            public Sprite StopBar => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.StopBar]];
-            public Sprite StopBoard => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.StopBoard]];
-            public Sprite StopBoard2 => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.StopBoard2]];
+            public UnityEngine.Sprite Empty => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Empty]];
+            public UnityEngine.Sprite StopBar => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.StopBar]];
+            public UnityEngine.Sprite StopBoard => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.StopBoard]];
+            public UnityEngine.Sprite StopBoard2 => _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.StopBoard2]];
         }
 
         private InnerLocalSprite _localSprite;

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using T;
-using T.Data.Game;
-using T.Data.Game.Item;
-using T.Data.With;
 using TORTEVIO.VVAttribute;
 
 namespace TORTEVIO.UI.Group.PenguinHouse

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using TORTEVIO.Game.UI.Group;
 using TORTEVIO.UI.Controls;
 using Random = UnityEngine.Random;
 
@@ -353,7 +352,7 @@ namespace TORTEVIO.UI.Group.PenguinHouse
         {
             if (State == Group.K.State.Show && _start)
             {
-                var time = Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+                var time = Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
                 if (_timerTime > 0)
                 {
                     _timerTime -= time;
@@ -549,7 +548,7 @@ namespace TORTEVIO.UI.Group.PenguinHouse
             var arr = GetPenguinArray(color);
             for (var i = 0; i < arr.Length; i++)
             {
-                if (arr[i].State != PenguinObjectState.Non) continue;
+                if (arr[i].State != PenguinObjectState.Hide) continue;
                 freeIndex = i;
                 break;
             }
@@ -613,7 +612,7 @@ namespace TORTEVIO.UI.Group.PenguinHouse
             }
         }
 
-        Sprite GetPenguinSprite(PenguinColor color, bool select = false)
+        UnityEngine.Sprite GetPenguinSprite(PenguinColor color, bool select = false)
         {
             switch (color)
             {
@@ -681,7 +680,7 @@ namespace TORTEVIO.UI.Group.PenguinHouse
 
         void SetPenguinImage(int index, PenguinColor color)
         {
-            Sprite sp = GetPenguinSprite(color);
+            UnityEngine.Sprite sp = GetPenguinSprite(color);
             PenguinObjControl_AutoGen[] objs = GetPenguinArray(color);
             if (sp != null) _penguins[index].SetSprite(sp);
             if (objs != null)
@@ -754,7 +753,7 @@ namespace TORTEVIO.UI.Group.PenguinHouse
 
             // This uses Unity's own delta rather than the game timer, so the flash keeps going
             // while the game timer is paused.
-            _warningTime += Time.deltaTime * 8f;
+            _warningTime += UnityEngine.Time.deltaTime * 8f;
         }
 
         void PlayCombo(float time)
@@ -921,7 +920,7 @@ namespace TORTEVIO.UI.Group.PenguinHouse
 
         void SetLutieImage()
         {
-            Sprite sp = null;
+            UnityEngine.Sprite sp = null;
             if (_playRunning) sp = LocalSprite.Lutie2;
             else if (_playFailed) sp = LocalSprite.Lutie3;
             else sp = LocalSprite.Lutie1;

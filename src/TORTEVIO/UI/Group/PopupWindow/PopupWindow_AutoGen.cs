@@ -198,7 +198,7 @@ namespace TORTEVIO.UI.Group.PopupWindow
 
         public override int GroupIndex()
         {
-            return TORTEVIO.UI.Group.Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.PopupWindow);
+            return TORTEVIO.UI.Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.PopupWindow);
         }
 
         public override int GroupKeyLength()

@@ -1,25 +1,18 @@
 using UnityEngine;
 using S;
 using TORTEVIO;
-using TORTEVIO.Encryption;
-using TORTEVIO.Font;
 using TORTEVIO.R.K;
-using TORTEVIO.R.N;
 using TORTEVIO.UI;
-using TORTEVIO.UI.Group.TitlePage;
 using TORTEVIO.UI.K;
-using TORTEVIO.UI.Managers;
-using TORTEVIO.VVAttribute.P;
 using TORTEVIO.VVAttribute.T;
-using TORTEVIO.Web.Ranking;
-using Enum = TORTEVIO.UI.K.Enum;
+using Enum = TORTEVIO.UI.Enum;
 
 namespace TORTEVIO.UI.Group.RankingPage
 {
     /// <summary>
     ///  マネージャーを呼び出す専用のクラス
     /// </summary>
-    [UIGroupCallToMgr(GroupKeys.Length)]
+    [UIGroupCallToMgr((int)GroupKeys.End)]
     public sealed class CallToMgr
     {
         ////////////////////////////////
@@ -33,7 +26,7 @@ namespace TORTEVIO.UI.Group.RankingPage
             // Writes into the buffer picked by the parity of the next frame, so calls made in one
             // frame are collected together in one of two alternating buffers.
             var mgr = IUIVVMgr.GetMgr();
-            int i = (Time.frameCount + 1) % 2;
+            int i = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup fromGroup = mgr.FromGroups[i];
             // The header's second value is the extern key, and it must match the
             // UIGroupCallToMgrExternKeys value on this method.
@@ -47,7 +40,7 @@ namespace TORTEVIO.UI.Group.RankingPage
         public static void GetRanking(int RankingType, int ViewType)
         {
             var mgr = IUIVVMgr.GetMgr();
-            int i = (Time.frameCount + 1) % 2;
+            int i = (UnityEngine.Time.frameCount + 1) % 2;
             FromGroup fromGroup = mgr.FromGroups[i];
             fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.RankingPage), 1);
 

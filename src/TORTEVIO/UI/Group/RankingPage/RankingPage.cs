@@ -106,7 +106,7 @@ namespace TORTEVIO.UI.Group.RankingPage
         }
 
 
-        protected override void VVUI_OnControl(RankingPage_AutoGen.GroupKeys kind, TORTEVIO.UI.K.OnControl onControl)
+        protected override void VVUI_OnControl(GroupKeys kind, TORTEVIO.UI.K.OnControl onControl)
         {
             if (onControl == TORTEVIO.UI.K.OnControl.ClickButton)
             {
@@ -369,7 +369,7 @@ namespace TORTEVIO.UI.Group.RankingPage
                 group.CreateOnlineRankingScrollGrowItem();
             }
 
-            protected override void OnUpdateScroll(TORTEVIO.UI.Controls.IScrollItem scrollGrowItem, int listIndex, bool isShowAtScreen)
+            protected override void OnUpdateScroll(TORTEVIO.UI.IScrollItem scrollGrowItem, int listIndex, bool isShowAtScreen)
             {
                 var group = UIGroup as RankingPage_AutoGen;
                 group.OnUpdateOnlineRankingScroll((OnlineRankingScroll.GrowItem)scrollGrowItem, listIndex, isShowAtScreen);
@@ -390,7 +390,7 @@ namespace TORTEVIO.UI.Group.RankingPage
         /// <summary>
         /// [0]:Bg,[1]:MyScore,[2]:Flag,[3]:Rank,[4]:Nickname,[5]:Score
         /// </summary>
-        public sealed class GrowItem : TORTEVIO.UI.Controls.IScrollItem<OnlineRankingScroll.GrowItemKeys>
+        public sealed class GrowItem : TORTEVIO.UI.IScrollItem<OnlineRankingScroll.GrowItemKeys>
         {
             /// <summary>
             /// Child object names must match these strings exactly; Find returns null for a missing

@@ -3,21 +3,16 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using TORTEVIO;
-using TORTEVIO.CosmosWorld;
 using TORTEVIO.Game;
 using TORTEVIO.R.K;
-using TORTEVIO.R.N;
 using TORTEVIO.Reflection;
-using TORTEVIO.Sound.MonoBehaviourTemplete;
 using TORTEVIO.UI;
 using TORTEVIO.UI.Group.RankingPage;
 using TORTEVIO.UI.Group.ResultGame;
-using TORTEVIO.UI.Group.TitlePage;
 using TORTEVIO.UI.K;
-using TORTEVIO.UI.Managers;
 using TORTEVIO.UnityShare;
 using TORTEVIO.VVAttribute.T;
-using Enum = TORTEVIO.UI.K.Enum;
+using Enum = TORTEVIO.UI.Enum;
 
 
 namespace TORTEVIO.UI.Group.RankingPage
@@ -36,16 +31,16 @@ namespace TORTEVIO.UI.Group.RankingPage
         public Controls.ImageControl_AutoGen Window { get { return (this.Controls[(int)GroupKeys.Window] as TORTEVIO.UI.Controls.ImageControl_AutoGen); } }
         public Controls.ImageControl_AutoGen TopBar { get { return (this.Controls[(int)GroupKeys.TopBar] as TORTEVIO.UI.Controls.ImageControl_AutoGen); } }
         public Controls.TextControl_AutoGen Title { get { return (this.Controls[(int)GroupKeys.Title] as TORTEVIO.UI.Controls.TextControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen CloseButton { get { return (this.Controls[(int)GroupKeys.CloseButton] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen CloseButton { get { return (this.Controls[(int)GroupKeys.CloseButton] as global::ButtonControl_AutoGen); } }
         public Controls.ImageControl_AutoGen MenuPanel { get { return (this.Controls[(int)GroupKeys.MenuPanel] as TORTEVIO.UI.Controls.ImageControl_AutoGen); } }
         public Controls.TextControl_AutoGen RankingType { get { return (this.Controls[(int)GroupKeys.RankingType] as TORTEVIO.UI.Controls.TextControl_AutoGen); } }
         public Controls.ContentSize_AutoGen Content { get { return (this.Controls[(int)GroupKeys.Content] as TORTEVIO.UI.Controls.ContentSize_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Banner1 { get { return (this.Controls[(int)GroupKeys.Banner1] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Banner2 { get { return (this.Controls[(int)GroupKeys.Banner2] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Banner3 { get { return (this.Controls[(int)GroupKeys.Banner3] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Banner4 { get { return (this.Controls[(int)GroupKeys.Banner4] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Banner5 { get { return (this.Controls[(int)GroupKeys.Banner5] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Banner6 { get { return (this.Controls[(int)GroupKeys.Banner6] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Banner1 { get { return (this.Controls[(int)GroupKeys.Banner1] as global::ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Banner2 { get { return (this.Controls[(int)GroupKeys.Banner2] as global::ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Banner3 { get { return (this.Controls[(int)GroupKeys.Banner3] as global::ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Banner4 { get { return (this.Controls[(int)GroupKeys.Banner4] as global::ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Banner5 { get { return (this.Controls[(int)GroupKeys.Banner5] as global::ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Banner6 { get { return (this.Controls[(int)GroupKeys.Banner6] as global::ButtonControl_AutoGen); } }
         public Controls.TextControl_AutoGen RankingList { get { return (this.Controls[(int)GroupKeys.RankingList] as TORTEVIO.UI.Controls.TextControl_AutoGen); } }
 
         /// <summary>
@@ -56,9 +51,9 @@ namespace TORTEVIO.UI.Group.RankingPage
         public TORTEVIO.UI.Controls.TextControl_AutoGen OutofRank { get { return (this.Controls[(int)GroupKeys.OutofRank] as TORTEVIO.UI.Controls.TextControl_AutoGen); } }
         public TORTEVIO.UI.Controls.ImageControl_AutoGen LoadingRoot { get { return (this.Controls[(int)GroupKeys.LoadingRoot] as TORTEVIO.UI.Controls.ImageControl_AutoGen); } }
         public TORTEVIO.UI.Controls.ImageControl_AutoGen LoadingRotation { get { return (this.Controls[(int)GroupKeys.LoadingRotation] as TORTEVIO.UI.Controls.ImageControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen Top100Button { get { return (this.Controls[(int)GroupKeys.Top100Button] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen Top100Button { get { return (this.Controls[(int)GroupKeys.Top100Button] as global::ButtonControl_AutoGen); } }
         public TORTEVIO.UI.Controls.TextControl_AutoGen Top100Text { get { return (this.Controls[(int)GroupKeys.Top100Text] as TORTEVIO.UI.Controls.TextControl_AutoGen); } }
-        public TORTEVIO.UI.Controls.ButtonControl_AutoGen MyScoreButton { get { return (this.Controls[(int)GroupKeys.MyScoreButton] as TORTEVIO.UI.Controls.ButtonControl_AutoGen); } }
+        public global::ButtonControl_AutoGen MyScoreButton { get { return (this.Controls[(int)GroupKeys.MyScoreButton] as global::ButtonControl_AutoGen); } }
         public TORTEVIO.UI.Controls.TextControl_AutoGen MyScoreText { get { return (this.Controls[(int)GroupKeys.MyScoreText] as TORTEVIO.UI.Controls.TextControl_AutoGen); } }
 
         /// <summary>
@@ -373,7 +368,7 @@ namespace TORTEVIO.UI.Group.RankingPage
             System.Type myType = this.GetType();
 
             // extern call setting のスクリプト
-            List<GetMethodAttrebute> externCallUI = F.GetMethodAttrebute<UIGroupExternCallAutoGen>(
+            List<GetMethodAttrebute> externCallUI = TORTEVIO.Reflection.F.GetMethodAttrebute<UIGroupExternCallAutoGen>(
                 myType,
                 BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy
                 );
@@ -469,7 +464,7 @@ namespace TORTEVIO.UI.Group.RankingPage
         /// </summary>
         public override int GroupKind() { return 2092315204; }
         public override int GroupIndex() { return Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.RankingPage); }
-        public override int GroupKeyLength() { return (int)GroupKeys.Length; }
+        public override int GroupKeyLength() { return (int)GroupKeys.End; }
     }
     /// <summary>
     ///  GowScrollItem の作成処理

@@ -1,15 +1,8 @@
 using UnityEngine;
 using TORTEVIO.VVAttribute.T;
-using TORTEVIO.VVAttribute.P;
-using TORTEVIO.Encryption;
-using TORTEVIO.Font;
-using TORTEVIO.Web.Ranking;
 using TORTEVIO;
 using S;
-using TORTEVIO.UI.Managers;
-using TORTEVIO.UI.Group.TitlePage;
 using TORTEVIO.R.K;
-using TORTEVIO.R.N;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 
@@ -19,7 +12,7 @@ namespace TORTEVIO.UI.Group.ResultGame
     ///  このグループの Extern コール情報の名前を定義するクラス
     /// </summary>
     ///
-    [UIGroupCallToMgrInner(GroupKeys.Length)]
+    [UIGroupCallToMgrInner((int)GroupKeys.End)]
     public class CallToMgrInner
     {
         /// <summary>

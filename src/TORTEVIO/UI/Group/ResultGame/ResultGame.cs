@@ -3,7 +3,6 @@ using TORTEVIO.UI.Controls;
 using TORTEVIO.UI.K;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using TORTEVIO.UI.Managers;
 using Melvania;
 using TORTEVIO.UI.Group.RankingPage;
 using UnityEngine;
@@ -26,7 +25,7 @@ namespace TORTEVIO.UI.Group.ResultGame
         {
             // Rebuilt on each init; SetClickerBanner picks from this list, so it must not be
             // empty.
-            _bannerList = new List<Sprite>();
+            _bannerList = new List<UnityEngine.Sprite>();
             _bannerList.Add(LocalSprite.ClickerBanner1);
             _bannerList.Add(LocalSprite.ClickerBanner2);
         }
@@ -109,9 +108,9 @@ namespace TORTEVIO.UI.Group.ResultGame
 
         private void SetInitUI()
         {
-            // The bounds are exclusive, so None, Length and anything outside them keep the
+            // The bounds are exclusive, so None, End and anything outside them keep the
             // previous game.
-            if (G.Game.FocusGameType > TORTEVIO.Game.MiniGame.None && G.Game.FocusGameType < TORTEVIO.Game.MiniGame.Length)
+            if (G.Game.FocusGameType > TORTEVIO.Game.MiniGame.None && G.Game.FocusGameType < TORTEVIO.Game.MiniGame.End)
             {
                 _focusMiniGame = G.Game.FocusGameType;
             }
@@ -150,7 +149,7 @@ namespace TORTEVIO.UI.Group.ResultGame
                     // Counts up over about one second; e.g. a score of 5000 at _time 0.5 shows
                     // 2,500.
                     Score.SetText(((int)Mathf.Lerp(0, G.Game.ResultScore, _time)).ToString("n0"));
-                    _time += Time.deltaTime;
+                    _time += UnityEngine.Time.deltaTime;
                 }
                 else
                 {
@@ -172,7 +171,7 @@ namespace TORTEVIO.UI.Group.ResultGame
             return format + "\n" + Melvania.Game.F.RankText(rank);
         }
 
-        private List<Sprite> _bannerList;
+        private List<UnityEngine.Sprite> _bannerList;
         private bool _resultInited;
         private float _time;
         private List<LocalRanking> _rankList;

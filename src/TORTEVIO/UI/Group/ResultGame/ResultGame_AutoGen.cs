@@ -1,11 +1,9 @@
 using System;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
+using TORTEVIO.UI.Controls;
 using UnityEngine;
-using Data = TORTEVIO.UI.Data;
-using IEnum = TORTEVIO.UI.K.IEnum;
 using UUI = TORTEVIO.UI;
-using TORTEVIO.UI.Group.StateGame;
 using TORTEVIO.UI.Group.ResultGame;
 using Time = UnityEngine.Time;
 using Vector4 = UnityEngine.Vector4;
@@ -46,15 +44,15 @@ namespace TORTEVIO.UI.Group.ResultGame
 				_group = group;
 			}
 
-			public Sprite Background { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Background]]; } }
-			public Sprite Board { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Board]]; } }
-			public Sprite ClickerBanner1 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.ClickerBanner1]]; } }
-			public Sprite ClickerBanner2 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.ClickerBanner2]]; } }
-			public Sprite LocalRanking { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.LocalRanking]]; } }
-			public Sprite MyScore { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.MyScore]]; } }
-			public Sprite NewRecord { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.NewRecord]]; } }
-			public Sprite Score { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Score]]; } }
-			public Sprite Title { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Title]]; } }
+			public UnityEngine.Sprite Background { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Background]]; } }
+			public UnityEngine.Sprite Board { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Board]]; } }
+			public UnityEngine.Sprite ClickerBanner1 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.ClickerBanner1]]; } }
+			public UnityEngine.Sprite ClickerBanner2 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.ClickerBanner2]]; } }
+			public UnityEngine.Sprite LocalRanking { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.LocalRanking]]; } }
+			public UnityEngine.Sprite MyScore { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.MyScore]]; } }
+			public UnityEngine.Sprite NewRecord { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.NewRecord]]; } }
+			public UnityEngine.Sprite Score { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Score]]; } }
+			public UnityEngine.Sprite Title { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Title]]; } }
 		}
 
 		private InnerLocalSprite _localSprite = null;
@@ -204,7 +202,7 @@ namespace TORTEVIO.UI.Group.ResultGame
 			IUIVVMgr mgr = IUIVVMgr.GetMgr();
 			// The frame parity picks one of two FromGroups buffers: on an even frame count index 1
 			// is used, on an odd one index 0.
-			int thisFrameToGroup = (Time.frameCount + 1) % 2;
+			int thisFrameToGroup = (UnityEngine.Time.frameCount + 1) % 2;
 			var toGroup = mgr.FromGroups[thisFrameToGroup];
 			// The second header argument tells the two calls apart: 0 for the main page and 1 for
 			// the download link.
@@ -216,7 +214,7 @@ namespace TORTEVIO.UI.Group.ResultGame
 		public static void OpenClickerDownLoadLink(int Int1)
         {
 			IUIVVMgr mgr = IUIVVMgr.GetMgr();
-			int thisFrameToGroup = (Time.frameCount + 1) % 2;
+			int thisFrameToGroup = (UnityEngine.Time.frameCount + 1) % 2;
 			var toGroup = mgr.FromGroups[thisFrameToGroup];
 			toGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.ResultGame), 1);
 			toGroup.AddExternCall(Int1);

@@ -3,7 +3,6 @@ using TORTEVIO.UnityShare;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 using TORTEVIO.UI.Controls;
-using TORTEVIO.UI.Controls.KK;
 
 #pragma warning disable CS1591
 
@@ -16,7 +15,7 @@ namespace TORTEVIO.UI.Group.SelectCountryWindow
 			IUIVVMgr uiVVMgr = IUIVVMgr.GetMgr();
 			// Picks one of two buffers from the frame parity. Frame 10 writes buffer 1 and frame
 			// 11 writes buffer 0. The header goes in before its argument.
-			int index = (Time.frameCount+1) % 2;
+			int index = (UnityEngine.Time.frameCount+1) % 2;
 			FromGroup fromGroup = uiVVMgr.FromGroups[index] ;
 			fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.SelectCountryWindow), 0);
 			fromGroup.AddExternCall(Bool1);
@@ -25,7 +24,7 @@ namespace TORTEVIO.UI.Group.SelectCountryWindow
 		public static void SelectButtonClick(int Int1)
 		{
 			IUIVVMgr uiVVMgr = IUIVVMgr.GetMgr();
-			int index = (Time.frameCount+1) % 2;
+			int index = (UnityEngine.Time.frameCount+1) % 2;
 			FromGroup fromGroup = uiVVMgr.FromGroups[index] ;
 			// Call id 1 marks the button click; EqualCountry uses 0.
 			fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(TORTEVIO.UI.K.Group.SelectCountryWindow), 1);

@@ -2,8 +2,6 @@ using System;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 using UnityEngine;
-using Data = TORTEVIO.UI.Data;
-using IEnum = TORTEVIO.UI.K.IEnum;
 using UUI = TORTEVIO.UI;
 using TORTEVIO.UI.Group;
 using Vector4 = UnityEngine.Vector4;
@@ -167,7 +165,7 @@ namespace TORTEVIO.UI.Group.SelectCountryWindow
             }
 		}
 
-		private Sprite GetFlagIcon(Option.Country country)
+		private UnityEngine.Sprite GetFlagIcon(Option.Country country)
 		{
 			var key = string.Format(FlagFormat, country);
 			var info = (InnerLocalSprite.Info)System.Enum.Parse(typeof(InnerLocalSprite.Info), key);

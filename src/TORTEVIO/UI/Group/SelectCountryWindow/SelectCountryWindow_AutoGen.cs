@@ -3,9 +3,6 @@ using TORTEVIO.UnityShare;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 using TORTEVIO.UI.Controls;
-using TORTEVIO.UI.Controls.KK;
-using TORTEVIO.Tables;
-using TORTEVIO.UtilityCode.TypeConversion;
 
 #pragma warning disable CS1591
 
@@ -213,74 +210,74 @@ namespace TORTEVIO.UI.Group.SelectCountryWindow
 			/// Two lookups per getter: Info value to start index, then start index into the atlas.
 			/// Info.Board (0) resolves to atlas slot 0.
 			/// </summary>
-			public Sprite Board { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Board]]; } }
-			public Sprite Button { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Button]]; } }
-			public Sprite Empty { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Empty]]; } }
-			public Sprite FlagARG { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagARG]]; } }
-			public Sprite FlagAUS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagAUS]]; } }
-			public Sprite FlagBEL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBEL]]; } }
-			public Sprite FlagBg { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBg]]; } }
-			public Sprite FlagBGD { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBGD]]; } }
-			public Sprite FlagBGR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBGR]]; } }
-			public Sprite FlagBoard { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBoard]]; } }
-			public Sprite FlagBOL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBOL]]; } }
-			public Sprite FlagBRA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBRA]]; } }
-			public Sprite FlagCAN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCAN]]; } }
-			public Sprite FlagCHE { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCHE]]; } }
-			public Sprite FlagCHN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCHN]]; } }
-			public Sprite FlagCIV { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCIV]]; } }
-			public Sprite FlagCOL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCOL]]; } }
-			public Sprite FlagCUB { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCUB]]; } }
-			public Sprite FlagCZE { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCZE]]; } }
-			public Sprite FlagDEU { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagDEU]]; } }
-			public Sprite FlagDNK { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagDNK]]; } }
-			public Sprite FlagEGY { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagEGY]]; } }
-			public Sprite FlagESP { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagESP]]; } }
-			public Sprite FlagFIN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagFIN]]; } }
-			public Sprite FlagFRA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagFRA]]; } }
-			public Sprite FlagGBR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGBR]]; } }
-			public Sprite FlagGlobal { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGlobal]]; } }
-			public Sprite FlagGlobal2 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGlobal2]]; } }
-			public Sprite FlagGRC { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGRC]]; } }
-			public Sprite FlagHKG { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagHKG]]; } }
-			public Sprite FlagHUN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagHUN]]; } }
-			public Sprite FlagIDN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagIDN]]; } }
-			public Sprite FlagIND { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagIND]]; } }
-			public Sprite FlagIRL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagIRL]]; } }
-			public Sprite FlagISL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagISL]]; } }
-			public Sprite FlagISR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagISR]]; } }
-			public Sprite FlagITA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagITA]]; } }
-			public Sprite FlagJPN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagJPN]]; } }
-			public Sprite FlagKOR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagKOR]]; } }
-			public Sprite FlagLUX { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagLUX]]; } }
-			public Sprite FlagMEX { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMEX]]; } }
-			public Sprite FlagMMR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMMR]]; } }
-			public Sprite FlagMUS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMUS]]; } }
-			public Sprite FlagMYS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMYS]]; } }
-			public Sprite FlagNGA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNGA]]; } }
-			public Sprite FlagNLD { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNLD]]; } }
-			public Sprite FlagNOR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNOR]]; } }
-			public Sprite FlagNPL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNPL]]; } }
-			public Sprite FlagNZL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNZL]]; } }
-			public Sprite FlagPER { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPER]]; } }
-			public Sprite FlagPHL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPHL]]; } }
-			public Sprite FlagPOL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPOL]]; } }
-			public Sprite FlagPRT { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPRT]]; } }
-			public Sprite FlagROU { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagROU]]; } }
-			public Sprite FlagRUS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagRUS]]; } }
-			public Sprite FlagSAU { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagSAU]]; } }
-			public Sprite FlagSGP { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagSGP]]; } }
-			public Sprite FlagSWE { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagSWE]]; } }
-			public Sprite FlagTHA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagTHA]]; } }
-			public Sprite FlagTUR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagTUR]]; } }
-			public Sprite FlagTWN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagTWN]]; } }
-			public Sprite FlagUKR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagUKR]]; } }
-			public Sprite FlagUSA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagUSA]]; } }
-			public Sprite FlagVEN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagVEN]]; } }
-			public Sprite FlagVNM { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagVNM]]; } }
-			public Sprite FlagZAF { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagZAF]]; } }
-			public Sprite Select { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Select]]; } }
-			public Sprite TopBar { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.TopBar]]; } }
+			public UnityEngine.Sprite Board { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Board]]; } }
+			public UnityEngine.Sprite Button { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Button]]; } }
+			public UnityEngine.Sprite Empty { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Empty]]; } }
+			public UnityEngine.Sprite FlagARG { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagARG]]; } }
+			public UnityEngine.Sprite FlagAUS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagAUS]]; } }
+			public UnityEngine.Sprite FlagBEL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBEL]]; } }
+			public UnityEngine.Sprite FlagBg { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBg]]; } }
+			public UnityEngine.Sprite FlagBGD { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBGD]]; } }
+			public UnityEngine.Sprite FlagBGR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBGR]]; } }
+			public UnityEngine.Sprite FlagBoard { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBoard]]; } }
+			public UnityEngine.Sprite FlagBOL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBOL]]; } }
+			public UnityEngine.Sprite FlagBRA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagBRA]]; } }
+			public UnityEngine.Sprite FlagCAN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCAN]]; } }
+			public UnityEngine.Sprite FlagCHE { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCHE]]; } }
+			public UnityEngine.Sprite FlagCHN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCHN]]; } }
+			public UnityEngine.Sprite FlagCIV { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCIV]]; } }
+			public UnityEngine.Sprite FlagCOL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCOL]]; } }
+			public UnityEngine.Sprite FlagCUB { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCUB]]; } }
+			public UnityEngine.Sprite FlagCZE { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagCZE]]; } }
+			public UnityEngine.Sprite FlagDEU { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagDEU]]; } }
+			public UnityEngine.Sprite FlagDNK { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagDNK]]; } }
+			public UnityEngine.Sprite FlagEGY { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagEGY]]; } }
+			public UnityEngine.Sprite FlagESP { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagESP]]; } }
+			public UnityEngine.Sprite FlagFIN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagFIN]]; } }
+			public UnityEngine.Sprite FlagFRA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagFRA]]; } }
+			public UnityEngine.Sprite FlagGBR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGBR]]; } }
+			public UnityEngine.Sprite FlagGlobal { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGlobal]]; } }
+			public UnityEngine.Sprite FlagGlobal2 { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGlobal2]]; } }
+			public UnityEngine.Sprite FlagGRC { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagGRC]]; } }
+			public UnityEngine.Sprite FlagHKG { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagHKG]]; } }
+			public UnityEngine.Sprite FlagHUN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagHUN]]; } }
+			public UnityEngine.Sprite FlagIDN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagIDN]]; } }
+			public UnityEngine.Sprite FlagIND { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagIND]]; } }
+			public UnityEngine.Sprite FlagIRL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagIRL]]; } }
+			public UnityEngine.Sprite FlagISL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagISL]]; } }
+			public UnityEngine.Sprite FlagISR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagISR]]; } }
+			public UnityEngine.Sprite FlagITA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagITA]]; } }
+			public UnityEngine.Sprite FlagJPN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagJPN]]; } }
+			public UnityEngine.Sprite FlagKOR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagKOR]]; } }
+			public UnityEngine.Sprite FlagLUX { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagLUX]]; } }
+			public UnityEngine.Sprite FlagMEX { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMEX]]; } }
+			public UnityEngine.Sprite FlagMMR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMMR]]; } }
+			public UnityEngine.Sprite FlagMUS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMUS]]; } }
+			public UnityEngine.Sprite FlagMYS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagMYS]]; } }
+			public UnityEngine.Sprite FlagNGA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNGA]]; } }
+			public UnityEngine.Sprite FlagNLD { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNLD]]; } }
+			public UnityEngine.Sprite FlagNOR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNOR]]; } }
+			public UnityEngine.Sprite FlagNPL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNPL]]; } }
+			public UnityEngine.Sprite FlagNZL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagNZL]]; } }
+			public UnityEngine.Sprite FlagPER { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPER]]; } }
+			public UnityEngine.Sprite FlagPHL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPHL]]; } }
+			public UnityEngine.Sprite FlagPOL { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPOL]]; } }
+			public UnityEngine.Sprite FlagPRT { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagPRT]]; } }
+			public UnityEngine.Sprite FlagROU { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagROU]]; } }
+			public UnityEngine.Sprite FlagRUS { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagRUS]]; } }
+			public UnityEngine.Sprite FlagSAU { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagSAU]]; } }
+			public UnityEngine.Sprite FlagSGP { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagSGP]]; } }
+			public UnityEngine.Sprite FlagSWE { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagSWE]]; } }
+			public UnityEngine.Sprite FlagTHA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagTHA]]; } }
+			public UnityEngine.Sprite FlagTUR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagTUR]]; } }
+			public UnityEngine.Sprite FlagTWN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagTWN]]; } }
+			public UnityEngine.Sprite FlagUKR { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagUKR]]; } }
+			public UnityEngine.Sprite FlagUSA { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagUSA]]; } }
+			public UnityEngine.Sprite FlagVEN { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagVEN]]; } }
+			public UnityEngine.Sprite FlagVNM { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagVNM]]; } }
+			public UnityEngine.Sprite FlagZAF { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.FlagZAF]]; } }
+			public UnityEngine.Sprite Select { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.Select]]; } }
+			public UnityEngine.Sprite TopBar { get { return _group.LocalSpriteAtlas[s_SpriteStartIndices[(int)Info.TopBar]]; } }
 		}
 
 		private InnerLocalSprite _localSprite;

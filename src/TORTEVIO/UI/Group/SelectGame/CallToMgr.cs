@@ -14,7 +14,7 @@ namespace TORTEVIO.UI.Group.SelectGame
             var mgr = IUIVVMgr.GetMgr();
             // Writes into one of two buffers picked by frame parity. For example, frame 10 gives
             // index 1 and frame 11 gives index 0.
-            int fromGroupIndex = (Time.frameCount + 1) % 2;
+            int fromGroupIndex = (UnityEngine.Time.frameCount + 1) % 2;
             var fromGroup = mgr.FromGroups[fromGroupIndex];
             fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(global::TORTEVIO.UI.K.Group.SelectGame), 0);
             fromGroup.AddExternCall(Int1);
@@ -23,7 +23,7 @@ namespace TORTEVIO.UI.Group.SelectGame
         public static void GameStartButtonClick(int Int1)
         {
             var mgr = IUIVVMgr.GetMgr();
-            int fromGroupIndex = (Time.frameCount + 1) % 2;
+            int fromGroupIndex = (UnityEngine.Time.frameCount + 1) % 2;
             var fromGroup = mgr.FromGroups[fromGroupIndex];
             fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(global::TORTEVIO.UI.K.Group.SelectGame), 1);
             fromGroup.AddExternCall(Int1);

@@ -2,7 +2,6 @@ using TORTEVIO.UnityShare;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 using TORTEVIO.UI.Controls;
-using TORTEVIO.UI.Controls.KK;
 
 namespace TORTEVIO.UI.Group.SelectGame
 {

@@ -254,7 +254,7 @@ namespace TORTEVIO.UI.Group.SelectGame
             if (dif)
             {
                 // Reads the shown "n0" text back as a number. For example, "1,234" becomes 1234.
-                int scoreI = Utl.String.GetIntNumberN0(scrollGrowItem.Score.GetText());
+                int scoreI = global::Utl.String.GetIntNumberN0(scrollGrowItem.Score.GetText());
                 if (scoreI != r.Score) dif = false;
             }
             if (dif)
@@ -262,7 +262,7 @@ namespace TORTEVIO.UI.Group.SelectGame
                 // Ticks are in units of 100 ns, so dividing by 10,000,000 gives whole seconds. The
                 // shown format has no fractions. For example, 12.7 s is 127,000,000 ticks, which
                 // gives 12.
-                long timeTickSecond1 = Utl.String.GetDateTimeFormat(scrollGrowItem.RecordTime.GetText(), false).Ticks / 1_0000_000;
+                long timeTickSecond1 = global::Utl.String.GetDateTimeFormat(scrollGrowItem.RecordTime.GetText(), false).Ticks / 1_0000_000;
                 long timeTickSecond2 = r.RecordTime.Ticks / 1_0000_000;
 
                 if (timeTickSecond1 != timeTickSecond2) dif = false;

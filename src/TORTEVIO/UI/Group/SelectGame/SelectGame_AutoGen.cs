@@ -95,7 +95,7 @@ namespace TORTEVIO.UI.Group.SelectGame
                 var group = UIGroup as SelectGame_AutoGen;
                 group.CreateLocalRankingScrollGrowItem();
             }
-            protected override void OnUpdateScroll(global::TORTEVIO.UI.Controls.IScrollItem scrollGrowItem, int listIndex, bool isShowAtScreen)
+            protected override void OnUpdateScroll(global::TORTEVIO.UI.IScrollItem scrollGrowItem, int listIndex, bool isShowAtScreen)
             {
                 var group = UIGroup as SelectGame_AutoGen;
                 group.OnUpdateLocalRankingScroll((GrowItem)scrollGrowItem, listIndex, isShowAtScreen);
@@ -151,8 +151,8 @@ namespace TORTEVIO.UI.Group.SelectGame
         }
         public class InnerLocalSprite
         {
-            private TORTEVIO.UI.IUIGroup<GroupKeys> _group;
-            public InnerLocalSprite(TORTEVIO.UI.IUIGroup<GroupKeys> group)
+            private TORTEVIO.UI.Group.IUIGroup<GroupKeys> _group;
+            public InnerLocalSprite(TORTEVIO.UI.Group.IUIGroup<GroupKeys> group)
             {
                 this._group = group;
             }

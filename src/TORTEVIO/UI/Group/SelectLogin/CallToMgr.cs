@@ -14,7 +14,7 @@ namespace TORTEVIO.UI.Group.SelectLogin
         {
             var mgr = IUIVVMgr.GetMgr();
             // Uses the same frame-parity buffer choice as the select screen.
-            int fromGroupIndex = (Time.frameCount + 1) % 2;
+            int fromGroupIndex = (UnityEngine.Time.frameCount + 1) % 2;
             var fromGroup = mgr.FromGroups[fromGroupIndex];
             fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(global::TORTEVIO.UI.K.Group.SelectLogin), 0);
             fromGroup.AddExternCall(Int1);
@@ -23,7 +23,7 @@ namespace TORTEVIO.UI.Group.SelectLogin
         public static void LoginButtonClick(bool IsGuest)
         {
             var mgr = IUIVVMgr.GetMgr();
-            int fromGroupIndex = (Time.frameCount + 1) % 2;
+            int fromGroupIndex = (UnityEngine.Time.frameCount + 1) % 2;
             var fromGroup = mgr.FromGroups[fromGroupIndex];
             fromGroup.AddFromGroupHeader(Enum.Group.EnumToIndex(global::TORTEVIO.UI.K.Group.SelectLogin), 1);
             fromGroup.AddExternCall(IsGuest);

@@ -36,8 +36,8 @@ namespace TORTEVIO.UI.Group.SelectLogin
         }
         public class InnerLocalSprite
         {
-            private TORTEVIO.UI.IUIGroup<GroupKeys> _group;
-            public InnerLocalSprite(TORTEVIO.UI.IUIGroup<GroupKeys> group)
+            private TORTEVIO.UI.Group.IUIGroup<GroupKeys> _group;
+            public InnerLocalSprite(TORTEVIO.UI.Group.IUIGroup<GroupKeys> group)
             {
                 this._group = group;
             }

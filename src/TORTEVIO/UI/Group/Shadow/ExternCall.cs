@@ -1,7 +1,4 @@
 using UnityEngine;
-using T.Data.Game;
-using T.Data.Game.Item;
-using T.Data.With;
 using TORTEVIO.VVAttribute;
 
 namespace TORTEVIO.UI.Group.Shadow

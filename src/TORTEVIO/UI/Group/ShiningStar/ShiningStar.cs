@@ -301,7 +301,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
                 if ( !_start )
                     return;
 
-                float time = Melvania.Timer.DeltaTime(Timer.Type.DependanceAnimation);
+                float time = Melvania.Timer.DeltaTime(Melvania.Timer.Type.DependanceAnimation);
 
                 _playTime += time;
 
@@ -378,7 +378,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
             // Stop keeps the last facing, so the character stays turned the way it last moved.
             if (state != LutieMoveState.Stop)
             {
-                Utl.Common.IsDifference(_viewCharSide, (state == LutieMoveState.Left), ref isDif);
+                global::Utl.Common.IsDifference(_viewCharSide, (state == LutieMoveState.Left), ref isDif);
                 if (isDif)
                 {
                     _viewCharSide =  (state == LutieMoveState.Left);
@@ -387,7 +387,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
             }
 
             isDif = false;
-            Utl.Common.IsDifference((int)state, (int)_moveState, ref isDif);
+            global::Utl.Common.IsDifference((int)state, (int)_moveState, ref isDif);
             if (isDif)
             {	
                 _moveState = state;
@@ -508,12 +508,12 @@ namespace TORTEVIO.UI.Group.ShiningStar
 
             if ( b )
             {
-                Warning.SetColor(C.Ui.Alpha0);
+                Warning.SetColor(global::C.Ui.Alpha0);
                 _playWarning	= false;
             }
             else
             {
-                Warning.SetColor(C.Ui.AlphaPer5);
+                Warning.SetColor(global::C.Ui.AlphaPer5);
             }
             
         }
@@ -527,11 +527,11 @@ namespace TORTEVIO.UI.Group.ShiningStar
 
             if (b)
             {
-                SpeedUp.SetColor(C.Ui.Alpha0);
+                SpeedUp.SetColor(global::C.Ui.Alpha0);
             }
             else
             {
-                SpeedUp.SetColor(C.Ui.Alpha1);
+                SpeedUp.SetColor(global::C.Ui.Alpha1);
             }
         }
 
@@ -549,9 +549,9 @@ namespace TORTEVIO.UI.Group.ShiningStar
             {
                 // Fades in to half alpha, then out to zero. _warningTime resets on each switch and
                 // grows 8 times per second, so each half lasts about 1/8 s.
-                if (Warning.GetColor().a < C.Ui.AlphaPer5.a )
+                if (Warning.GetColor().a < global::C.Ui.AlphaPer5.a )
                 {
-                    Warning.SetColor(Color.Lerp(C.Ui.Alpha0, C.Ui.AlphaPer5, _warningTime));
+                    Warning.SetColor(Color.Lerp(global::C.Ui.Alpha0, global::C.Ui.AlphaPer5, _warningTime));
                 }
                 else
                 {
@@ -560,9 +560,9 @@ namespace TORTEVIO.UI.Group.ShiningStar
             }
             else
             {
-                if (Warning.GetColor().a > C.Ui.Alpha0.a)
+                if (Warning.GetColor().a > global::C.Ui.Alpha0.a)
                 {
-                    Warning.SetColor(Color.Lerp(C.Ui.AlphaPer5, C.Ui.Alpha0, _warningTime));
+                    Warning.SetColor(Color.Lerp(global::C.Ui.AlphaPer5, global::C.Ui.Alpha0, _warningTime));
                 }
                 else
                 {
@@ -570,7 +570,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
                 }
             }
             
-            _warningTime += Time.deltaTime * 8.0f;
+            _warningTime += UnityEngine.Time.deltaTime * 8.0f;
         }
         /// <summary> 기다림 
         /// </summary>
@@ -586,9 +586,9 @@ namespace TORTEVIO.UI.Group.ShiningStar
             // stops until the next phase.
             if (_waitingIncrease)
             {
-                if (SpeedUp.GetColor().a < C.Ui.Alpha1.a )
+                if (SpeedUp.GetColor().a < global::C.Ui.Alpha1.a )
                 {
-                    SpeedUp.SetColor(Color.Lerp(C.Ui.Alpha0, C.Ui.Alpha1, _waitTime));
+                    SpeedUp.SetColor(Color.Lerp(global::C.Ui.Alpha0, global::C.Ui.Alpha1, _waitTime));
                 }
                 else
                 {
@@ -597,9 +597,9 @@ namespace TORTEVIO.UI.Group.ShiningStar
             }
             else
             {
-                if (SpeedUp.GetColor().a > C.Ui.Alpha0.a)
+                if (SpeedUp.GetColor().a > global::C.Ui.Alpha0.a)
                 {
-                    SpeedUp.SetColor(Color.Lerp(C.Ui.Alpha1, C.Ui.Alpha0, _waitTime));
+                    SpeedUp.SetColor(Color.Lerp(global::C.Ui.Alpha1, global::C.Ui.Alpha0, _waitTime));
                 }
                 else
                 {
@@ -610,7 +610,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
                 }
             }
 
-            _waitTime += Time.deltaTime * 1.0f * 3.0f;
+            _waitTime += UnityEngine.Time.deltaTime * 1.0f * 3.0f;
         }
 
         /// <summary> 바구니와 드랍 오브젝트 충돌 검사
@@ -645,7 +645,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
             for (int n = 0; n < objects.Length; ++n)
             {
                 DropObjControl_AutoGen drop = objects[n];
-                if ( drop.State == DropObjControl_AutoGen.ObjectState.None )
+                if ( drop.State == DropObjectState.Hide )
                 {
                     continue;
                 }
@@ -723,7 +723,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
                 int index = -1;
                 for (int n = 0; n < count; ++n)
                 {
-                    if ( dropObjects[n].State == DropObjControl_AutoGen.ObjectState.None )
+                    if ( dropObjects[n].State == DropObjectState.Hide )
                     {
                         index			= n;
                         break;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using T;
 using T.Data;
-using T.Data.With;
 using TORTEVIO.VVAttribute;
 
 namespace TORTEVIO.UI.Group.LoadingPanel.FromGroupInner

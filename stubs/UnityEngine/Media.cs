@@ -1,0 +1,105 @@
+// Stand-in for the Unity engine (UnityEngine assembly): not Unity, only the members the game's code calls.
+// Components and assets that show or sound nothing: Camera, AudioSource/AudioClip/AudioListener (silent;
+// clips are 0 s long, so a non-looping sound has finished at once), Texture2D/Sprite (pixels kept in memory),
+// Animator (nothing to animate: every state has finished, normalizedTime 1), immediate-mode GUI (draws nothing,
+// no button is ever pressed).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+        public static Camera main
+        {
+            get { return Engine.AllActiveObjects().Where(g => g.tag == "MainCamera").SelectMany(g => g.GetComponents<Camera>()).FirstOrDefault(c => c.enabled); }
+        }
+        public float orthographicSize { get; set; } = 5f;
+    }
+
+    public class AudioClip : Object { }
+
+    public class AudioSource : Behaviour
+    {
+        bool m_playing;
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public float spatialBlend { get; set; }
+        public bool mute { get; set; }
+        public bool loop { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public float time { get; set; }
+        public bool isPlaying { get { return m_playing && loop && clip != null && isActiveAndEnabled; } }
+        public void Play() { m_playing = true; }
+        public void Stop() { m_playing = false; }
+        public void Pause() { m_playing = false; }
+    }
+
+    public class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1f;
+    }
+
+    public enum TextureFormat { RGB24 = 3 }
+    public enum FilterMode { Point = 0, Bilinear = 1 }
+
+    public class Texture : Object
+    {
+        internal int m_width, m_height;
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+    }
+
+    public class Texture2D : Texture
+    {
+        readonly Color[] m_pixels;
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain)
+        {
+            m_width = width; m_height = height;
+            m_pixels = new Color[Math.Max(0, width * height)];
+        }
+        public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_width && y < m_height) m_pixels[y * m_width + x] = color; }
+        public void Apply() { }
+    }
+
+    public class Sprite : Object
+    {
+        internal Texture2D m_texture;
+        public Rect rect { get; private set; }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { m_texture = texture, rect = rect, name = texture != null ? texture.name : "" };
+        }
+    }
+
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+    }
+
+    public class AnimationClip : Object { }
+
+    public struct AnimatorStateInfo
+    {
+        public float normalizedTime { get { return 1f; } }
+    }
+
+    public class Animator : Behaviour
+    {
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public void Play(string stateName, int layer, float normalizedTime) { }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
+    }
+
+    public static class GUI
+    {
+        public delegate void WindowFunction(int id);
+        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
+        {
+            func?.Invoke(id);
+            return clientRect;
+        }
+        public static void Label(Rect position, string text) { }
+        public static bool Button(Rect position, string text) { return false; }
+    }
+}
