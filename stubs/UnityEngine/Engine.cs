@@ -35,7 +35,6 @@ namespace UnityEngine
         static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, double>> s_destroyQueue = new List<KeyValuePair<Object, double>>();
         static int s_deferDepth;
-        static int s_order;
         internal enum Phase { Other, Normal, EndOfFrame }
         static Phase s_phase;
 
@@ -192,7 +191,7 @@ namespace UnityEngine
             c.gameObject = go;
             go.m_components.Add(c);
             var mb = c as MonoBehaviour;
-            if (mb != null) { mb.m_order = ++s_order; s_behaviours.Add(mb); }
+            if (mb != null) s_behaviours.Add(mb);
             return c;
         }
 
@@ -524,13 +523,6 @@ namespace UnityEngine
         static readonly Dictionary<Type, Messages> s_messages = new Dictionary<Type, Messages>();
         static readonly Type[] s_bool = { typeof(bool) };
 
-        internal static MethodInfo FindMethod(Type type, string name, int argCount)
-        {
-            for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
-                foreach (var m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (m.Name == name && !m.IsAbstract && !m.ContainsGenericParameters && m.GetParameters().Length == argCount) return m;
-            return null;
-        }
         static MethodInfo FindMessage(Type type, string name, Type[] sig)
         {
             for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)

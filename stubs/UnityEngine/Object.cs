@@ -87,8 +87,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool m_awoken, m_enableCalled, m_started, m_registered;
-        internal int m_order;
+        internal bool m_awoken, m_enableCalled, m_started;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -99,16 +98,6 @@ namespace UnityEngine
                 return null;
             }
             return Engine.StartCoroutine(this, routine);
-        }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            var m = Engine.FindMethod(GetType(), methodName, value == null ? 0 : 1);
-            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-            var r = m.Invoke(this, value == null ? null : new[] { value }) as IEnumerator;
-            if (r == null) return null;
-            if (m_dead || gameObject == null || !gameObject.activeInHierarchy) return null;
-            return Engine.StartCoroutine(this, r);
         }
 
         public static void print(object message) { Debug.Log(message); }

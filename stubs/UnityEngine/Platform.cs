@@ -53,6 +53,11 @@ namespace UnityEngine
         public static void Quit() { Host.QuitRequested = true; }
     }
 
+    public static class SystemInfo
+    {
+        public static string deviceUniqueIdentifier { get { return "device-" + System.Environment.MachineName; } }
+    }
+
     public static class Screen
     {
         public static int width { get; internal set; } = 720;

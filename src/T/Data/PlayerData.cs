@@ -471,7 +471,7 @@ namespace T.Data
         /// Marks UserId as the key member for code that reads System.ComponentModel.DataAnnotations
         /// attributes.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.KeyAttribute]
         public string UserId { get; set; }
         public string Nickname { get; set; }
         public TORTEVIO.Option.Country Country { get; set; }

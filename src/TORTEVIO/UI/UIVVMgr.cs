@@ -117,7 +117,7 @@ namespace TORTEVIO.UI
         /// </summary>
         private void OnApplicationPause(bool pause)
         {
-            if(pause && Starter.GetStartStep() >= Starter.K.Step.Inited && IsPlayingMiniGame())
+            if(pause && Starter.GetStartStep() > Starter.K.Step.Inited && IsPlayingMiniGame())
             {
                 // While DelayPauseWindow is still in the future, the pause is suppressed and the
                 // delay is pushed two seconds past now. Repeated pauses inside the window keep
@@ -1239,7 +1239,7 @@ namespace TORTEVIO.UI
                                 else if(global::UI.G.LoginType == Api.Game.LogInType.GameCenter) 
                                 {
                                 
-                                    Api.GameCenterManager.Instance.LogOutWhenLogIn();
+                                    Api.GameCenterManager.Instance.LogOutWhenLogIn2();
                                 }
                             }
                             UnShowGroup(K.Group.SelectLogin);

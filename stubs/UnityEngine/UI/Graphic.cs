@@ -31,6 +31,9 @@ namespace UnityEngine.UI
         public virtual Color color { get { return m_Color; } set { m_Color = value; } }
 
         public RectTransform rectTransform { get { return transform as RectTransform; } }
+
+        // Faded out (0) or shown (1) by its control, as a toggle's mark is while the toggle is off.
+        internal float m_CrossFadeAlpha = 1f;
     }
 
     public abstract class MaskableGraphic : Graphic

@@ -67,7 +67,7 @@ namespace UnityEngine.UI
         [SerializeField] ToggleEvent m_OnValueChanged = new ToggleEvent();
 
         // The mark shown while the toggle is on.
-        public Graphic graphic { get { return m_Graphic; } set { m_Graphic = value; } }
+        public Graphic graphic { get { return m_Graphic; } set { m_Graphic = value; ShowMark(); } }
         public ToggleEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
         public ToggleGroup group
@@ -93,6 +93,7 @@ namespace UnityEngine.UI
                 bool inGroup = GroupInForce();
                 if (!value && inGroup && !m_Group.allowSwitchOff && !m_Group.AnyOtherOn(this)) return;
                 m_IsOn = value;
+                ShowMark();
                 if (value && inGroup) m_Group.TurnOthersOff(this);
                 m_OnValueChanged.Invoke(m_IsOn);
             }
@@ -105,8 +106,15 @@ namespace UnityEngine.UI
 
         void OnEnable()
         {
+            ShowMark();
             // A toggle that comes back on screen while on turns the other toggles of its group off.
             if (m_IsOn && GroupInForce()) m_Group.TurnOthersOff(this);
+        }
+
+        // The mark is shown while on and faded out while off.
+        void ShowMark()
+        {
+            if (m_Graphic != null) m_Graphic.m_CrossFadeAlpha = m_IsOn ? 1f : 0f;
         }
 
         // A click: flips the value when the toggle is usable.
