@@ -61,7 +61,7 @@ namespace GameServer
         public string Handle(string packetName, string requestJson)
         {
             Packet packet;
-            if (!Enum.TryParse(packetName, out packet) || packet == Packet.End)
+            if (!System.Enum.TryParse(packetName, out packet) || packet == Packet.End)
                 return Error(new VersionCheck.Res(), Err.InvalidReqValue);
             switch (packet)
             {
@@ -231,7 +231,6 @@ namespace GameServer
             user.KeyGame = req.GameType;
             user.Data.MiniGameKey = _random.Next(1, int.MaxValue);
             user.Data.PlayCount++;
-            res.GameType = req.GameType;
             res.MiniGamekey = user.Data.MiniGameKey;
             return res;
         }
