@@ -2,8 +2,9 @@
 // src/BestHTTP holds its delegates and enums). Only the members the game's code calls. The request is
 // real: System.Net.Http sends it when Send() is called.
 // Game time stands still while the network works, so runs are repeatable:
-// - `yield return StartCoroutine(request)`: the request is an IEnumerator whose first MoveNext waits
-//   (blocking) until the response is in, then ends; the coroutine goes on at once.
+// - `yield return StartCoroutine(request)`: the request is an IEnumerator that, like a real request,
+//   takes at least one frame: its first MoveNext yields, its second waits (blocking) until the
+//   response is in, then ends.
 // - a request made with a callback: the callback runs on the main thread on the frame after Send(),
 //   from a hidden object (as BestHTTP's own update object does), which waits (blocking) until the
 //   response is in.
@@ -162,8 +163,11 @@ namespace BestHTTP
 
         // IEnumerator: one step that waits for the response and ends.
         public object Current { get { return null; } }
+        bool _yielded;
+
         public bool MoveNext()
         {
+            if (!_yielded) return _yielded = true;
             Complete();
             return false;
         }

@@ -3,6 +3,7 @@
 // Ask.Event, Melvania.Logic's ranking hooks).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using P;
@@ -27,9 +28,13 @@ namespace GameServer
 
         readonly Dictionary<string, User> _users = new Dictionary<string, User>();
         readonly Random _random = new Random();
+        readonly string _statePath;
 
-        public Logic()
+        public Logic(string statePath = null)
         {
+            _statePath = statePath;
+            if (_statePath != null && File.Exists(_statePath))
+                _users = TORTEVIO.Json.F.ToObject<Dictionary<string, User>>(File.ReadAllText(_statePath));
             Melvania.Logic.GetRankTop100 = type => Ranked(type).Take(Top).ToList();
             Melvania.Logic.RankFromMe = (type, userId) =>
             {
@@ -117,7 +122,14 @@ namespace GameServer
                 return Error(new GameReview.Res(), Err.InvalidReqValue);
             }
             res.PlayerData = user.Data.GetChangeDatas(before);
+            Save();
             return TORTEVIO.Json.F.ToJson(res);
+        }
+
+        void Save()
+        {
+            if (_statePath != null)
+                File.WriteAllText(_statePath, TORTEVIO.Json.F.ToJson(_users));
         }
 
         static Ty Read<Ty>(string json) { return TORTEVIO.Json.F.ToObject<Ty>(json); }
@@ -170,6 +182,7 @@ namespace GameServer
             res.PlayerData = JObject.FromObject(user.Data);
             if (user.Data.UserState == UserState.Block)
                 res.Result = Err.UserBlockState;
+            Save();
             return TORTEVIO.Json.F.ToJson(res);
         }
 

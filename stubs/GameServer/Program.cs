@@ -2,7 +2,8 @@
 // It serves http://127.0.0.1:<port>/game/<P.Packet name> (POST), reads each request into the game's own
 // P.<Packet>.Req class from the {"Bytes": base64 of raw deflate of UTF-8 JSON} wrapper (T.Packet.PacketText,
 // TORTEVIO.Compress.Act) and answers with the game's own P.<Packet>.Res class, wrapped the same way.
-// State (users, tokens, PlayerData, mini-game keys, best scores) lives in memory.
+// State (users, tokens, PlayerData, mini-game keys, best scores) lives in memory, and in a state file
+// when one is named, so that a later start of the game finds its account again.
 using System;
 using System.IO;
 using System.Net;
@@ -16,17 +17,49 @@ namespace GameServer
         public static int Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : (Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? "5080");
+            var listener = Start(int.Parse(port), args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("GAME_SERVER_STATE"));
+            Console.Error.WriteLine("game server stand-in on " + BaseUrl(listener));
+            while (listener.IsListening)
+                Thread.Sleep(1000);
+            return 0;
+        }
+
+        /// <summary>Starts listening on http://127.0.0.1:port/game/ (port 0: a free port) and serves
+        /// requests on a background thread, so a host program can run the server in its own process.</summary>
+        public static HttpListener Start(int port, string statePath = null)
+        {
+            if (port == 0)
+            {
+                var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/game/");
             listener.Start();
-            Console.Error.WriteLine("game server stand-in on http://127.0.0.1:" + port + "/game/");
-            var logic = new Logic();
-            while (listener.IsListening)
+            var logic = new Logic(statePath);
+            var thread = new Thread(() =>
             {
-                var context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Serve(logic, context));
-            }
-            return 0;
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); }
+                    catch (Exception) { break; }
+                    ThreadPool.QueueUserWorkItem(_ => Serve(logic, context));
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            return listener;
+        }
+
+        /// <summary>The base URL the listener serves, e.g. http://127.0.0.1:5080/game/.</summary>
+        public static string BaseUrl(HttpListener listener)
+        {
+            foreach (var prefix in listener.Prefixes)
+                return prefix;
+            return null;
         }
 
         static void Serve(Logic logic, HttpListenerContext context)
