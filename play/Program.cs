@@ -15,6 +15,8 @@
 //   type <Group>.<Key> <text>    type into an input field and finish editing
 //   key <KeyCode>                a key for one frame (key escape; names as UnityEngine.KeyCode, any case)
 //   wait <seconds>               let game time pass
+//   sleep <seconds>              let game time pass at the clock's pace (frames keep running): for the game's own
+//                                clock (DateTime.UtcNow) timers, e.g. a packet type just answered is refused 0.5 s
 //   screen                       only print
 //   quit                         stop (so does the end of input)
 //   A target may go into a scroll list's rows: tap RankingPage.OnlineRankingScroll[0].Bg
@@ -107,10 +109,11 @@ namespace Play
                 case "screen":
                     return null;
                 case "wait":
+                case "sleep":
                     float seconds;
                     if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) || seconds < 0)
-                        return "wait takes seconds, e.g. wait 2.5";
-                    screen.Run(seconds);
+                        return verb + " takes seconds, e.g. wait 2.5";
+                    if (verb == "sleep") screen.RunOnClock(seconds); else screen.Run(seconds);
                     return null;
                 case "key":
                     KeyCode key;
@@ -174,6 +177,20 @@ namespace Play
                 WatchPopup();
                 if (Host.QuitRequested) return;
             } while (passed < seconds - 1e-6);
+        }
+
+        // As Run, but each frame waits for the clock, so the real time passed is the game time passed.
+        public void RunOnClock(float seconds)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            double passed = 0;
+            do
+            {
+                Run(0);
+                passed += Application.targetFrameRate > 0 ? 1.0 / Application.targetFrameRate : 1.0 / 60;
+                int ahead = (int)(passed * 1000 - clock.ElapsedMilliseconds);
+                if (ahead > 0) System.Threading.Thread.Sleep(ahead);
+            } while (passed < seconds - 1e-6 && !Host.QuitRequested);
         }
 
         void WatchPopup()

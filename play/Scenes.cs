@@ -24,7 +24,8 @@
 //   banner over a game); windows opened over a page 30; windows opened from another window (SelectCountryWindow
 //   and SelectLogin from OptionWindow, NicknameWindow after SelectLogin) 35; PopupWindow 50 (over any window);
 //   LogoPanel 60 (the logo covers the loading panel until it is closed). A group not named here is a page (10).
-// Sizes: see ScreenSize. Scene references held in a group's own fields: see WireFields.
+// Sizes: see ScreenSize. Scene references held in a group's own fields: see WireFields. Places of layout
+// markers: see MarkerPosition. Outlines on texts: see s_outlined. Images switched off at load: see StartsOff.
 // Buttons whose group reacts to a press and its release (OnControl.PressBttton/ExitButton), ButtonAbility
 // Click_Press with an EventTrigger: ShiningStar Left and Right. Every other button: Click.
 using System;
@@ -59,6 +60,38 @@ namespace Play
         static readonly HashSet<string> s_fullScreen = new HashSet<string> { "BgPanel", "Bg", "Background", "GameView" };
 
         static readonly HashSet<string> s_pressButtons = new HashSet<string> { "ShiningStar.Left", "ShiningStar.Right" };
+
+        // Texts whose group reads an Outline on them (GetComponent<Outline>): the combo counters.
+        static readonly HashSet<string> s_outlined = new HashSet<string> { "GemStoneCatch.Combo", "PenguinHouse.Combo" };
+
+        // Images switched off in the scene, that the code switches on when needed: GemStoneCatch's Frame01..28
+        // (the highlight of the tapped box) and Cover01..35 (the covers over the board while paused).
+        static bool StartsOff(string groupName, string key)
+        {
+            return groupName == "GemStoneCatch" && (key.StartsWith("Frame") || key.StartsWith("Cover"));
+        }
+
+        // Layout markers a game reads its places from (anchoredPosition): PenguinHouse's queue Pos1 (front,
+        // low in the middle) to Pos9 (back), 60 apart up the screen; LeftPos/RightPos beside the front, where a
+        // sent penguin walks off; HidePos where the line leads, past the top edge (the queue runs off there on a
+        // wrong tap). DessertRunner's AlayImage: the right end of Alay's run along the question row (the row is
+        // laid out around the middle, up to 7 items of 100 + 2 apart: x within +-353), just past the screen edge;
+        // the left end mirrors it. GemStoneCatch's RunIlenoar: the right end of the runner's crossing (the left
+        // end mirrors it), just past the screen edge; HideIlenoar: where the thief waits unseen, below the bottom
+        // edge (it comes up to the middle, 0,0, to steal).
+        static Vector2? MarkerPosition(string groupName, string key)
+        {
+            if (groupName == "DessertRunner" && key == "AlayImage") return new Vector2(420, 0);
+            if (groupName == "GemStoneCatch" && key == "RunIlenoar") return new Vector2(420, 0);
+            if (groupName == "GemStoneCatch" && key == "HideIlenoar") return new Vector2(0, -700);
+            if (groupName != "PenguinHouse") return null;
+            int n;
+            if (key.StartsWith("Pos") && int.TryParse(key.Substring(3), out n)) return new Vector2(0, -300 + 60 * (n - 1));
+            if (key == "LeftPos") return new Vector2(-240, -300);
+            if (key == "RightPos") return new Vector2(240, -300);
+            if (key == "HidePos") return new Vector2(0, 700);
+            return null;
+        }
 
         public static Type GameType(string fullName) { return Game.GetType(fullName); }
 
@@ -157,10 +190,35 @@ namespace Play
                 if (key == "None" || key == "End" || key == "Root") continue;
                 var child = new GameObject(key, typeof(RectTransform));
                 if (s_fullScreen.Contains(key)) child.GetComponent<RectTransform>().sizeDelta = ScreenSize;
+                var marker = MarkerPosition(name, key);
+                if (marker.HasValue) child.GetComponent<RectTransform>().anchoredPosition = marker.Value;
                 child.transform.SetParent(root.transform, false);
                 AddControl(name, groupType, child, key);
+                if (s_outlined.Contains(name + "." + key)) child.AddComponent<Outline>();
+                if (StartsOff(name, key)) child.GetComponent<Image>().enabled = false;
             }
             WireFields(name, group, root);
+            Nest(name, root);
+        }
+
+        // ResultGame's NewRecordText is the label on the NewRecord badge, shown and hidden with it.
+        // Controls that move together, held by the one that moves (as the scene nests them): ShiningStar's
+        // LutieN holds her image LutieImageN and her basket BasketN; both Luties run along a line near the
+        // bottom (y -420: the code catches drops whose y is within -510..-335) that holds them, so the code's
+        // LutieN.anchoredPosition (x, 0) stands on that line.
+        static void Nest(string name, GameObject root)
+        {
+            if (name == "ResultGame") root.transform.Find("NewRecordText").SetParent(root.transform.Find("NewRecord"), false);
+            if (name != "ShiningStar") return;
+            var line = Child(root, "LutieLine");
+            line.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -420);
+            foreach (var n in new[] { "1", "2" })
+            {
+                var lutie = root.transform.Find("Lutie" + n);
+                root.transform.Find("LutieImage" + n).SetParent(lutie, false);
+                root.transform.Find("Basket" + n).SetParent(lutie, false);
+                lutie.SetParent(line.transform, false);
+            }
         }
 
         // Scene references a group class holds in its own fields (set in the scene, not found by code):
@@ -179,6 +237,8 @@ namespace Play
         // Blank sprites named after the group's InnerLocalSprite entries, each at its atlas slot
         // (s_SpriteStartIndices; an entry at -1 has no slot). A slot between one entry's start and the next
         // start is a further frame of that entry: "<Name>#1", "<Name>#2", ...
+        // An entry read by key (Get<Name>(key): GetIconFood(Food), GetBanner(MiniGame)) is at its start plus
+        // the key's value (keys count from 1, None = 0 reads the slot before): "<Name>#<key value>".
         static UnityEngine.Sprite[] LocalSpriteAtlas(Type groupType)
         {
             Type inner = null;
@@ -192,7 +252,20 @@ namespace Play
             {
                 int v = Convert.ToInt32(value);
                 int slot = v < starts.Length ? starts[v] : v;
-                if (slot >= 0 && !names.ContainsKey(slot)) names[slot] = System.Enum.GetName(info, value);
+                if (slot >= 0 && !names.ContainsKey(slot) && KeyType(inner, System.Enum.GetName(info, value)) == null) names[slot] = System.Enum.GetName(info, value);
+            }
+            foreach (var value in System.Enum.GetValues(info))
+            {
+                var keys = KeyType(inner, System.Enum.GetName(info, value));
+                int v = Convert.ToInt32(value);
+                int slot = v < starts.Length ? starts[v] : v;
+                if (keys != null)
+                    foreach (var key in System.Enum.GetValues(keys))
+                    {
+                        int k = Convert.ToInt32(key);
+                        if (k > 0 && slot + k >= 0 && System.Enum.GetName(keys, key) != "End" && !names.ContainsKey(slot + k))
+                            names[slot + k] = System.Enum.GetName(info, value) + "#" + k;
+                    }
             }
             int length = names.Count == 0 ? 0 : names.Keys.Max() + 1;
             var atlas = new UnityEngine.Sprite[length];
@@ -206,6 +279,14 @@ namespace Play
                 atlas[i] = Blank(name);
             }
             return atlas;
+        }
+
+        // The key enum of an entry's Get<Name>(key) accessor, or null.
+        static Type KeyType(Type inner, string entry)
+        {
+            var get = inner.GetMethod("Get" + entry);
+            var parameters = get == null ? null : get.GetParameters();
+            return parameters != null && parameters.Length == 1 && parameters[0].ParameterType.IsEnum ? parameters[0].ParameterType : null;
         }
 
         public static UnityEngine.Sprite Blank(string name)

@@ -77,7 +77,7 @@ namespace UnityEngine
         // What a player sees on the object itself (not its children), e.g.
         //   "Score: 10"  sprite=btn_ok  button(disabled)  toggle=on  slider=30/60  input="abc"
         // "hidden" for an object that is not active; Text and Image only while enabled and not faded out
-        // (a toggle's mark while the toggle is off).
+        // (a toggle's mark while the toggle is off; a colour of alpha 0).
         public static string Describe(GameObject target)
         {
             if (target == null) return "";
@@ -87,7 +87,7 @@ namespace UnityEngine
             {
                 var b = c as Behaviour;
                 if (b != null && !b.enabled) continue;
-                if (c is Graphic gr && gr.m_CrossFadeAlpha <= 0f) continue;
+                if (c is Graphic gr && (gr.m_CrossFadeAlpha <= 0f || gr.color.a <= 0f)) continue;
                 if (c is InputField f) parts.Add("input=\"" + f.text + "\"");
                 else if (c is Button bt) parts.Add(bt.interactable ? "button" : "button(disabled)");
                 else if (c is Toggle tg) parts.Add("toggle=" + (tg.isOn ? "on" : "off") + (tg.interactable ? "" : "(disabled)"));

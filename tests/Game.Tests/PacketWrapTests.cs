@@ -5,7 +5,9 @@ using Xunit;
 namespace Game.Tests
 {
     // The wire of every packet (jobs 1-14): JSON, UTF-8, raw deflate, wrapped in T.Packet.PacketText as
-    // JSON again (Server.MakeData going out, Server.SendPacket's unwrapping coming back).
+    // JSON again (Server.MakeData going out, Server.SendPacket's unwrapping coming back). In the World
+    // collection: GetFromPool fills the one request object that the game's own sends use too.
+    [Collection("World")]
     public class PacketWrapTests
     {
         // Server.SendPacket's reading steps: PacketText from JSON, decompress, UTF-8.

@@ -187,9 +187,10 @@ namespace Game.Tests
             using (var server = ServerAnswering(new P.StarGameResult.Res { Score = score, GameRank = 4, TotalRank = 9 }))
             {
                 TORTEVIO.UI.Group.ShiningStar.CallToMgr.SendShiningStarResult(3, 2, 1, 4, score, 60f);
-                for (int i = 0; i < 30 && G.Game.LocalRank == -5; ++i)
+                for (int i = 0; i < 600 && G.Game.LocalRank == -5; ++i)
                     Host.Step();
             }
+            if (System.IO.Directory.Exists(Host.PrefsFolder)) System.IO.Directory.Delete(Host.PrefsFolder, true);
 
             var ranks = UserData.Instance.LocalStarValue.Ranks;
             Assert.Equal(rank, G.Game.LocalRank);
