@@ -9,18 +9,21 @@
 //   --prefs DIR      GAME_PREFS_DIR    where PlayerPrefs are kept (a second start finds what the first saved)
 //   --seed N         GAME_SEED         UnityEngine.Random's seed
 //   --resources DIR  GAME_RESOURCES_DIR  what Resources.Load reads (default: Resources beside play)
+//   --language L                       the device's system language (Application.systemLanguage), English
+//                                      (default) or Korean; the game picks its text tables from it
 // Input, one command a line (# starts a comment; blank lines are skipped):
 //   tap <Group>.<Key>            press and release (e.g. tap MainPage.OptionButton)
 //   hold <Group>.<Key>           press and keep holding;  release <Group>.<Key>  lift it
 //   type <Group>.<Key> <text>    type into an input field and finish editing
 //   key <KeyCode>                a key for one frame (key escape; names as UnityEngine.KeyCode, any case)
+//   pause on | pause off         the app goes to the background / comes back (OnApplicationPause(true/false))
 //   wait <seconds>               let game time pass
 //   sleep <seconds>              let game time pass at the clock's pace (frames keep running): for the game's own
 //                                clock (DateTime.UtcNow) timers, e.g. a packet type just answered is refused 0.5 s
 //   screen                       only print
 //   quit                         stop (so does the end of input)
 //   A target may go into a scroll list's rows: tap RankingPage.OnlineRankingScroll[0].Bg
-// After tap/hold/release/type/key, 0.5 s of game time passes so the result shows. Then, after every command:
+// After tap/hold/release/type/key/pause, 0.5 s of game time passes so the result shows. Then, after every command:
 //   > <the command>
 //   ! <why the command could not be done>          (only then: no such object, hidden, covered by a
 //                                                    group drawn above it whose backdrop takes the touch)
@@ -30,6 +33,8 @@
 //                                                    "  LoadingBar slider=0.4/1", "  Nickname input=\"abc\""
 //     <Key>[<row>].<ItemKey> <what is shown>         the rows of a scroll list
 //   [<Object>] order=<n>                             a shown canvas that is not a group (the boot logo)
+//   [GUI] window "<caption>"                         what the immediate-mode GUI (OnGUI) drew in the last frame:
+//     label "<text>" / button "<text>"                a window with its labels and buttons (or such a line alone)
 //   popup <PopupType>                                each popup shown since the last print
 //   url <address>                                    each URL opened since the last print
 //   quit requested                                   the game asked to quit (play stops)
@@ -60,8 +65,9 @@ namespace Play
                     case "--prefs": Host.PrefsFolder = value; i++; break;
                     case "--seed": Host.Seed = int.Parse(value, CultureInfo.InvariantCulture); i++; break;
                     case "--resources": Host.ResourcesFolder = value; i++; break;
+                    case "--language": Host.SetSystemLanguage((SystemLanguage)System.Enum.Parse(typeof(SystemLanguage), value, true)); i++; break;
                     default:
-                        Console.Error.WriteLine("usage: play [--server URL] [--prefs DIR] [--seed N] [--resources DIR] < commands");
+                        Console.Error.WriteLine("usage: play [--server URL] [--prefs DIR] [--seed N] [--resources DIR] [--language English|Korean] < commands");
                         return 2;
                 }
             }
@@ -120,6 +126,10 @@ namespace Play
                     if (!System.Enum.TryParse(rest, true, out key) || !System.Enum.IsDefined(typeof(KeyCode), key))
                         return "no key " + rest;
                     Host.PressKey(key);
+                    break;
+                case "pause":
+                    if (rest != "on" && rest != "off") return "pause takes on or off";
+                    Host.SetApplicationPause(rest == "on");
                     break;
                 case "tap":
                 case "hold":
@@ -266,6 +276,7 @@ namespace Play
                     Console.WriteLine("[" + root.name + "] order=" + s.Item1 + (what.Length > 0 ? " " + what : ""));
                 }
             }
+            foreach (var g in Host.GuiShown) Console.WriteLine(g.StartsWith(" ") ? g : "[GUI] " + g);
             foreach (var p in _popups) Console.WriteLine("popup " + p);
             _popups.Clear();
             for (; _urlsPrinted < Host.OpenedUrls.Count; _urlsPrinted++) Console.WriteLine("url " + Host.OpenedUrls[_urlsPrinted]);

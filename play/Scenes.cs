@@ -26,6 +26,7 @@
 //   LogoPanel 60 (the logo covers the loading panel until it is closed). A group not named here is a page (10).
 // Sizes: see ScreenSize. Scene references held in a group's own fields: see WireFields. Places of layout
 // markers: see MarkerPosition. Outlines on texts: see s_outlined. Images switched off at load: see StartsOff.
+// Controls held by the control that moves them: see Nest.
 // Buttons whose group reacts to a press and its release (OnControl.PressBttton/ExitButton), ButtonAbility
 // Click_Press with an EventTrigger: ShiningStar Left and Right. Every other button: Click.
 using System;
@@ -74,7 +75,9 @@ namespace Play
         // Layout markers a game reads its places from (anchoredPosition): PenguinHouse's queue Pos1 (front,
         // low in the middle) to Pos9 (back), 60 apart up the screen; LeftPos/RightPos beside the front, where a
         // sent penguin walks off; HidePos where the line leads, past the top edge (the queue runs off there on a
-        // wrong tap). DessertRunner's AlayImage: the right end of Alay's run along the question row (the row is
+        // wrong tap); Penguin1..4, the side signs (odd left, even right, as SetPenguinImage sends them), just above
+        // the bottom edge, so that the 150 drop the code hides a sign by takes it below the edge.
+        // DessertRunner's AlayImage: the right end of Alay's run along the question row (the row is
         // laid out around the middle, up to 7 items of 100 + 2 apart: x within +-353), just past the screen edge;
         // the left end mirrors it. GemStoneCatch's RunIlenoar: the right end of the runner's crossing (the left
         // end mirrors it), just past the screen edge; HideIlenoar: where the thief waits unseen, below the bottom
@@ -90,6 +93,7 @@ namespace Play
             if (key == "LeftPos") return new Vector2(-240, -300);
             if (key == "RightPos") return new Vector2(240, -300);
             if (key == "HidePos") return new Vector2(0, 700);
+            if (key.StartsWith("Penguin") && int.TryParse(key.Substring(7), out n)) return new Vector2((n % 2 == 1 ? -1 : 1) * (n <= 2 ? 240 : 120), -540);
             return null;
         }
 
@@ -201,7 +205,8 @@ namespace Play
             Nest(name, root);
         }
 
-        // ResultGame's NewRecordText is the label on the NewRecord badge, shown and hidden with it.
+        // ResultGame's NewRecordText is the label on the NewRecord badge, shown and hidden with it; PauseWindow's
+        // LimitCount (the pauses left) is the text of its MessagePanel, shown only for the games that count pauses.
         // Controls that move together, held by the one that moves (as the scene nests them): ShiningStar's
         // LutieN holds her image LutieImageN and her basket BasketN; both Luties run along a line near the
         // bottom (y -420: the code catches drops whose y is within -510..-335) that holds them, so the code's
@@ -209,6 +214,7 @@ namespace Play
         static void Nest(string name, GameObject root)
         {
             if (name == "ResultGame") root.transform.Find("NewRecordText").SetParent(root.transform.Find("NewRecord"), false);
+            if (name == "PauseWindow") root.transform.Find("LimitCount").SetParent(root.transform.Find("MessagePanel"), false);
             if (name != "ShiningStar") return;
             var line = Child(root, "LutieLine");
             line.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -420);

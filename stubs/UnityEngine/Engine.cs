@@ -690,6 +690,7 @@ namespace UnityEngine
             ResumeCoroutines(Phase.Normal);
             s_phase = Phase.Other;
             ForEachActive(m => m.LateUpdate);
+            Host.GuiShown.Clear();
             ForEachActive(m => m.OnGUI);
             ResumeCoroutines(Phase.EndOfFrame);
             s_phase = Phase.Other;

@@ -25,6 +25,8 @@ namespace UnityEngine
 
         // What the game asked of the platform.
         public static List<string> OpenedUrls { get; } = new List<string>();
+        // What the last frame's immediate-mode GUI (OnGUI) drew, one entry a window, label or button.
+        public static List<string> GuiShown { get; } = new List<string>();
         public static bool QuitRequested { get; set; }
         // Errors logged through Debug.LogError*/LogException, and exceptions thrown by game code that the
         // engine caught (messages, coroutines), as Unity logs and continues.
@@ -44,7 +46,7 @@ namespace UnityEngine
             Random.Seed(s_seed);
             PlayerPrefs.Forget();
             Resources.Forget();
-            OpenedUrls.Clear(); QuitRequested = false; Errors.Clear(); Exceptions.Clear(); Paused = false;
+            OpenedUrls.Clear(); GuiShown.Clear(); QuitRequested = false; Errors.Clear(); Exceptions.Clear(); Paused = false;
         }
 
         // The builder creates the scene's objects (new GameObject, AddComponent, fields set); while it runs new

@@ -2,7 +2,7 @@
 // Components and assets that show or sound nothing: Camera, AudioSource/AudioClip/AudioListener (silent;
 // clips are 0 s long, so a non-looping sound has finished at once), Texture2D/Sprite (pixels kept in memory),
 // Animator (nothing to animate: every state has finished, normalizedTime 1), immediate-mode GUI (draws nothing,
-// no button is ever pressed).
+// no button is ever pressed; what the frame's OnGUI drew is listed in Host.GuiShown).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -94,12 +94,16 @@ namespace UnityEngine
     public static class GUI
     {
         public delegate void WindowFunction(int id);
+        static bool s_inWindow;
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
         {
-            func?.Invoke(id);
+            Host.GuiShown.Add("window \"" + text + "\"");
+            s_inWindow = true;
+            try { func?.Invoke(id); }
+            finally { s_inWindow = false; }
             return clientRect;
         }
-        public static void Label(Rect position, string text) { }
-        public static bool Button(Rect position, string text) { return false; }
+        public static void Label(Rect position, string text) { Host.GuiShown.Add((s_inWindow ? "  " : "") + "label \"" + text + "\""); }
+        public static bool Button(Rect position, string text) { Host.GuiShown.Add((s_inWindow ? "  " : "") + "button \"" + text + "\""); return false; }
     }
 }

@@ -14,9 +14,10 @@ namespace Game.Tests
             "wait 4\ntap SelectLogin.GuestButton\ntype NicknameWindow.InputField Penguin1\ntap NicknameWindow.Button\n" +
             "tap SelectCountryWindow.Flag3\ntap SelectCountryWindow.Button\ntap PopupWindow.OKButton\ntap LoadingPanel.BgPanel\n";
 
-        public static string Play(string prefs, string script)
+        // args: further play settings, e.g. "--language Korean".
+        public static string Play(string prefs, string script, string args = "")
         {
-            var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Play.dll") + "\" --prefs \"" + prefs + "\"")
+            var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Play.dll") + "\" --prefs \"" + prefs + "\" " + args)
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,

@@ -656,6 +656,7 @@ namespace TORTEVIO.UI
             if(Melvania.Game.F.HasRankingList(rType, vType))
             {
                 global::UI.G.RankingList = Melvania.Game.F.GetRankingList(rType, vType);
+                Group.RankingPage.ExternCall.SetRankingUI();
                 // groupView is false when the page is already open and only switches tabs. In that
                 // case the list is replaced but the group is not shown again.
                 if(groupView)
@@ -689,6 +690,7 @@ namespace TORTEVIO.UI
                     {
                         Melvania.Game.F.SetRankingList(rType, vType, onlineRank);
                         global::UI.G.RankingList = onlineRank;
+                        Group.RankingPage.ExternCall.SetRankingUI();
                         if(groupView)
                         {
                             ShowGroup(K.Group.RankingPage);

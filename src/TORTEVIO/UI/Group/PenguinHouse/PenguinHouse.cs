@@ -804,6 +804,8 @@ namespace TORTEVIO.UI.Group.PenguinHouse
                     l[i].SetMoveObject(move);
                 }
             }
+
+            if (stop) { _playRunning = false; SetLutieImage(); }
         }
 
         /// <summary>

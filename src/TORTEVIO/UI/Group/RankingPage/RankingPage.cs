@@ -161,7 +161,7 @@ namespace TORTEVIO.UI.Group.RankingPage
         protected override void VVUI_OnUpdate()
         {
             /// Update 가 호출되는 시점과 SetSprite가 호출되는 시점이 다르므로, 안전을 위해 표시상태를 확인한다.
-            if (State == TORTEVIO.UI.Group.K.State.Show && this.OnlineRankingScroll.gameObject.activeSelf)
+            if (State == TORTEVIO.UI.Group.K.State.Show)
             {
                 // Returns true only when the list data changed, so refocusing happens once per new
                 // list.

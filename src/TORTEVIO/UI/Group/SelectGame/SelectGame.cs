@@ -88,9 +88,10 @@ namespace TORTEVIO.UI.Group.SelectGame
 
                     bool different = false;
                     // The focus may have changed elsewhere while this screen was hidden, so it is
-                    // compared again on each show.
+                    // compared again on each show. A game with no records yet has no list to share:
+                    // its first result makes a new one, so the list is read again.
                     global::Utl.Common.IsDifference((int)_focusMiniGame, (int)G.Game.FocusGameType, ref different);
-                    if (different)
+                    if (different || _rankList == null)
                     {
                         SetInitUI();
                     }
