@@ -44,7 +44,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
+using TORTEVIO.UI.Controls;
+using TORTEVIO.UI.Group;
 using UnityEngine;
 
 namespace Play
@@ -166,15 +167,13 @@ namespace Play
     // Runs frames and reads what is shown.
     public sealed class ScreenPrinter
     {
-        static readonly Type s_group = Scenes.GameType("TORTEVIO.UI.Group.IUIGroup");
-        static readonly Type s_control = Scenes.GameType("TORTEVIO.UI.Controls.IControl");
-        static readonly Type s_scroll = Scenes.GameType("TORTEVIO.UI.Controls.ScrollControl");
-        static readonly FieldInfo s_popupType = Scenes.GameType("G+Game")?.GetField("FocusPopupType");
-
         readonly List<string> _popups = new List<string>();
         int _urlsPrinted;
         bool _popupShown;
-        object _popupKind;
+        TORTEVIO.Game.PopupType _popupKind;
+
+        // One frame's game time (the engine's fixed step).
+        static double FrameSeconds { get { return Application.targetFrameRate > 0 ? 1.0 / Application.targetFrameRate : 1.0 / 60; } }
 
         // Lets `seconds` of game time pass (at least one frame), watching for popups each frame.
         public void Run(float seconds)
@@ -183,7 +182,7 @@ namespace Play
             do
             {
                 Host.Step();
-                passed += Application.targetFrameRate > 0 ? 1.0 / Application.targetFrameRate : 1.0 / 60;
+                passed += FrameSeconds;
                 WatchPopup();
                 if (Host.QuitRequested) return;
             } while (passed < seconds - 1e-6);
@@ -197,7 +196,7 @@ namespace Play
             do
             {
                 Run(0);
-                passed += Application.targetFrameRate > 0 ? 1.0 / Application.targetFrameRate : 1.0 / 60;
+                passed += FrameSeconds;
                 int ahead = (int)(passed * 1000 - clock.ElapsedMilliseconds);
                 if (ahead > 0) System.Threading.Thread.Sleep(ahead);
             } while (passed < seconds - 1e-6 && !Host.QuitRequested);
@@ -206,31 +205,31 @@ namespace Play
         void WatchPopup()
         {
             var popup = Host.AllRootObjects().FirstOrDefault(g => g != null && g.name == "PopupWindow");
-            var group = popup == null || s_group == null ? null : popup.GetComponent(s_group);
+            var group = popup == null ? null : popup.GetComponent<IUIGroup>();
             bool shown = group != null && IsShown(group);
-            object kind = s_popupType == null ? null : s_popupType.GetValue(null);
-            if (shown && (!_popupShown || !Equals(kind, _popupKind)))
-                _popups.Add(kind == null ? "?" : kind.ToString());
+            var kind = global::G.Game.FocusPopupType;
+            if (shown && (!_popupShown || kind != _popupKind))
+                _popups.Add(kind.ToString());
             _popupShown = shown;
             _popupKind = kind;
         }
 
-        static bool IsShown(Component group)
+        static bool IsShown(IUIGroup group)
         {
-            return group.gameObject.activeInHierarchy && (bool)s_group.GetMethod("IsDisplayGameScreen").Invoke(group, null);
+            return group.gameObject.activeInHierarchy && group.IsDisplayGameScreen();
         }
 
         // The shown canvases in drawing order (bottom first): (sorting order, root, group or null).
-        static List<Tuple<int, GameObject, Component>> Shown()
+        static List<Tuple<int, GameObject, IUIGroup>> Shown()
         {
             var groupNames = System.Enum.GetNames(typeof(TORTEVIO.UI.K.Group)).ToList();
-            var shown = new List<Tuple<int, int, GameObject, Component>>();
+            var shown = new List<Tuple<int, int, GameObject, IUIGroup>>();
             foreach (var root in Host.AllRootObjects())
             {
                 if (root == null || !root.activeInHierarchy) continue;
                 var canvas = root.GetComponent<Canvas>();
                 if (canvas == null) continue;
-                var group = s_group == null ? null : root.GetComponent(s_group);
+                var group = root.GetComponent<IUIGroup>();
                 if (group != null && !IsShown(group)) continue;
                 shown.Add(Tuple.Create(canvas.sortingOrder, groupNames.IndexOf(root.name), root, group));
             }
@@ -267,7 +266,7 @@ namespace Play
                 var root = s.Item2;
                 if (s.Item3 != null)
                 {
-                    Console.WriteLine("[" + root.name + "] order=" + s.Item1 + " state=" + s_group.GetProperty("State").GetValue(s.Item3));
+                    Console.WriteLine("[" + root.name + "] order=" + s.Item1 + " state=" + s.Item3.State);
                     Walk(root.transform, "");
                 }
                 else
@@ -289,12 +288,12 @@ namespace Play
             {
                 var child = parent.GetChild(i);
                 if (!child.gameObject.activeInHierarchy) continue;
-                var control = s_control == null ? null : child.GetComponent(s_control);
+                var control = child.GetComponent<IControl>();
                 if (control == null) { Walk(child, prefix); continue; }
                 if (OffScreen(child)) continue;
                 string what = What(child.gameObject);
                 if (what.Length > 0) Console.WriteLine("  " + prefix + child.name + " " + what);
-                if (s_scroll != null && s_scroll.IsInstanceOfType(control))
+                if (control is ScrollControl)
                 {
                     int row = 0;
                     foreach (var item in ScrollItems(child.gameObject))
@@ -333,7 +332,7 @@ namespace Play
             for (int i = 0; i < go.transform.childCount; i++)
             {
                 var child = go.transform.GetChild(i).gameObject;
-                if (s_control != null && child.GetComponent(s_control) != null) continue;
+                if (child.GetComponent<IControl>() != null) continue;
                 string d = Host.Describe(child);
                 if (d.Length > 0 && d != "hidden") parts.Add(child.name + ":" + d);
             }

@@ -33,6 +33,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using TORTEVIO.UI.Controls;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -41,7 +42,7 @@ namespace Play
 {
     public static class Scenes
     {
-        public static readonly Assembly Game = typeof(T.Scene).Assembly;
+        static readonly Assembly Game = typeof(T.Scene).Assembly;
 
         static readonly Dictionary<string, int> s_sortingOrder = new Dictionary<string, int>
         {
@@ -97,8 +98,6 @@ namespace Play
             return null;
         }
 
-        public static Type GameType(string fullName) { return Game.GetType(fullName); }
-
         // The boot scene's name: the T.Scene member that is not one of the scenes the boot appends.
         public static string BootSceneName()
         {
@@ -115,13 +114,6 @@ namespace Play
 
         static void Note(string text) { Console.Error.WriteLine("play: " + text); }
 
-        static Component AddByName(GameObject go, string typeName)
-        {
-            var type = GameType(typeName);
-            if (type == null) { Note(typeName + " is not in the game's build; " + go.name + " holds nothing"); return null; }
-            return go.AddComponent(type);
-        }
-
         static void BuildMain()
         {
             var camera = new GameObject("Main Camera");
@@ -132,13 +124,13 @@ namespace Play
             eventSystem.tag = "EventSystem";
             eventSystem.AddComponent<EventSystem>();
 
-            AddByName(new GameObject("GameStarter"), "TORTEVIO.GameStarter");
-            AddByName(new GameObject("SceneStarter"), "S.SceneStarter");
+            new GameObject("GameStarter").AddComponent<TORTEVIO.GameStarter>();
+            new GameObject("SceneStarter").AddComponent<global::S.SceneStarter>();
 
             var logo = new GameObject("LogoMain", typeof(RectTransform));
             logo.AddComponent<Canvas>();
             logo.AddComponent<Image>().sprite = Blank("Logo");
-            AddByName(logo, "LogoMain");
+            logo.AddComponent<global::LogoMain>();
         }
 
         static void BuildResources()
@@ -146,17 +138,17 @@ namespace Play
             if (GameObject.Find("RVVMgr") != null) return;
             var mgr = new GameObject("RVVMgr");
             new GameObject("ResourceBase").transform.SetParent(mgr.transform, false);
-            AddByName(mgr, "TORTEVIO.R.RVVMgr");
+            mgr.AddComponent<TORTEVIO.R.RVVMgr>();
         }
 
         static void BuildUI()
         {
             if (GameObject.Find("UIVVMgr") == null)
-                AddByName(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr");
+                new GameObject("UIVVMgr").AddComponent<TORTEVIO.UI.UIVVMgr>();
 
             foreach (var name in System.Enum.GetNames(typeof(TORTEVIO.UI.K.Group)))
             {
-                var groupType = GameType("TORTEVIO.UI.Group." + name + "." + name);
+                var groupType = Game.GetType("TORTEVIO.UI.Group." + name + "." + name);
                 if (groupType == null || groupType.IsAbstract)
                 {
                     Note("group class TORTEVIO.UI.Group." + name + "." + name + " is not in the game's build; no " + name + " in Scene_UI");
@@ -295,7 +287,7 @@ namespace Play
             return parameters != null && parameters.Length == 1 && parameters[0].ParameterType.IsEnum ? parameters[0].ParameterType : null;
         }
 
-        public static UnityEngine.Sprite Blank(string name)
+        static UnityEngine.Sprite Blank(string name)
         {
             var sprite = UnityEngine.Sprite.Create(null, new Rect(0, 0, 1, 1), new Vector2(0.5f, 0.5f));
             sprite.name = name;
@@ -306,9 +298,8 @@ namespace Play
         // accessor), or of the nearest concrete class of the same name that derives from it.
         static Type ControlType(Type owner, string key)
         {
-            var iControl = GameType("TORTEVIO.UI.Controls.IControl");
             var prop = owner.GetProperty(key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
-            if (prop == null || iControl == null || !iControl.IsAssignableFrom(prop.PropertyType)) return null;
+            if (prop == null || !typeof(IControl).IsAssignableFrom(prop.PropertyType)) return null;
             var type = prop.PropertyType;
             // A class of the same name deriving from it (one control class under two namespaces) is built, so
             // a cast to either name holds.
@@ -327,17 +318,10 @@ namespace Play
             if (type == null)
             {
                 Note(owner.Name + "." + key + ": no control class found; a panel stands in");
-                type = GameType("TORTEVIO.UI.Controls.PanelControl_AutoGen");
-                if (type == null) return;
+                type = typeof(PanelControl_AutoGen);
             }
             var control = go.AddComponent(type);
             Decorate(groupName, key, go, control);
-        }
-
-        static bool Is(Component c, string typeName)
-        {
-            var t = GameType(typeName);
-            return t != null && t.IsInstanceOfType(c);
         }
 
         static GameObject Child(GameObject parent, string name, params Type[] components)
@@ -350,7 +334,7 @@ namespace Play
         // The uGUI parts each control class looks up (GetComponent / Find / GetChild in its source).
         static void Decorate(string groupName, string key, GameObject go, Component control)
         {
-            if (Is(control, "TORTEVIO.UI.Controls.SIButtonControl"))
+            if (control is SIButtonControl)
             {
                 var button = go.GetComponent<Button>();
                 button.targetGraphic = go.GetComponent<Image>();
@@ -362,14 +346,14 @@ namespace Play
                 else
                     control.GetType().GetField("ButtonAbility").SetValue(control, TORTEVIO.UI.K.ButtonAbility.Click);
             }
-            else if (Is(control, "TORTEVIO.UI.Controls.SIInputFieldControl"))
+            else if (control is SIInputFieldControl)
             {
                 var field = go.GetComponent<InputField>();
                 field.targetGraphic = go.GetComponent<Image>();
                 field.placeholder = Child(go, "Placeholder", typeof(CanvasRenderer), typeof(Text)).GetComponent<Text>();
                 field.textComponent = Child(go, "Text", typeof(CanvasRenderer), typeof(Text)).GetComponent<Text>();
             }
-            else if (Is(control, "TORTEVIO.UI.Controls.SIToggleControl"))
+            else if (control is SIToggleControl)
             {
                 var toggle = go.GetComponent<Toggle>();
                 var background = Child(go, "Background", typeof(CanvasRenderer), typeof(Image));
@@ -377,7 +361,7 @@ namespace Play
                 toggle.targetGraphic = background.GetComponent<Image>();
                 toggle.graphic = mark.GetComponent<Image>();
             }
-            else if (Is(control, "TORTEVIO.UI.Controls.SISliderControl") || Is(control, "TORTEVIO.UI.Controls.SliderControl"))
+            else if (control is SISliderControl || control is SliderControl)
             {
                 var slider = go.GetComponent<Slider>();
                 Child(go, "Background", typeof(CanvasRenderer), typeof(Image));
@@ -387,7 +371,7 @@ namespace Play
                 slider.handleRect = handle.GetComponent<RectTransform>();
                 slider.targetGraphic = handle.GetComponent<Image>();
             }
-            else if (Is(control, "TORTEVIO.UI.Controls.SIDropObjControl"))
+            else if (control is SIDropObjControl)
             {
                 Child(go, "Image", typeof(CanvasRenderer), typeof(Image));
                 // The kind of object (T.Unity.Tags) is the key's prefix: GoldStar3, BadObject1, ...
@@ -398,12 +382,12 @@ namespace Play
                     if (tag != null) typeField.SetValue(control, System.Enum.Parse(typeField.FieldType, tag));
                 }
             }
-            else if (Is(control, "TORTEVIO.UI.Controls.SIPenguinObjControl"))
+            else if (control is SIPenguinObjControl)
             {
                 Child(go, "Shadow", typeof(CanvasRenderer), typeof(Image));
                 Child(go, "PenguinImage", typeof(CanvasRenderer), typeof(Image));
             }
-            else if (Is(control, "TORTEVIO.UI.Controls.ScrollControl"))
+            else if (control is ScrollControl)
                 BuildScroll(groupName, go, control);
         }
 
@@ -419,11 +403,10 @@ namespace Play
             var scrollRect = go.GetComponent<ScrollRect>() ?? go.AddComponent<ScrollRect>();
             scrollRect.content = content.GetComponent<RectTransform>();
 
-            var iScrollItem = GameType("TORTEVIO.UI.IScrollItem");
             foreach (var part in new[] { "FixedUpperItem", "GrowItem", "FixedBottomItem" })
             {
                 var itemType = (Type)control.GetType().GetMethod(part + "Type").Invoke(control, null);
-                if (itemType == null || itemType == iScrollItem) continue;
+                if (itemType == null || itemType == typeof(TORTEVIO.UI.IScrollItem)) continue;
                 var item = Child(content, part);
                 item.GetComponent<RectTransform>().sizeDelta = new Vector2(600, 100);
                 foreach (var prop in itemType.GetProperties(BindingFlags.Public | BindingFlags.Instance))

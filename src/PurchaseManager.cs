@@ -77,7 +77,6 @@ namespace S
 
         public void OnInitializeFailed(InitializationFailureReason error)
         {
-            Debug.LogWarningFormat("Purchase init failed: {0}", error);
         }
 
         /// <summary>

@@ -59,13 +59,11 @@ namespace Melvania
 
         static StartStep gStartStep = StartStep.None;
         static float gPercent = 0.0f;
-        static string gDetail = string.Empty;
 
         public static void SetStartStep(StartStep step, float percent, string detail = "")
         {
             gStartStep = step;
             gPercent = percent;
-            gDetail = detail;
         }
 
         public static StartStep GetStartStep()

@@ -27,7 +27,7 @@ namespace UI
 
         public const int GetRankingMinuteTerm = 5;
         /// <summary>
-        /// Every slot starts at global::C.Time.BeginTime. Measured against the five-minute
+        /// Every slot starts at C.Time.BeginTime. Measured against the five-minute
         /// GetRankingMinuteTerm, that always reads as stale, so the first request for each slot is
         /// never skipped.
         /// </summary>

@@ -6,7 +6,7 @@
 //   takes at least one frame: its first MoveNext yields, its second waits (blocking) until the
 //   response is in, then ends.
 // - a request made with a callback: the callback runs on the main thread on the frame after Send(),
-//   from a hidden object (as BestHTTP's own update object does), which waits (blocking) until the
+//   from an object (as BestHTTP's own update object does), which waits (blocking) until the
 //   response is in.
 // State: Finished when a response came (whatever its status code), TimedOut when no response came
 // within Timeout, ConnectionTimedOut when the connection could not be made in time, Error otherwise
@@ -88,7 +88,7 @@ namespace BestHTTP
 
         HttpRequestMessage BuildMessage()
         {
-            var message = new HttpRequestMessage(ToHttpMethod(_method), _uri);
+            var message = new HttpRequestMessage(_method == HTTPMethods.Post ? HttpMethod.Post : HttpMethod.Get, _uri);
             if (RawData != null) message.Content = new ByteArrayContent(RawData);
             else if (_fields.Count > 0) message.Content = new FormUrlEncodedContent(_fields);
             foreach (var h in _headers)
@@ -99,21 +99,6 @@ namespace BestHTTP
                 message.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
             }
             return message;
-        }
-
-        static HttpMethod ToHttpMethod(HTTPMethods method)
-        {
-            switch (method)
-            {
-                case HTTPMethods.Head: return HttpMethod.Head;
-                case HTTPMethods.Post: return HttpMethod.Post;
-                case HTTPMethods.Put: return HttpMethod.Put;
-                case HTTPMethods.Delete: return HttpMethod.Delete;
-                case HTTPMethods.Patch: return HttpMethod.Patch;
-                case HTTPMethods.Merge: return new HttpMethod("MERGE");
-                case HTTPMethods.Options: return HttpMethod.Options;
-                default: return HttpMethod.Get;
-            }
         }
 
         async Task Run(HttpRequestMessage message, TimeSpan timeout)
@@ -184,7 +169,6 @@ namespace BestHTTP
                 if (s_instance == null)
                 {
                     var go = new GameObject("HTTP Update Delegator");
-                    go.hideFlags = HideFlags.HideAndDontSave;
                     DontDestroyOnLoad(go);
                     s_instance = go.AddComponent<UpdateDelegator>();
                 }

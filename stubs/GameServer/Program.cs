@@ -28,13 +28,7 @@ namespace GameServer
         /// requests on a background thread, so a host program can run the server in its own process.</summary>
         public static HttpListener Start(int port, string statePath = null)
         {
-            if (port == 0)
-            {
-                var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
+            if (port == 0) port = FreePort();
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/game/");
             listener.Start();
@@ -52,6 +46,16 @@ namespace GameServer
             thread.IsBackground = true;
             thread.Start();
             return listener;
+        }
+
+        /// <summary>A port of 127.0.0.1 that nothing listens on now.</summary>
+        public static int FreePort()
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         /// <summary>The base URL the listener serves, e.g. http://127.0.0.1:5080/game/.</summary>

@@ -101,7 +101,7 @@ namespace GooglePlayGames
         }
     }
 
-    // Runs the plugin's callbacks on the main thread, on a frame after the call, from a hidden object
+    // Runs the plugin's callbacks on the main thread, on a frame after the call, from an object
     // (the plugin keeps one such object in the scene).
     internal sealed class MainThread : MonoBehaviour
     {
@@ -113,7 +113,6 @@ namespace GooglePlayGames
             if (s_runner == null)
             {
                 var go = new GameObject("PlayGamesHelperObject");
-                go.hideFlags = HideFlags.HideAndDontSave;
                 DontDestroyOnLoad(go);
                 s_runner = go.AddComponent<MainThread>();
             }

@@ -124,10 +124,6 @@ namespace UnityEngine
         {
             return ActiveRoots().SelectMany(g => g.SelfAndDescendants(false));
         }
-        internal static IEnumerable<GameObject> AllObjects()
-        {
-            return LoadedWithDdol().SelectMany(s => s.roots.ToArray()).SelectMany(t => t.gameObject.SelfAndDescendants(true));
-        }
         internal static IEnumerable<Object> FindObjectsOfType(Type type)
         {
             if (type == typeof(GameObject)) return AllActiveObjects().ToArray();
@@ -385,7 +381,7 @@ namespace UnityEngine
 
         // ---- instantiate: copies the object tree; components get the serialized fields (public or [SerializeField])
         // of game types, all fields of engine types; references into the copied tree point at the copies. ----
-        internal static Object Instantiate(Object original, Transform parent)
+        internal static Object Instantiate(Object original)
         {
             if ((object)original == null || original.m_dead) throw new ArgumentException("The Object you want to instantiate is null.");
             var srcGo = original as GameObject ?? (original as Component)?.gameObject;
@@ -396,7 +392,7 @@ namespace UnityEngine
             GameObject root;
             try
             {
-                root = CloneTree(srcGo, parent, map, pairs);
+                root = CloneTree(srcGo, null, map, pairs);
                 root.name = srcGo.name + "(Clone)";
                 foreach (var p in pairs) CopyComponent(p.Key, p.Value, map);
             }

@@ -53,16 +53,14 @@ namespace UnityEngine
             foreach (var child in transform.m_children.ToArray())
                 foreach (var g in child.gameObject.SelfAndDescendants(includeInactive)) yield return g;
         }
-        IEnumerable<GameObject> SelfAndAncestors(bool includeInactive)
+        IEnumerable<GameObject> SelfAndAncestors()
         {
             for (var t = transform; t != null; t = t.m_parent)
-                if (includeInactive || t.gameObject.activeInHierarchy) yield return t.gameObject;
+                if (t.gameObject.activeInHierarchy) yield return t.gameObject;
         }
 
-        public T GetComponentInChildren<T>() { return SelfAndDescendants(false).SelectMany(g => g.Live).OfType<T>().FirstOrDefault(); }
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return SelfAndDescendants(includeInactive).SelectMany(g => g.Live).OfType<T>().ToArray(); }
-        public T GetComponentInParent<T>() { return SelfAndAncestors(false).SelectMany(g => g.Live).OfType<T>().FirstOrDefault(); }
+        public T[] GetComponentsInChildren<T>() { return SelfAndDescendants(false).SelectMany(g => g.Live).OfType<T>().ToArray(); }
+        public T GetComponentInParent<T>() { return SelfAndAncestors().SelectMany(g => g.Live).OfType<T>().FirstOrDefault(); }
 
         // Searches the active objects of the loaded scenes (and the DontDestroyOnLoad scene).
         public static GameObject Find(string name)

@@ -2,7 +2,7 @@
 // program and the tests. Nothing in the game's code calls it. Everything runs on the calling thread.
 // Settings: PrefsFolder (env GAME_PREFS_DIR, else "./prefs"), ResourcesFolder (env GAME_RESOURCES_DIR, else
 // <app folder>/Resources), Seed (env GAME_SEED, else 0). Reset() keeps these settings and the registered
-// scene builders (ClearSceneBuilders() drops those).
+// scene builders.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,7 +32,6 @@ namespace UnityEngine
         // engine caught (messages, coroutines), as Unity logs and continues.
         public static List<string> Errors { get; } = new List<string>();
         public static List<Exception> Exceptions { get; } = new List<Exception>();
-        public static bool Paused { get; private set; }
 
         // A fresh world: no scenes or objects, time and frame count 0, no input, Random re-seeded,
         // PlayerPrefs and Resources re-read from their folders, Application/Screen defaults.
@@ -46,7 +45,7 @@ namespace UnityEngine
             Random.Seed(s_seed);
             PlayerPrefs.Forget();
             Resources.Forget();
-            OpenedUrls.Clear(); GuiShown.Clear(); QuitRequested = false; Errors.Clear(); Exceptions.Clear(); Paused = false;
+            OpenedUrls.Clear(); GuiShown.Clear(); QuitRequested = false; Errors.Clear(); Exceptions.Clear();
         }
 
         // The builder creates the scene's objects (new GameObject, AddComponent, fields set); while it runs new
@@ -56,21 +55,11 @@ namespace UnityEngine
             if (!Engine.s_buildOrder.Contains(name)) Engine.s_buildOrder.Add(name);
             Engine.s_builders[name] = builder;
         }
-        public static void ClearSceneBuilders() { Engine.s_builders.Clear(); Engine.s_buildOrder.Clear(); }
 
         // Loads the scene at once (LoadSceneMode.Single) and makes it the active scene; Start runs on the first Step.
         public static Scene LoadFirstScene(string name) { return new Scene(Engine.LoadNow(name, LoadSceneMode.Single)); }
 
         public static void Step(int frames = 1) { for (int i = 0; i < frames; i++) Engine.Step(); }
-
-        // Steps frames until at least `seconds` of frame time (unscaled, so it also ends while timeScale is 0) passed.
-        public static int RunFor(float seconds)
-        {
-            double end = Time.s_unscaledTime + seconds - 1e-6;
-            int n = 0;
-            while (Time.s_unscaledTime < end) { Engine.Step(); n++; }
-            return n;
-        }
 
         // The key is down (Input.GetKeyDown/GetKey) during the next frame only.
         public static void PressKey(KeyCode key) { Input.s_pending.Add(key); }
@@ -78,13 +67,10 @@ namespace UnityEngine
         // Sends OnApplicationPause(paused) to every active behaviour.
         public static void SetApplicationPause(bool paused)
         {
-            Paused = paused;
             Engine.SendToAll(m => m.OnApplicationPause, paused);
         }
 
-        public static void SetScreen(int width, int height) { Screen.width = width; Screen.height = height; }
         public static void SetSystemLanguage(SystemLanguage language) { Application.systemLanguage = language; }
-        public static void SetInternetReachability(NetworkReachability reachability) { Application.internetReachability = reachability; }
 
         // Reading the world: root objects of the loaded scenes (then the DontDestroyOnLoad scene), in order.
         public static GameObject[] AllRootObjects()
@@ -94,6 +80,5 @@ namespace UnityEngine
             if (Engine.s_ddol != null) list.AddRange(Engine.s_ddol.roots.Select(t => t.gameObject));
             return list.ToArray();
         }
-        public static string[] LoadedSceneNames() { return Engine.s_scenes.Where(s => s.isLoaded).Select(s => s.name).ToArray(); }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine assembly): not Unity, only the members the game's code calls.
 // Components and assets that show or sound nothing: Camera, AudioSource/AudioClip/AudioListener (silent;
-// clips are 0 s long, so a non-looping sound has finished at once), Texture2D/Sprite (pixels kept in memory),
+// clips are 0 s long, so a non-looping sound has finished at once), Texture2D/Sprite (no pixels kept),
 // Animator (nothing to animate: every state has finished, normalizedTime 1), immediate-mode GUI (draws nothing,
 // no button is ever pressed; what the frame's OnGUI drew is listed in Host.GuiShown).
 using System;
@@ -46,29 +46,22 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        internal int m_width, m_height;
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
     }
 
     public class Texture2D : Texture
     {
-        readonly Color[] m_pixels;
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain)
-        {
-            m_width = width; m_height = height;
-            m_pixels = new Color[Math.Max(0, width * height)];
-        }
-        public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_width && y < m_height) m_pixels[y * m_width + x] = color; }
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain) { }
+        public void SetPixel(int x, int y, Color color) { }
         public void Apply() { }
     }
 
     public class Sprite : Object
     {
-        internal Texture2D m_texture;
         public Rect rect { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { m_texture = texture, rect = rect, name = texture != null ? texture.name : "" };
+            return new Sprite { rect = rect, name = texture != null ? texture.name : "" };
         }
     }
 

@@ -15,7 +15,6 @@ namespace UnityEngine
         string m_name;
 
         public virtual string name { get { return m_name; } set { m_name = value; } }
-        public HideFlags hideFlags { get; set; }
 
         internal Object CloneAsset() { var o = (Object)MemberwiseClone(); o.m_id = ++s_nextId; return o; }
         public override string ToString() { return (m_dead ? "null" : name) + " (" + GetType().FullName + ")"; }
@@ -40,14 +39,11 @@ namespace UnityEngine
         public static void DestroyImmediate(Object obj) { if (!IsNullish(obj)) Engine.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target) { if (!IsNullish(target)) Engine.DontDestroyOnLoad(target); }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Instantiate(original, null); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Instantiate(original, parent); }
+        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Instantiate(original); }
 
         public static T FindObjectOfType<T>() where T : Object { return (T)Engine.FindObjectsOfType(typeof(T)).FirstOrDefault(); }
         public static T[] FindObjectsOfType<T>() where T : Object { return Engine.FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
     }
-
-    public enum HideFlags { None = 0, HideAndDontSave = 61 }
 
     public class Component : Object
     {
@@ -60,11 +56,8 @@ namespace UnityEngine
         }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public Component GetComponent(string type) { return gameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
     }
 

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Time
     {
-        internal static double s_time, s_unscaledTime, s_realtime;
+        internal static double s_time;
         internal static int s_frameCount;
         internal static float s_deltaTime;
         static float s_timeScale = 1f;
@@ -26,13 +26,11 @@ namespace UnityEngine
             s_frameCount++;
             s_deltaTime = dt * s_timeScale;
             s_time += s_deltaTime;
-            s_unscaledTime += dt;
-            s_realtime += dt;
         }
 
         internal static void Reset()
         {
-            s_time = s_unscaledTime = s_realtime = 0; s_frameCount = 0; s_deltaTime = 0; s_timeScale = 1f;
+            s_time = 0; s_frameCount = 0; s_deltaTime = 0; s_timeScale = 1f;
         }
     }
 
@@ -46,7 +44,7 @@ namespace UnityEngine
         public static int targetFrameRate { get; set; } = -1;
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static SystemLanguage systemLanguage { get; internal set; } = SystemLanguage.English;
-        public static NetworkReachability internetReachability { get; internal set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        public static NetworkReachability internetReachability { get; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
         public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
         public static void OpenURL(string url) { Host.OpenedUrls.Add(url); }

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine assembly): not Unity, only the members the game's code calls.
 // PlayerPrefs kept in <Host.PrefsFolder>/PlayerPrefs.json (written on every change and on Save), and
 // Resources loaded from the files under Host.ResourcesFolder: TextAsset from text files, AudioClip from
-// sound files (blank placeholders are fine), blank Texture2D from image files.
+// sound files (blank placeholders are fine).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -56,7 +56,6 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly string[] s_audioExt = { ".wav", ".mp3", ".ogg", ".aif", ".aiff", ".m4a" };
-        static readonly string[] s_imageExt = { ".png", ".jpg", ".jpeg", ".tga", ".psd", ".bmp", ".gif" };
         static readonly Dictionary<string, Object> s_cache = new Dictionary<string, Object>();
         internal static void Forget() { s_cache.Clear(); }
 
@@ -67,7 +66,6 @@ namespace UnityEngine
             if (s_cache.TryGetValue(file, out o)) return o;
             string ext = Path.GetExtension(file).ToLowerInvariant();
             if (s_audioExt.Contains(ext)) o = new AudioClip();
-            else if (s_imageExt.Contains(ext)) o = new Texture2D(2, 2, TextureFormat.RGB24, false);
             else o = new TextAsset(File.ReadAllBytes(file));
             o.name = Path.GetFileNameWithoutExtension(file);
             s_cache[file] = o;

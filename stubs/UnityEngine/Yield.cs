@@ -100,12 +100,11 @@ namespace UnityEngine
         }
         public void Dispose() { }
 
-        public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
-        public static string EscapeURL(string s, Encoding e)
+        public static string EscapeURL(string s)
         {
             if (s == null) return null;
             var sb = new StringBuilder();
-            foreach (var b in e.GetBytes(s))
+            foreach (var b in Encoding.UTF8.GetBytes(s))
             {
                 char ch = (char)b;
                 if ((ch >= 'a' && ch <= 'z') || (ch >= 'A' && ch <= 'Z') || (ch >= '0' && ch <= '9') || ch == '-' || ch == '_' || ch == '.' || ch == '*') sb.Append(ch);

@@ -74,11 +74,7 @@ namespace Game.Tests
         public void Event_raised_in_a_frame_reaches_its_handler_once_in_the_next_frame()
         {
             var probe = FreshWorld();
-            var singletons = new GameObject("SingletonGameObject");
-            singletons.AddComponent<Api.Events>();
-            singletons.AddComponent<S.EventManager>();
-            Host.Step();
-            singletons.AddComponent<GameManager>();
+            GameWorld.EventSingletons();
             Host.Step();
 
             var deliveredAt = new List<int>();

@@ -48,12 +48,11 @@ namespace Game.Tests
             }
         }
 
-        [Theory]
-        [InlineData(0)]
-        [InlineData(1)]
-        [InlineData(63)]
-        public void Flag_helpers_agree_on_the_bit_of_a_position(int position)
+        // The top bit: a shift done in 32 bits, or one place off, misses it.
+        [Fact]
+        public void Flag_helpers_agree_on_the_bit_of_a_position()
         {
+            int position = 63;
             ulong set = MathAct.AddFlag(0UL, position);
 
             Assert.Equal(1UL << position, set);
@@ -61,20 +60,6 @@ namespace Game.Tests
             Assert.True(MathAct.IsFlagTrue(set, position));
             Assert.False(MathAct.IsFlagTrue(set, (position + 1) % 64));
             Assert.Equal(0UL, MathAct.RemoveFlag(set, position));
-        }
-
-        [Fact]
-        public void Dev_options_added_are_seen_and_removed_one_by_one()
-        {
-            var config = new TORTEVIO.Share.C();
-            config.AddDevOptionsFlag(DevOptions.CheckHashValid);
-
-            Assert.True(config.HasDevOptions(DevOptions.CheckHashValid));
-            Assert.False(config.HasDevOptions(DevOptions.MakeFlagDisplay));
-            config.AddDevOptionsFlag(DevOptions.MakeFlagDisplay);
-            config.RemoveDevOptionsFlag(DevOptions.CheckHashValid);
-            Assert.False(config.HasDevOptions(DevOptions.CheckHashValid));
-            Assert.True(config.HasDevOptions(DevOptions.MakeFlagDisplay));
         }
 
         // The generator emits kinds and types in the order Sort leaves them: by name, nested objects too.

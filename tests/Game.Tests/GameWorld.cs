@@ -14,5 +14,17 @@ namespace Game.Tests
                 Object.DestroyImmediate(root);
             Host.Reset();
         }
+
+        // The boot's event singletons, in its order: Api.Events (queue) and S.EventManager (delivery in
+        // Update), then GameManager (flip at the end of the frame) a frame later.
+        public static GameObject EventSingletons()
+        {
+            var singletons = new GameObject("SingletonGameObject");
+            singletons.AddComponent<Api.Events>();
+            singletons.AddComponent<S.EventManager>();
+            Host.Step();
+            singletons.AddComponent<GameManager>();
+            return singletons;
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -99,12 +98,7 @@ namespace Game.Tests
 
             public Session(string prefs)
             {
-                var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Play.dll") + "\" --prefs \"" + prefs + "\"")
-                {
-                    RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false,
-                };
-                _process = Process.Start(info);
-                _error = _process.StandardError.ReadToEndAsync();
+                _process = PlayRunner.Start(prefs, "", out _error);
             }
 
             public void ToMainPage()
@@ -129,8 +123,7 @@ namespace Game.Tests
             {
                 _process.StandardInput.Close();
                 _process.StandardOutput.ReadToEnd();
-                Assert.True(_process.WaitForExit(120000), "play did not end");
-                Assert.Contains("0 errors, 0 exceptions logged", _error.Result);
+                PlayRunner.End(_process, _error);
                 _process.Dispose();
             }
         }

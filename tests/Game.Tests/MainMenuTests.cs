@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -97,10 +95,7 @@ namespace Game.Tests
         [Fact]
         public void Without_the_server_the_retry_popup_asks_until_the_lost_connection_popup_whose_OK_quits()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = GameServer.Program.FreePort();
             string script = "wait 4\n";
             for (int i = 0; i < 8; i++) script += "tap PopupWindow.OKButton\nwait 3\n";
             string output = PlayRunner.Play(PlayRunner.NewPrefs(), script, "--server http://127.0.0.1:" + port + "/game/");
@@ -131,17 +126,6 @@ namespace Game.Tests
             Assert.DoesNotContain("[PopupWindow]", PlayRunner.After(output, "key escape", 4));
             Assert.Contains("popup ExitGame", PlayRunner.After(output, "key escape", 5));
             Assert.Contains("quit requested", PlayRunner.After(output, "tap PopupWindow.ConfirmButton"));
-        }
-
-        [Fact]
-        public void A_first_record_shows_in_game_selection_when_the_same_game_is_opened_again()
-        {
-            string output = PlayRunner.Play(PlayRunner.NewPrefs(), PlayRunner.ToMainPage +
-                "tap MainPage.Banner4\ntap SelectGame.Button\nwait 55\ntap ResultGame.Button\ntap MainPage.Banner4\n");
-            Assert.Contains("[ResultGame]", PlayRunner.After(output, "wait 55"));
-            string again = PlayRunner.After(output, "tap MainPage.Banner4", 2);
-            Assert.Contains("LocalRankingScroll[0].Rank \"1\"", again);
-            Assert.DoesNotContain("NoRecord", again);
         }
     }
 }

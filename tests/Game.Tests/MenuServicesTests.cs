@@ -118,11 +118,7 @@ namespace Game.Tests
             Host.PrefsFolder = PlayRunner.NewPrefs();
             Host.Reset();
             PlayerPrefs.SetString(Casting.TypeToDiskKey(typeof(S.LocalDisk)), "{\"IsBgmOn\":false,\"IsSfxOn\":true}");
-            var singletons = new GameObject("SingletonGameObject");
-            singletons.AddComponent<Api.Events>();
-            singletons.AddComponent<S.EventManager>();
-            Host.Step();
-            singletons.AddComponent<GameManager>();
+            var singletons = GameWorld.EventSingletons();
             singletons.AddComponent<S.SoundManager>();
             singletons.AddComponent<S.LocalDisk>();
             Host.Step(5);

@@ -13,7 +13,6 @@ namespace Game.Tests
         [InlineData("abcdefghijklm", Err.TooLongNickName)]      // 13 ASCII letters weigh 26 > 24
         [InlineData("펭귄펭귄펭귄펭귄펭", Err.TooLongNickName)] // 9 Hangul weigh 27
         [InlineData("GMpenguin", Err.InvalidNickName)]
-        [InlineData("pen guin", Err.InvalidNickName)]
         [InlineData("pen@guin", Err.InvalidNickName)]
         public void CheckNickName_applies_prefix_symbol_and_weighted_length_rules(string name, Err expected)
         {

@@ -10,13 +10,6 @@ namespace Game.Tests
     [Collection("World")]
     public class PacketWrapTests
     {
-        // Server.SendPacket's reading steps: PacketText from JSON, decompress, UTF-8.
-        static string Unwrap(byte[] body)
-        {
-            var packet = TORTEVIO.Json.F.ToObject<T.Packet.PacketText>(Encoding.UTF8.GetString(body));
-            return Encoding.UTF8.GetString(TORTEVIO.Compress.Act.Decompress(packet.Bytes));
-        }
-
         [Fact]
         public void MakeData_request_comes_back_whole_through_the_same_wrapping()
         {
@@ -24,7 +17,7 @@ namespace Game.Tests
             req.UserId = "GU_펭귄";
             req.Token = 77;
 
-            string inner = Unwrap(Server.MakeData(req, true));
+            string inner = GameServer.Wire.Unwrap(Encoding.UTF8.GetString(Server.MakeData(req, true)));   // Server.SendPacket's reading steps
 
             Assert.Equal(Encoding.UTF8.GetString(Server.MakeData(req, false)), inner);
             var back = TORTEVIO.Json.F.ToObject<P.StarGameResult.Req>(inner);
@@ -38,13 +31,12 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ParseRes_reads_a_wrapped_reply_and_answers_null_for_a_broken_one()
+        public void ParseRes_reads_a_reply_and_answers_null_for_a_broken_one()
         {
             var res = new P.StarGameResult.Res { Result = Err.InvalidReqValue, Score = 990, NewRecord = true, GameRank = 3 };
-            var packet = new T.Packet.PacketText { Bytes = TORTEVIO.Compress.Act.Compress(Encoding.UTF8.GetBytes(TORTEVIO.Json.F.ToJson(res))) };
             var req = new P.StarGameResult.Req();
 
-            var back = (P.StarGameResult.Res)req.ParseRes(Unwrap(Encoding.UTF8.GetBytes(TORTEVIO.Json.F.ToJson(packet))));
+            var back = (P.StarGameResult.Res)req.ParseRes(TORTEVIO.Json.F.ToJson(res));
 
             Assert.Equal(Err.InvalidReqValue, back.Result);
             Assert.Equal(990, back.Score);

@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -20,7 +19,7 @@ namespace Game.Tests
             Assert.Contains("[PauseWindow]", paused);
             Assert.Contains("LimitCount \"Pauses left 2\"", paused);
             // The game's clock stands while paused.
-            Assert.Equal(TimeBar(paused), TimeBar(PlayRunner.After(output, "wait 2")));
+            Assert.Equal(PlayRunner.TimeBar(paused), PlayRunner.TimeBar(PlayRunner.After(output, "wait 2")));
             Assert.DoesNotContain("[PauseWindow]", PlayRunner.After(output, "tap PauseWindow.Continue"));
 
             Assert.Contains("[PauseWindow]", PlayRunner.After(output, "key escape"));
@@ -37,11 +36,6 @@ namespace Game.Tests
             string menu = PlayRunner.After(output, "tap PauseWindow.MainMenu");
             Assert.Contains("[MainPage]", menu);
             Assert.DoesNotContain("[GemStoneCatch]", menu);
-        }
-
-        static string TimeBar(string screen)
-        {
-            return Regex.Match(screen, @"TimeBar slider=([0-9.]+)/60").Groups[1].Value;
         }
     }
 }

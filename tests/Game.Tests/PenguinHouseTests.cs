@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -30,18 +29,13 @@ namespace Game.Tests
             Assert.Contains("  Combo \"\"", missed);
             Assert.Contains("  Lutie sprite=Lutie3", missed);
             // 0.5 s passed and 1 s was taken.
-            Assert.InRange(TimeBar(right) - TimeBar(missed), 1.45f, 1.55f);
+            Assert.InRange(PlayRunner.TimeBar(right) - PlayRunner.TimeBar(missed), 1.45f, 1.55f);
 
             Assert.Contains("GameOver sprite", PlayRunner.After(output, "wait 58"));
             string result = PlayRunner.After(output, "wait 4", 2);
             Assert.Contains("  Score \"50\"", result);
             Assert.Contains("LocalRankingScroll[0].Score \"50\"", result);
             Assert.Contains("\"Penguin House score 50\"", PlayRunner.After(output, "tap ResultGame.Button"));
-        }
-
-        static float TimeBar(string screen)
-        {
-            return float.Parse(Regex.Match(screen, @"TimeBar slider=([0-9.]+)/60").Groups[1].Value, CultureInfo.InvariantCulture);
         }
     }
 }

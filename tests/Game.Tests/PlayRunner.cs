@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Game.Tests
@@ -17,6 +20,20 @@ namespace Game.Tests
         // args: further play settings, e.g. "--language Korean".
         public static string Play(string prefs, string script, string args = "")
         {
+            Task<string> error;
+            using (var process = Start(prefs, args, out error))
+            {
+                process.StandardInput.Write(script);
+                process.StandardInput.Close();
+                string output = process.StandardOutput.ReadToEnd();
+                End(process, error);
+                return output;
+            }
+        }
+
+        // Starts play; error gathers what it writes to standard error.
+        public static Process Start(string prefs, string args, out Task<string> error)
+        {
             var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Play.dll") + "\" --prefs \"" + prefs + "\" " + args)
             {
                 RedirectStandardInput = true,
@@ -24,21 +41,27 @@ namespace Game.Tests
                 RedirectStandardError = true,
                 UseShellExecute = false,
             };
-            using (var process = Process.Start(info))
-            {
-                var error = process.StandardError.ReadToEndAsync();
-                process.StandardInput.Write(script);
-                process.StandardInput.Close();
-                string output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(120000), "play did not end");
-                Assert.Contains("0 errors, 0 exceptions logged", error.Result);
-                return output;
-            }
+            var process = Process.Start(info);
+            error = process.StandardError.ReadToEndAsync();
+            return process;
+        }
+
+        // After the end of input: play ends, having logged no error and no exception.
+        public static void End(Process process, Task<string> error)
+        {
+            Assert.True(process.WaitForExit(120000), "play did not end");
+            Assert.Contains("0 errors, 0 exceptions logged", error.Result);
         }
 
         public static string NewPrefs()
         {
             return Directory.CreateTempSubdirectory("game-prefs-").FullName;
+        }
+
+        // The seconds left on a game's 60 s time bar.
+        public static float TimeBar(string screen)
+        {
+            return float.Parse(Regex.Match(screen, @"TimeBar slider=([0-9.]+)/60").Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
         // Everything printed after the nth line of the given command (up to the next command).

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using TORTEVIO.UI;
 using TORTEVIO.UI.Controls;
@@ -205,16 +204,12 @@ namespace Game.Tests
         // wraps it (T.Packet.PacketText of the deflated JSON); C.BSServer.Url points at it.
         static HttpListener ServerAnswering(P.IRes res)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = GameServer.Program.FreePort();
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/game/");
             listener.Start();
             global::C.BSServer.Url = "http://127.0.0.1:" + port + "/game/";
-            var packet = new T.Packet.PacketText { Bytes = TORTEVIO.Compress.Act.Compress(System.Text.Encoding.UTF8.GetBytes(TORTEVIO.Json.F.ToJson(res))) };
-            var body = System.Text.Encoding.UTF8.GetBytes(TORTEVIO.Json.F.ToJson(packet));
+            var body = System.Text.Encoding.UTF8.GetBytes(GameServer.Wire.Wrap(TORTEVIO.Json.F.ToJson(res)));
             Task.Run(async () =>
             {
                 try

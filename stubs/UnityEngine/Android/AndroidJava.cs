@@ -11,8 +11,8 @@ namespace UnityEngine
 {
     public class AndroidJavaObject
     {
-        const string UnityPlayer = "com.unity3d.player.UnityPlayer";
-        const string GoogleApiAvailability = "com.google.android.gms.common.GoogleApiAvailability";
+        internal const string UnityPlayer = "com.unity3d.player.UnityPlayer";
+        internal const string GoogleApiAvailability = "com.google.android.gms.common.GoogleApiAvailability";
         const int ServiceMissing = 1;
 
         internal readonly string m_className;
@@ -26,27 +26,13 @@ namespace UnityEngine
             throw Missing(methodName);
         }
 
-        internal T CallStaticOn<T>(string methodName, params object[] args)
-        {
-            if (m_className == GoogleApiAvailability && methodName == "getInstance" && args.Length == 0)
-                return Answer<T>(new AndroidJavaObject(GoogleApiAvailability, false));
-            throw Missing(methodName);
-        }
-
-        internal T GetStaticOn<T>(string fieldName)
-        {
-            if (m_className == UnityPlayer && fieldName == "currentActivity")
-                return Answer<T>(new AndroidJavaObject("android.app.Activity", false));
-            throw Missing(fieldName);
-        }
-
-        static T Answer<T>(object value)
+        internal static T Answer<T>(object value)
         {
             if (value is T t) return t;
             return (T)Convert.ChangeType(value, typeof(T));
         }
 
-        Exception Missing(string member)
+        internal Exception Missing(string member)
         {
             return new InvalidOperationException("java.lang.NoSuchMethodError: no member '" + member + "' in class " + m_className + " on this host (no Android runtime)");
         }
@@ -56,7 +42,18 @@ namespace UnityEngine
     {
         public AndroidJavaClass(string className) : base(className, false) { }
 
-        public T CallStatic<T>(string methodName, params object[] args) { return CallStaticOn<T>(methodName, args); }
-        public T GetStatic<T>(string fieldName) { return GetStaticOn<T>(fieldName); }
+        public T CallStatic<T>(string methodName, params object[] args)
+        {
+            if (m_className == GoogleApiAvailability && methodName == "getInstance" && args.Length == 0)
+                return Answer<T>(new AndroidJavaObject(GoogleApiAvailability, false));
+            throw Missing(methodName);
+        }
+
+        public T GetStatic<T>(string fieldName)
+        {
+            if (m_className == UnityPlayer && fieldName == "currentActivity")
+                return Answer<T>(new AndroidJavaObject("android.app.Activity", false));
+            throw Missing(fieldName);
+        }
     }
 }

@@ -15,9 +15,7 @@ namespace UnityEngine.Events
         internal readonly List<Delegate> m_calls = new List<Delegate>();
 
         internal void Add(Delegate call) { if (call != null) m_calls.Add(call); }
-        internal void Remove(Delegate call) { int i = m_calls.LastIndexOf(call); if (i >= 0) m_calls.RemoveAt(i); }
-        public void RemoveAllListeners() { m_calls.Clear(); }
-        // Listeners added or removed by a listener take effect from the next Invoke.
+        // Listeners added by a listener take effect from the next Invoke.
         internal Delegate[] Snapshot() { return m_calls.ToArray(); }
     }
 
@@ -25,7 +23,6 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { Add(call); }
-        public void RemoveListener(UnityAction call) { Remove(call); }
         public void Invoke()
         {
             foreach (UnityAction call in Snapshot()) call();
@@ -36,7 +33,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { Remove(call); }
         public void Invoke(T0 arg0)
         {
             foreach (UnityAction<T0> call in Snapshot()) call(arg0);

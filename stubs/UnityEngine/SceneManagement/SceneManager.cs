@@ -17,7 +17,6 @@ namespace UnityEngine.SceneManagement
         public bool isLoaded { get { return m_data != null && m_data.isLoaded; } }
         public int buildIndex { get { return m_data == null ? -1 : m_data.buildIndex; } }
         public int handle { get { return m_data == null ? 0 : m_data.handle; } }
-        public int rootCount { get { return m_data == null ? 0 : m_data.roots.Count; } }
         public bool IsValid() { return m_data != null; }
         public GameObject[] GetRootGameObjects()
         {

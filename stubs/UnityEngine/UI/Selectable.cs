@@ -161,7 +161,6 @@ namespace UnityEngine.UI
         public RectTransform fillRect { get { return m_FillRect; } set { m_FillRect = value; } }
         public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; } }
 
-        public float minValue { get { return m_MinValue; } set { m_MinValue = value; m_Value = Clamp(m_Value); } }
         public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; m_Value = Clamp(m_Value); } }
 
         // Always within minValue..maxValue.
