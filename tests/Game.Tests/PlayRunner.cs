@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
@@ -51,6 +52,30 @@ namespace Game.Tests
         {
             Assert.True(process.WaitForExit(120000), "play did not end");
             Assert.Contains("0 errors, 0 exceptions logged", error.Result);
+        }
+
+        // The game server's part for one answer: every packet gets this reply, wrapped as the server
+        // wraps it (T.Packet.PacketText of the deflated JSON), at GameServer.Program.BaseUrl(listener).
+        public static HttpListener ServerAnswering(P.IRes res)
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + GameServer.Program.FreePort() + "/game/");
+            listener.Start();
+            var body = System.Text.Encoding.UTF8.GetBytes(GameServer.Wire.Wrap(TORTEVIO.Json.F.ToJson(res)));
+            Task.Run(async () =>
+            {
+                try
+                {
+                    while (listener.IsListening)
+                    {
+                        var context = await listener.GetContextAsync();
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { }   // stopped
+            });
+            return listener;
         }
 
         public static string NewPrefs()

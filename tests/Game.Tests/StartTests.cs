@@ -40,5 +40,18 @@ namespace Game.Tests
             Assert.DoesNotContain("[NicknameWindow]", second);
             Assert.Contains("[MainPage]", PlayRunner.After(second, "tap LoadingPanel.BgPanel"));
         }
+
+        [Fact]
+        public void A_refused_version_opens_the_update_popup_and_the_boot_stops()
+        {
+            using (var server = PlayRunner.ServerAnswering(new P.VersionCheck.Res { Result = TORTEVIO.Server.Err.NotMatchAPKVersion }))
+            {
+                string output = PlayRunner.Play(PlayRunner.NewPrefs(), "wait 4\ntap PopupWindow.OKButton\nwait 2\n",
+                    "--server " + GameServer.Program.BaseUrl(server));
+                Assert.Contains("popup UpdateApplication", PlayRunner.After(output, "wait 4"));
+                Assert.Contains("url market://", PlayRunner.After(output, "tap PopupWindow.OKButton"));
+                Assert.DoesNotContain("[SelectLogin]", output);
+            }
+        }
     }
 }

@@ -183,8 +183,9 @@ namespace Game.Tests
                 .Select(i => (T.Data.LocalRanking)new T.Data.LocalStar { Score = 1000 - 10 * i, RecordTime = DateTime.UtcNow.AddDays(-1) }).ToList();
             G.Game.LocalRank = -5;
 
-            using (var server = ServerAnswering(new P.StarGameResult.Res { Score = score, GameRank = 4, TotalRank = 9 }))
+            using (var server = PlayRunner.ServerAnswering(new P.StarGameResult.Res { Score = score, GameRank = 4, TotalRank = 9 }))
             {
+                global::C.BSServer.Url = GameServer.Program.BaseUrl(server);
                 TORTEVIO.UI.Group.ShiningStar.CallToMgr.SendShiningStarResult(3, 2, 1, 4, score, 60f);
                 for (int i = 0; i < 600 && G.Game.LocalRank == -5; ++i)
                     Host.Step();
@@ -198,32 +199,6 @@ namespace Game.Tests
             Assert.Equal(rank == 0 ? 710 : 720, ranks[29].Score);
             if (rank > 0) Assert.Equal(score, ranks[rank - 1].Score);
             Assert.Equal(4, G.Game.GameRank);
-        }
-
-        // The game server's part for one answer: every packet gets this reply, wrapped as the server
-        // wraps it (T.Packet.PacketText of the deflated JSON); C.BSServer.Url points at it.
-        static HttpListener ServerAnswering(P.IRes res)
-        {
-            int port = GameServer.Program.FreePort();
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/game/");
-            listener.Start();
-            global::C.BSServer.Url = "http://127.0.0.1:" + port + "/game/";
-            var body = System.Text.Encoding.UTF8.GetBytes(GameServer.Wire.Wrap(TORTEVIO.Json.F.ToJson(res)));
-            Task.Run(async () =>
-            {
-                try
-                {
-                    while (listener.IsListening)
-                    {
-                        var context = await listener.GetContextAsync();
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                }
-                catch (Exception) { }   // stopped
-            });
-            return listener;
         }
 
         // ResultGame's local top 30: higher score first, an equal score set earlier first.
