@@ -13,6 +13,7 @@
 //                                      (default) or Korean; the game picks its text tables from it
 // Input, one command a line (# starts a comment; blank lines are skipped):
 //   tap <Group>.<Key>            press and release (e.g. tap MainPage.OptionButton)
+//   tap GUI.<caption>            click the immediate-mode GUI (OnGUI) button shown with that caption (tap GUI.Yes)
 //   hold <Group>.<Key>           press and keep holding;  release <Group>.<Key>  lift it
 //   type <Group>.<Key> <text>    type into an input field and finish editing
 //   key <KeyCode>                a key for one frame (key escape; names as UnityEngine.KeyCode, any case)
@@ -37,6 +38,8 @@
 //     label "<text>" / button "<text>"                a window with its labels and buttons (or such a line alone)
 //   popup <PopupType>                                each popup shown since the last print
 //   url <address>                                    each URL opened since the last print
+//   sound <clip name>[ muted]                        each clip started playing since the last print (muted: its
+//                                                    source was muted, the options switched that sound off)
 //   quit requested                                   the game asked to quit (play stops)
 // Only these lines go to standard output. The game's log, its errors and caught exceptions go to standard
 // error (UnityEngine.Debug); at the end play writes there how many errors and exceptions were logged.
@@ -144,6 +147,13 @@ namespace Play
                         target = rest.Substring(0, at);
                         text = rest.Substring(at + 1);
                     }
+                    if (verb == "tap" && target.StartsWith("GUI."))
+                    {
+                        string caption = target.Substring(4);
+                        if (Host.GuiShown.Any(g => g.Trim() == "button \"" + caption + "\"")) Host.PressGuiButton(caption);
+                        else problem = "no GUI button " + caption;
+                        break;
+                    }
                     var go = ScreenPrinter.Resolve(target, out problem);
                     if (go == null) break;
                     if (!go.activeInHierarchy) { problem = target + " is hidden"; break; }
@@ -168,7 +178,7 @@ namespace Play
     public sealed class ScreenPrinter
     {
         readonly List<string> _popups = new List<string>();
-        int _urlsPrinted;
+        int _urlsPrinted, _soundsPrinted;
         bool _popupShown;
         TORTEVIO.Game.PopupType _popupKind;
 
@@ -279,6 +289,7 @@ namespace Play
             foreach (var p in _popups) Console.WriteLine("popup " + p);
             _popups.Clear();
             for (; _urlsPrinted < Host.OpenedUrls.Count; _urlsPrinted++) Console.WriteLine("url " + Host.OpenedUrls[_urlsPrinted]);
+            for (; _soundsPrinted < Host.PlayedSounds.Count; _soundsPrinted++) Console.WriteLine("sound " + Host.PlayedSounds[_soundsPrinted]);
             if (Host.QuitRequested) Console.WriteLine("quit requested");
         }
 

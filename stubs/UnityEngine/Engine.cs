@@ -687,6 +687,8 @@ namespace UnityEngine
             s_phase = Phase.Other;
             ForEachActive(m => m.LateUpdate);
             Host.GuiShown.Clear();
+            GUI.s_pressing = GUI.s_pressed;
+            GUI.s_pressed = null;
             ForEachActive(m => m.OnGUI);
             ResumeCoroutines(Phase.EndOfFrame);
             s_phase = Phase.Other;

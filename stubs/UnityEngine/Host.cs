@@ -27,6 +27,8 @@ namespace UnityEngine
         public static List<string> OpenedUrls { get; } = new List<string>();
         // What the last frame's immediate-mode GUI (OnGUI) drew, one entry a window, label or button.
         public static List<string> GuiShown { get; } = new List<string>();
+        // Each clip an AudioSource started: "<clip name>", with " muted" when the source was muted.
+        public static List<string> PlayedSounds { get; } = new List<string>();
         public static bool QuitRequested { get; set; }
         // Errors logged through Debug.LogError*/LogException, and exceptions thrown by game code that the
         // engine caught (messages, coroutines), as Unity logs and continues.
@@ -45,7 +47,7 @@ namespace UnityEngine
             Random.Seed(s_seed);
             PlayerPrefs.Forget();
             Resources.Forget();
-            OpenedUrls.Clear(); GuiShown.Clear(); QuitRequested = false; Errors.Clear(); Exceptions.Clear();
+            OpenedUrls.Clear(); GuiShown.Clear(); PlayedSounds.Clear(); QuitRequested = false; Errors.Clear(); Exceptions.Clear();
         }
 
         // The builder creates the scene's objects (new GameObject, AddComponent, fields set); while it runs new
@@ -63,6 +65,10 @@ namespace UnityEngine
 
         // The key is down (Input.GetKeyDown/GetKey) during the next frame only.
         public static void PressKey(KeyCode key) { Input.s_pending.Add(key); }
+
+        // A click on the immediate-mode GUI button with this caption: GUI.Button returns true for it once, in
+        // the next OnGUI pass.
+        public static void PressGuiButton(string caption) { GUI.s_pressed = caption; }
 
         // Sends OnApplicationPause(paused) to every active behaviour.
         public static void SetApplicationPause(bool paused)

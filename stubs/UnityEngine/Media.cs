@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine (UnityEngine assembly): not Unity, only the members the game's code calls.
 // Components and assets that show or sound nothing: Camera, AudioSource/AudioClip/AudioListener (silent;
-// clips are 0 s long, so a non-looping sound has finished at once), Texture2D/Sprite (no pixels kept),
-// Animator (nothing to animate: every state has finished, normalizedTime 1), immediate-mode GUI (draws nothing,
-// no button is ever pressed; what the frame's OnGUI drew is listed in Host.GuiShown).
+// clips are 0 s long, so a non-looping sound has finished at once; each clip started is listed in
+// Host.PlayedSounds), Texture2D/Sprite (no pixels kept), Animator (nothing to animate: every state has finished,
+// normalizedTime 1), immediate-mode GUI (draws nothing; what the frame's OnGUI drew is listed in Host.GuiShown;
+// a button is pressed only by the host, Host.PressGuiButton, in the next OnGUI pass).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,15 +24,20 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         bool m_playing;
+        float m_volume = 1f;
         public AudioClip clip { get; set; }
-        public float volume { get; set; } = 1f;
+        public float volume { get { return m_volume; } set { m_volume = Mathf.Clamp01(value); } }
         public float spatialBlend { get; set; }
         public bool mute { get; set; }
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
         public float time { get; set; }
         public bool isPlaying { get { return m_playing && loop && clip != null && isActiveAndEnabled; } }
-        public void Play() { m_playing = true; }
+        public void Play()
+        {
+            m_playing = true;
+            if (clip != null) Host.PlayedSounds.Add(clip.name + (mute ? " muted" : ""));
+        }
         public void Stop() { m_playing = false; }
         public void Pause() { m_playing = false; }
     }
@@ -88,6 +94,8 @@ namespace UnityEngine
     {
         public delegate void WindowFunction(int id);
         static bool s_inWindow;
+        // The caption the host pressed, and the one this OnGUI pass answers (Engine.Step moves it over).
+        internal static string s_pressed, s_pressing;
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
         {
             Host.GuiShown.Add("window \"" + text + "\"");
@@ -97,6 +105,12 @@ namespace UnityEngine
             return clientRect;
         }
         public static void Label(Rect position, string text) { Host.GuiShown.Add((s_inWindow ? "  " : "") + "label \"" + text + "\""); }
-        public static bool Button(Rect position, string text) { Host.GuiShown.Add((s_inWindow ? "  " : "") + "button \"" + text + "\""); return false; }
+        public static bool Button(Rect position, string text)
+        {
+            Host.GuiShown.Add((s_inWindow ? "  " : "") + "button \"" + text + "\"");
+            if (s_pressing != text) return false;
+            s_pressing = null;
+            return true;
+        }
     }
 }

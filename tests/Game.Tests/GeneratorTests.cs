@@ -28,7 +28,8 @@ namespace Game.Tests
       ""ClassConfigs"": { ""SupportJson"": true },
       ""Age"": { ""Type"": ""int"" },
       ""Color"": { ""Type"": ""K.Color"", ""IsEnum"": true },
-      ""Toys"": { ""Type"": ""int"", ""ArrayLengthOrType"": ""2"" }
+      ""Toys"": { ""Type"": ""int"", ""ArrayLengthOrType"": ""2"" },
+      ""Steps"": { ""Type"": ""int"", ""ArrayLengthOrType"": ""@Share.Pets.Kinds.Color"" }
     }
   }
 }";
@@ -80,6 +81,7 @@ namespace Game.Tests
             Assert.Contains("public void SetToys(int index, System.Int32 rhs) { if (index < 0 || index >= 2) { return; } ToysArray[index] = rhs; }", extra);
             Assert.Contains("writer.WritePropertyName(\"Color\"); writer.WriteValue(Color);", extra);
             Assert.Contains("(K.Color)(int)obj", extra);
+            Assert.Contains("(int)K.Color.End - 1); for (int i = 0; i < len; i++) { var obj = array[i]; SetSteps((K.Color)(i + 1), ", extra);
             Assert.DoesNotContain("Clone()", extra);   // SupportClone not asked for
         }
 

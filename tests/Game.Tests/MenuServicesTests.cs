@@ -1,7 +1,6 @@
 using System;
 using System.IO;
-using System.Linq;
-using UnityEngine;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -95,54 +94,37 @@ namespace Game.Tests
             Assert.Contains("LogoutText \"계정연동\"", options);
         }
 
-        // The A key (GameVVMgr) opens the immediate-mode Yes/Cancel message box.
+        // The A key (GameVVMgr) opens the immediate-mode Yes/Cancel message box, one more each press;
+        // Yes runs the box's action and closes it, x closes it.
         [Fact]
-        public void A_key_opens_the_debug_message_box()
+        public void A_key_opens_the_debug_message_box_and_its_buttons_close_it()
         {
-            string output = PlayRunner.Play(PlayRunner.NewPrefs(), "wait 4\nscreen\nkey a\n");
+            string log;
+            string output = PlayRunner.Play(PlayRunner.NewPrefs(), "wait 4\nscreen\nkey a\nkey a\ntap GUI.Yes\ntap GUI.x\n", out log);
             Assert.DoesNotContain("[GUI]", PlayRunner.After(output, "screen"));
             string box = PlayRunner.After(output, "key a");
             Assert.Contains("[GUI] window \"title\"\n  label \"message\"\n  button \"Yes\"\n  button \"x\"", box);
+            Assert.Equal(2, Regex.Matches(PlayRunner.After(output, "key a", 2), "window \"title\"").Count);
+            Assert.Single(Regex.Matches(PlayRunner.After(output, "tap GUI.Yes"), "window \"title\""));
+            Assert.Contains("yes button test", log);
+            Assert.DoesNotContain("[GUI]", PlayRunner.After(output, "tap GUI.x"));
         }
-    }
 
-    // Sound (job 16) through the game's own managers, as the boot adds them: the saved options
-    // replayed by S.LocalDisk set S.SoundManager's sources, the logo's end starts the main music,
-    // and a game's music replaces it.
-    [Collection("World")]
-    public class SoundTests
-    {
+        // Sound: a game's start plays its music, a tap its sound, the main page's music starts again
+        // when the player comes back; after the options switch both off, the next clips play muted.
         [Fact]
-        public void Saved_options_mute_the_music_the_logo_starts_and_a_game_changes()
+        public void Games_and_taps_play_their_sounds_and_switched_off_sounds_play_muted()
         {
-            Host.PrefsFolder = PlayRunner.NewPrefs();
-            Host.Reset();
-            PlayerPrefs.SetString(Casting.TypeToDiskKey(typeof(S.LocalDisk)), "{\"IsBgmOn\":false,\"IsSfxOn\":true}");
-            var singletons = GameWorld.EventSingletons();
-            singletons.AddComponent<S.SoundManager>();
-            singletons.AddComponent<S.LocalDisk>();
-            Host.Step(5);
-
-            Api.Events.AddEvent(E.LogoOff.GetFromPool());
-            Host.Step(2);
-            var main = Source("bgm_main");
-            Assert.True(main.isPlaying);
-            Assert.True(main.mute);
-            Assert.False(Source("sfx_touch").mute);
-
-            Api.Events.AddEvent(E.PlayBGM.GetFromPool(BGMType.play4));
-            Api.Events.AddEvent(E.SetOption.GetFromPool(TORTEVIO.Option.OptionType.BGM, true));
-            Host.Step(120);
-            Assert.True(Source("bgm_play4").isPlaying);
-            Assert.False(Source("bgm_play4").mute);
-            Assert.Equal(0.2f, Source("bgm_play4").volume);
-            Assert.True(main.volume <= 0f);
-            Assert.Empty(Host.Exceptions);
-        }
-
-        static AudioSource Source(string name)
-        {
-            return Host.AllRootObjects().Single(g => g != null && g.name == name).GetComponent<AudioSource>();
+            string toGame = "tap MainPage.Banner2\ntap SelectGame.Button\n";
+            string output = PlayRunner.Play(PlayRunner.NewPrefs(), PlayRunner.ToMainPage + toGame + "wait 2.5\ntap GemStoneCatch.Pause\ntap PauseWindow.MainMenu\n" +
+                "tap MainPage.OptionButton\ntap OptionWindow.BGMButton\ntap OptionWindow.SFXButton\ntap OptionWindow.CloseButton\nsleep 0.6\n" + toGame);
+            Assert.Matches("(?m)^sound bgm_play3$", PlayRunner.After(output, "tap SelectGame.Button"));
+            Assert.Matches("(?m)^sound sfx_touch$", PlayRunner.After(output, "tap MainPage.Banner2"));
+            Assert.Matches("(?m)^sound bgm_main$", PlayRunner.After(output, "tap PauseWindow.MainMenu"));
+            string muted = PlayRunner.After(output, "tap SelectGame.Button", 2);
+            Assert.Matches("(?m)^sound sfx_touch muted$", muted);
+            Assert.Matches("(?m)^sound bgm_play3 muted$", muted);
+            Assert.DoesNotMatch("(?m)^sound (sfx_touch|bgm_play3)$", muted);
         }
     }
 }

@@ -14,7 +14,9 @@ namespace Game.Tests
                 "key escape\nkey escape\n" +
                 "pause on\npause off\ntap PauseWindow.Continue\n" +
                 "tap GemStoneCatch.Pause\ntap PauseWindow.Continue\ntap GemStoneCatch.Pause\n" +
-                "sleep 0.6\n" + toGame + "tap GemStoneCatch.Pause\ntap PauseWindow.MainMenu\n");
+                "sleep 0.6\n" + toGame + "tap GemStoneCatch.Pause\ntap PauseWindow.MainMenu\n" +
+                "sleep 0.6\n" + toGame + "pause on\npause off\ntap PauseWindow.Continue\npause on\npause off\ntap PauseWindow.Continue\n" +
+                "pause on\npause off\ntap PauseWindow.Continue\npause on\n");
             string paused = PlayRunner.After(output, "tap GemStoneCatch.Pause");
             Assert.Contains("[PauseWindow]", paused);
             Assert.Contains("LimitCount \"Pauses left 2\"", paused);
@@ -36,6 +38,12 @@ namespace Game.Tests
             string menu = PlayRunner.After(output, "tap PauseWindow.MainMenu");
             Assert.Contains("[MainPage]", menu);
             Assert.DoesNotContain("[GemStoneCatch]", menu);
+
+            // The fourth pause by the app leaves the game and closes the window it opened.
+            string leftByApp = PlayRunner.After(output, "pause on", 5);
+            Assert.Contains("[MainPage]", leftByApp);
+            Assert.DoesNotContain("[GemStoneCatch]", leftByApp);
+            Assert.DoesNotContain("[PauseWindow]", leftByApp);
         }
     }
 }

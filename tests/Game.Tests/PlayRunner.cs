@@ -21,6 +21,13 @@ namespace Game.Tests
         // args: further play settings, e.g. "--language Korean".
         public static string Play(string prefs, string script, string args = "")
         {
+            string log;
+            return Play(prefs, script, out log, args);
+        }
+
+        // As Play; log: what play wrote to standard error (the game's log).
+        public static string Play(string prefs, string script, out string log, string args = "")
+        {
             Task<string> error;
             using (var process = Start(prefs, args, out error))
             {
@@ -28,6 +35,7 @@ namespace Game.Tests
                 process.StandardInput.Close();
                 string output = process.StandardOutput.ReadToEnd();
                 End(process, error);
+                log = error.Result;
                 return output;
             }
         }

@@ -1968,13 +1968,14 @@ namespace TORTEVIO.Generation
                                                                                 // leave their slots as they were. Lists take every
                                                                                 // entry and append it to whatever the list already
                                                                                 // holds.
-                                                                                fromJsonScope.AddFormat("var len = System.Math.Min(array.Count, {0});", end);
+                                                                                fromJsonScope.AddFormat("var len = System.Math.Min(array.Count, {0}{1});", end, begin == "0" ? string.Empty : " - " + begin);
                                                                             }
 
                                                                             // The condition tests obj.Type. When the JSON token
                                                                             // is not of the expected kind, the current value is
                                                                             // kept.
                                                                             var isCondition = Types.F.JsonConvertText(memberValueConfigures.Type, memberValueConfigures.IsFlag, memberValueConfigures.IsEnum, "obj.Type");
+                                                                            var slot = begin == "0" ? "i" : string.Format("(i + {0})", begin);
                                                                             using (var forScope2 = Scoup.New(fromJsonScope.Deepest).Init("for (int i = 0; i < len; i++)"))
                                                                             {
                                                                                 fromJsonScope.Add("var obj = array[i];", false);
@@ -1994,11 +1995,11 @@ namespace TORTEVIO.Generation
                                                                                 {
                                                                                     if (accessType == MemberValueConfigs.AccessType.Object)
                                                                                     {
-                                                                                        fromJsonScope.AddFormat("Set{0}({1}i, {2} ? Get{0}({1}i).FromJson((string)obj) : Get{0}({1}i));", m.MemberdNameWithoutArrayOrListSuffix, arrayEndName, isCondition);
+                                                                                        fromJsonScope.AddFormat("Set{0}({1}{3}, {2} ? Get{0}({1}{3}).FromJson((string)obj) : Get{0}({1}{3}));", m.MemberdNameWithoutArrayOrListSuffix, arrayEndName, isCondition, slot);
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        fromJsonScope.AddFormat("Set{0}({1}i, {2} ? ({3})obj : Get{0}({1}i));", m.MemberdNameWithoutArrayOrListSuffix, arrayEndName, isCondition, typeName);
+                                                                                        fromJsonScope.AddFormat("Set{0}({1}{4}, {2} ? ({3})obj : Get{0}({1}{4}));", m.MemberdNameWithoutArrayOrListSuffix, arrayEndName, isCondition, typeName, slot);
                                                                                     }
                                                                                 }
                                                                             }

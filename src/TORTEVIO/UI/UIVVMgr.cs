@@ -1047,7 +1047,7 @@ namespace TORTEVIO.UI
         private void ReturnToMainMenu()
         {
             Api.Events.AddEvent(E.PlayBGM.GetFromPool(BGMType.main));
-            if(IsShowGroup(K.Group.PauseWindow))
+            if(IsShowGroup(K.Group.PauseWindow) || Melvania.Timer.GetState() == Melvania.Timer.State.Pause)
             {
                 ShowPauseWindow(false);
             }
