@@ -26,7 +26,7 @@
 //   LogoPanel 60 (the logo covers the loading panel until it is closed). A group not named here is a page (10).
 // Sizes: see ScreenSize. Scene references held in a group's own fields: see WireFields. Places of layout
 // markers: see MarkerPosition. Outlines on texts: see s_outlined. Images switched off at load: see StartsOff.
-// Controls held by the control that moves them: see Nest.
+// Controls held by the control that moves or hides them (labels on buttons and bars among them): see Nest.
 // Buttons whose group reacts to a press and its release (OnControl.PressBttton/ExitButton), ButtonAbility
 // Click_Press with an EventTrigger: ShiningStar Left and Right. Every other button: Click.
 using System;
@@ -199,6 +199,9 @@ namespace Play
 
         // ResultGame's NewRecordText is the label on the NewRecord badge, shown and hidden with it; PauseWindow's
         // LimitCount (the pauses left) is the text of its MessagePanel, shown only for the games that count pauses.
+        // LoadingPanel's LoginButton holds its logo CALogo and its label LoginBtnText, LoadingBar its LoadingPercent;
+        // PopupWindow's OKButton, ConfirmButton and CancelButton hold their labels OKBtnText, ConfirmBtnText and
+        // CancelText. Each is hidden with the control that holds it.
         // Controls that move together, held by the one that moves (as the scene nests them): ShiningStar's
         // LutieN holds her image LutieImageN and her basket BasketN; both Luties run along a line near the
         // bottom (y -420: the code catches drops whose y is within -510..-335) that holds them, so the code's
@@ -207,6 +210,11 @@ namespace Play
         {
             if (name == "ResultGame") root.transform.Find("NewRecordText").SetParent(root.transform.Find("NewRecord"), false);
             if (name == "PauseWindow") root.transform.Find("LimitCount").SetParent(root.transform.Find("MessagePanel"), false);
+            if (name == "LoadingPanel") Hold(root, "LoginButton", "CALogo", "LoginBtnText");
+            if (name == "LoadingPanel") Hold(root, "LoadingBar", "LoadingPercent");
+            if (name == "PopupWindow") Hold(root, "OKButton", "OKBtnText");
+            if (name == "PopupWindow") Hold(root, "ConfirmButton", "ConfirmBtnText");
+            if (name == "PopupWindow") Hold(root, "CancelButton", "CancelText");
             if (name != "ShiningStar") return;
             var line = Child(root, "LutieLine");
             line.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -420);
@@ -217,6 +225,11 @@ namespace Play
                 root.transform.Find("Basket" + n).SetParent(lutie, false);
                 lutie.SetParent(line.transform, false);
             }
+        }
+
+        static void Hold(GameObject root, string holder, params string[] held)
+        {
+            foreach (var n in held) root.transform.Find(n).SetParent(root.transform.Find(holder), false);
         }
 
         // Scene references a group class holds in its own fields (set in the scene, not found by code):

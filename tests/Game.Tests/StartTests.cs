@@ -30,7 +30,12 @@ namespace Game.Tests
             Assert.Contains("[NicknameWindow]", PlayRunner.After(first, "tap SelectLogin.GuestButton"));
             Assert.Contains("Warning \"This name cannot be used\"", PlayRunner.After(first, "tap NicknameWindow.Button"));
             Assert.Contains("[SelectCountryWindow]", PlayRunner.After(first, "tap NicknameWindow.Button", 2));
-            Assert.Contains("\"Please touch the screen\"", PlayRunner.After(first, "tap SelectCountryWindow.Button"));
+            string touch = PlayRunner.After(first, "tap SelectCountryWindow.Button");
+            Assert.Contains("\"Please touch the screen\"", touch);
+            Assert.Contains("popup AlertGuest", touch);
+            Assert.DoesNotContain("CancelText", touch);
+            Assert.DoesNotContain("LoginBtnText", touch);
+            Assert.DoesNotContain("LoadingPercent", touch);
             string main = PlayRunner.After(first, "tap LoadingPanel.BgPanel");
             Assert.Contains("[MainPage]", main);
             Assert.DoesNotContain("[LoadingPanel]", main);
