@@ -208,8 +208,8 @@ namespace Play
         // LutieN.anchoredPosition (x, 0) stands on that line.
         static void Nest(string name, GameObject root)
         {
-            if (name == "ResultGame") root.transform.Find("NewRecordText").SetParent(root.transform.Find("NewRecord"), false);
-            if (name == "PauseWindow") root.transform.Find("LimitCount").SetParent(root.transform.Find("MessagePanel"), false);
+            if (name == "ResultGame") Hold(root, "NewRecord", "NewRecordText");
+            if (name == "PauseWindow") Hold(root, "MessagePanel", "LimitCount");
             if (name == "LoadingPanel") Hold(root, "LoginButton", "CALogo", "LoginBtnText");
             if (name == "LoadingPanel") Hold(root, "LoadingBar", "LoadingPercent");
             if (name == "PopupWindow") Hold(root, "OKButton", "OKBtnText");
