@@ -131,9 +131,8 @@ namespace Api
             {
                 if (UnityEngine.Input.GetMouseButtonDown(0)) { BeginTouch(UnityEngine.Input.mousePosition); }
                 if (UnityEngine.Input.GetMouseButtonUp(0)) { EndTouch(UnityEngine.Input.mousePosition); }
-                // GetMouseButton is also true on the press frame, so that slot gets BeginTouch and
-                // Touching in one frame.
-                if (UnityEngine.Input.GetMouseButton(0)) { Touching(UnityEngine.Input.mousePosition); }
+                // GetMouseButton is also true on the press frame, which BeginTouch already covers.
+                if (UnityEngine.Input.GetMouseButton(0) && !UnityEngine.Input.GetMouseButtonDown(0)) { Touching(UnityEngine.Input.mousePosition); }
             }
             else
             {
