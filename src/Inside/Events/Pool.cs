@@ -7,9 +7,9 @@ namespace Inside.Events
     public class Pool
     {
         /// <summary>
-        /// One list per pool bucket; the bucket index must stay below 9.
+        /// One list per pool bucket; the bucket index is always below 100.
         /// </summary>
-        public static List<Event>[] _events = new List<Event>[9];
+        public static List<Event>[] _events = new List<Event>[100];
 
         public static T GetFromPool<T>(E.Header header) where T : Event, new()
         {
