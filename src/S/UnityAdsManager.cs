@@ -89,9 +89,14 @@ namespace S
 
         void Init()
         {
-            // The Android ids are always used, even on iOS builds.
+            // iOS builds use the iOS ids; all other builds use the Android ids.
+#if UNITY_IOS
+            appIds = iosAppIds;
+            placementIds = iosPlacementIds;
+#else
             appIds = aosAppIds;
             placementIds = aosPlacementIds;
+#endif
 
             // Initializes with the UnityAds slot, index 0, of appIds.
             Advertisement.Initialize(appIds[(int)AdsKind.UnityAds]);
