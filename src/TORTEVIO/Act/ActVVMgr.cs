@@ -24,6 +24,9 @@ namespace TORTEVIO.Act
     {
         public G GlobalData = new G();
 
+        // Position of the listener Notify is currently dispatching to, or -1 outside Notify.
+        private int _notifyIndex = -1;
+
         public void MgrFinalInit()
         {
 
@@ -52,9 +55,9 @@ namespace TORTEVIO.Act
                 gd.FunctionsData.IsSorted = true;
             }
 
-            for (int i = 0; i < gameObjectEvents.Count; ++i)
+            for (_notifyIndex = 0; _notifyIndex < gameObjectEvents.Count; ++_notifyIndex)
             {
-                var gameObjectEvent = gameObjectEvents[i];
+                var gameObjectEvent = gameObjectEvents[_notifyIndex];
 
                 bool isInOSetFlag = (gd.FunctionsData.CurrentFlag & gameObjectEvent.AcceptEventFlag) != 0 ? true : false;
 
@@ -86,6 +89,7 @@ namespace TORTEVIO.Act
                     }
                 }
             }
+            _notifyIndex = -1;
         }
 
 
@@ -150,7 +154,13 @@ namespace TORTEVIO.Act
             var gd = Instance.GlobalData;
             var gameObjectEvents = GF.GetGameObjectEvents(lister);
 
-            gd.GameObjectEventsList.Remove(gameObjectEvents);
+            var removeIndex = gd.GameObjectEventsList.IndexOf(gameObjectEvents);
+            if (removeIndex >= 0)
+            {
+                gd.GameObjectEventsList.RemoveAt(removeIndex);
+                if (removeIndex <= Instance._notifyIndex)
+                    Instance._notifyIndex--;
+            }
         }
 
         [TORTEVIO.VVAttribute.T.StaticMethodAutoGenerate("이벤트 프레임을 증가 시키다.")]
