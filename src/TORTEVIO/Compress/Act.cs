@@ -57,6 +57,8 @@ namespace TORTEVIO.Compress
             }
 
             gzBuffer = ms.ToArray();
+            ms = new System.IO.MemoryStream();
+            ms.Write(gzBuffer, 0, gzBuffer.Length);
 
             return ms;
         }
