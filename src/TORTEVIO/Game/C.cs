@@ -65,7 +65,7 @@ namespace TORTEVIO.Game {
                         nextPhaseTime += dropDelay;
                         if (nextPhaseTime > PhaseDelay) {
                             nextPhaseTime -= PhaseDelay;
-                            dropDelay -= DecreaseDropDelay;
+                            if (dropDelay > DecreaseDropDelay) { dropDelay -= DecreaseDropDelay; }
                         }
                     }
                 }
