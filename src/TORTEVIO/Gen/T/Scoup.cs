@@ -38,8 +38,8 @@ namespace TORTEVIO.Gen.T {
         public Scoup() { }
 
         /// <summary>
-        /// Writes the header line and the opening brace right away. InitText stays null here, so
-        /// Dispose adds no closing brace for this one.
+        /// Writes the header line and the opening brace right away. InitText keeps the header, so
+        /// Dispose adds the closing brace for this one.
         /// </summary>
         public Scoup(StringBuilder buffer, string text, int indent, int lastLineBreak) {
             Root = this;
@@ -48,6 +48,7 @@ namespace TORTEVIO.Gen.T {
             Deepest.Buffer = buffer;
             this.Indent = indent;
             this.LastLineBreak = lastLineBreak;
+            InitText = text;
 
             AddIndent(0);
             Root.Deepest.Buffer.Append(text + "\r\n");
