@@ -1318,7 +1318,7 @@ namespace TORTEVIO.Generation
                                 // Flag values are single bits counted from the first value. With
                                 // SupportNone the first value is 0x00000001, the second 0x00000002
                                 // and the third 0x00000004.
-                                var v = 1 << (begin - 1);
+                                var v = 1 << (kind.KindConfigs.SupportNone ? begin - 1 : begin);
                                 valuePart = string.Format("{0} = 0x{1:X8}", valuePart, v);
                             }
                             value = valuePart + "," + commentPart;
@@ -1670,14 +1670,14 @@ namespace TORTEVIO.Generation
                 // class.
                 var classScopeString = string.Format("public {0} {1}", cConfigs.IsSturct ? "struct" : "partial class", c.Name);
 
-                if (cConfigs.SupportAccess)
-                {
-                    var reduceText = TORTEVIO.Text.Act.RemoveDuplicateAtStart("TORTEVIO.Interface.EnumAccess", cConfigs.Namespace);
-                    classScopeString += string.Format(" : {0}<{1}.Access>", reduceText, c.Name);
-                }
                 if (!String.IsNullOrEmpty(cConfigs.BaseClassName))
                 {
                     classScopeString += " : " + cConfigs.BaseClassName;
+                }
+                if (cConfigs.SupportAccess)
+                {
+                    var reduceText = TORTEVIO.Text.Act.RemoveDuplicateAtStart("TORTEVIO.Interface.EnumAccess", cConfigs.Namespace);
+                    classScopeString += string.Format("{2}{0}<{1}.Access>", reduceText, c.Name, String.IsNullOrEmpty(cConfigs.BaseClassName) ? " : " : ", ");
                 }
 
                 using (var scope = Scoup.New(typeSB, indent, 2).InitRegion("generate types", z, typeCount).InitDefine(false, define).InitFormat("namespace {0}.T", cConfigs.Namespace))
@@ -1984,7 +1984,7 @@ namespace TORTEVIO.Generation
                                                                                 {
                                                                                     if (accessType == MemberValueConfigs.AccessType.Object)
                                                                                     {
-                                                                                        fromJsonScope.AddFormat("Add{0}({2} ? Get{0}({1}i).FromJson((string)obj) : Get{0}({1}i));", m.MemberdNameWithoutArrayOrListSuffix, arrayEndName, isCondition);
+                                                                                        fromJsonScope.AddFormat("Add{0}({2} ? new {3}().FromJson((string)obj) : Get{0}({1}i));", m.MemberdNameWithoutArrayOrListSuffix, arrayEndName, isCondition, typeName);
                                                                                     }
                                                                                     else
                                                                                     {
@@ -2009,7 +2009,7 @@ namespace TORTEVIO.Generation
                                                                 // Single value
                                                                 else
                                                                 {
-                                                                    toJsonScope.AddFormat("writer.WriteValue({0});", n);
+                                                                    toJsonScope.AddFormat("writer.WriteValue({0}{1});", n, accessType == MemberValueConfigs.AccessType.Object ? ".ToJson()" : string.Empty);
                                                                     using (var forScope = Scoup.New(fromJsonScope.Deepest).InitFormat("// {0}", n))
                                                                     {
                                                                         fromJsonScope.AddFormat("var obj = jobject[\"{0}\"];", n);
@@ -2229,11 +2229,13 @@ namespace TORTEVIO.Generation
                                                 // 키 생성
                                                 if (memberValueConfigures.GetStorageMember() == MemberValueConfigs.StorageMemberKind.Key)
                                                 {
-                                                    // Key members become the table key and are copied
-                                                    // back to the instance in ToInstance.
+                                                    // Key members become the table key, are copied from
+                                                    // the instance in FromInstance and back to it in
+                                                    // ToInstance.
                                                     scope1.Add(String.Format("[System.ComponentModel.DataAnnotations.Key]"), false);
                                                     scope1.AddFormat("public {0} {1} {{ get; set; }}", m.TypeText, m.Name);
 
+                                                    a.AddFormat("{0} = rhs.{0};", m.Name);
                                                     d.AddFormat("lhs.Set{0}({0});", m.Name);
                                                 }
                                                 else if (memberValueConfigures.GetStorageMember() == MemberValueConfigs.StorageMemberKind.Value)
@@ -2304,7 +2306,7 @@ namespace TORTEVIO.Generation
                                                                         sBegin = (parent.ArrayLengthType.KindConfigs.SupportNone ? 1 : 0).ToString();
                                                                         sEnd = (parent.ArrayLengthType.KindConfigs.Values.Count + int.Parse(sBegin)).ToString();
 
-                                                                        arg = string.Format("({0})", parent.ArrayLengthType.GetTypeNameWithoutDuplicate(parent.TypePrefixName));
+                                                                        setArg = string.Format("({0})", parent.ArrayLengthType.GetTypeNameWithoutDuplicate(parent.TypePrefixName));
                                                                     }
 
                                                                     sBeginValue = int.Parse(sBegin);
@@ -2315,7 +2317,7 @@ namespace TORTEVIO.Generation
                                                                         // Nested arrays are flattened twice: slot 0 of Stat
                                                                         // in element 1 becomes Stat_1_0.
                                                                         scope1.AddFormat("public {0} {1}_{2}_{3} {{ get; set; }}", parent.TypeText, parent.Name, i, k);
-                                                                        a.AddFormat("{0}_{1}_{2} = rhs.Get{3}({4}{1}).Get{5}({2});", parent.Name, i, k, m.MemberdNameWithoutArrayOrListSuffix, arg, parent.MemberdNameWithoutArrayOrListSuffix);
+                                                                        a.AddFormat("{0}_{1}_{2} = rhs.Get{3}({4}{1}).Get{5}({6}{2});", parent.Name, i, k, m.MemberdNameWithoutArrayOrListSuffix, arg, parent.MemberdNameWithoutArrayOrListSuffix, setArg);
 
                                                                         d.AddFormat("val.Set{5}({4}{2}, {0}_{1}_{2});", parent.Name, i, k, m.MemberdNameWithoutArrayOrListSuffix, setArg, parent.MemberdNameWithoutArrayOrListSuffix);
                                                                     }
