@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using TORTEVIO.Colors;
@@ -31,7 +32,7 @@ namespace TORTEVIO.Generation.T
             MethodName = methodInfo.Name;
             // Plain "void" is written because Type.ToString would give "System.Void", which C#
             // source does not accept as a return type.
-            ReturnText = methodInfo.ReturnType == typeof(void) ? "void" : methodInfo.ReturnType.ToString();
+            ReturnText = methodInfo.ReturnType == typeof(void) ? "void" : GetTypeText(methodInfo.ReturnType);
             ParameterInfo[] parameters = methodInfo.GetParameters();
             // With no parameters, the three parameter texts stay null, and the delegate branches
             // below test for that with IsNullOrEmpty.
@@ -106,6 +107,33 @@ namespace TORTEVIO.Generation.T
             }
 
             return true;
+        }
+
+        private static string GetTypeText(Type type)
+        {
+            if (type.IsArray)
+            {
+                return GetTypeText(type.GetElementType()) + "[" + new string(',', type.GetArrayRank() - 1) + "]";
+            }
+            if (type.IsGenericParameter)
+            {
+                return type.Name;
+            }
+            Type[] args = type.GetGenericArguments();
+            return GetTypeText(type, args, args.Length);
+        }
+
+        private static string GetTypeText(Type type, Type[] args, int count)
+        {
+            int parentCount = type.IsNested ? type.DeclaringType.GetGenericArguments().Length : 0;
+            string text = type.IsNested ? GetTypeText(type.DeclaringType, args, parentCount) + "." : (string.IsNullOrEmpty(type.Namespace) ? string.Empty : type.Namespace + ".");
+            int tick = type.Name.IndexOf('`');
+            text += tick < 0 ? type.Name : type.Name.Substring(0, tick);
+            if (count > parentCount)
+            {
+                text += "<" + string.Join(", ", args.Skip(parentCount).Take(count - parentCount).Select(a => GetTypeText(a)).ToArray()) + ">";
+            }
+            return text;
         }
     }
 }
