@@ -46,12 +46,12 @@ namespace TORTEVIO.Generation.T
         public static OrderedInfo<VsProjectSyncConfigs, VsProjectSync> _orderedInfo = new OrderedInfo<VsProjectSyncConfigs, VsProjectSync>();
 
         /// <summary>
-        /// Adds every file under the directory, including subfolders and all extensions. Each path
+        /// Adds every .cs file under the directory, including subfolders. Each path
         /// is made relative by removing the csproj folder from its start.
         /// </summary>
         private static void CollectAllCsFile(ref List<string> collectFile, string directory, string vsProjectDirectory)
         {
-            var files = Directory.GetFiles(directory);
+            var files = Directory.GetFiles(directory, "*.cs");
             foreach (var file in files)
             {
                 // Backslashes on both sides, so the prefix removal matches whatever separator the
@@ -181,16 +181,16 @@ namespace TORTEVIO.Generation.T
                 XmlWriterSettings xmlWriterSettings = new XmlWriterSettings();
                 xmlWriterSettings.Indent = true;
                 xmlWriterSettings.IndentChars = "  ";
+                xmlWriterSettings.Encoding = new System.Text.UTF8Encoding(false);
 
                 // The whole document is written back with two-space indentation.
-                using (var stringWriter = new StringWriter())
+                using (var memoryStream = new MemoryStream())
                 {
-                    using (var xmlWitdr = XmlWriter.Create(stringWriter, xmlWriterSettings))
+                    using (var xmlWitdr = XmlWriter.Create(memoryStream, xmlWriterSettings))
                     {
                         xmlDocument.WriteTo(xmlWitdr);
                         xmlWitdr.Flush();
-                        var str = stringWriter.GetStringBuilder().ToString();
-                        File.WriteAllText(csprojPath, str);
+                        File.WriteAllBytes(csprojPath, memoryStream.ToArray());
                     }
                 }
             }
