@@ -53,9 +53,9 @@ namespace TORTEVIO.Generation.Utl
 
             if (startIndex == -1)
             {
-                // This search starts at the top of the file, not at the class, so regions from
-                // earlier classes take part in the ordering.
-                int prevRegionIndex = oriText.IndexOf("#region auto generate : ");
+                // This search starts at the class, so regions from earlier classes take no part
+                // in the ordering.
+                int prevRegionIndex = oriText.IndexOf("#region auto generate : ", classIndex);
                 int injectIndex = 0;
                 if (prevRegionIndex == -1)
                 {
@@ -118,8 +118,8 @@ namespace TORTEVIO.Generation.Utl
                 startIndex = oriText.LastIndexOf('\n', startIndex) + 1;
 
                 var matchText = oriText.Substring(startIndex, endIndex + endText.Length - startIndex);
-                // Replace swaps every identical occurrence, not only this one.
-                oriText = oriText.Replace(matchText, replaceText);
+                // Only this occurrence is swapped.
+                oriText = oriText.Remove(startIndex, matchText.Length).Insert(startIndex, replaceText);
             }
             return oriText;
         }
@@ -147,13 +147,14 @@ namespace TORTEVIO.Generation.Utl
             {
                 // The last line is emitted alone, without a look-ahead, since there is no next
                 // line to pair with.
-                if (functions.Count > 0 && focusFunctionIndex >= functions.Count - 1)
+                if (functions.Count > 0 && focusFunctionIndex == functions.Count - 1)
                 {
                     var function = fFunction(focusFunctionIndex);
                     if (function != "{" && function != "}")
                     {
                         scope.Add(function);
                     }
+                    focusFunctionIndex++;
                     return string.Empty;
                 }
 
