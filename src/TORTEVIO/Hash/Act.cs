@@ -29,7 +29,7 @@ namespace TORTEVIO.Hash
 		/* hash를 만들어 내기 때문에 성능이 구리다. */
 		public static long MakeHash(string text, int begin, int length)
 		{
-			length = (length > 0) ? length : text.Length;
+			length = (length > 0) ? length : text.Length - begin;
 			
 			// text로 hash 값 계산.
 			var calculatedHash = 3074457345618258791UL;
