@@ -68,9 +68,9 @@ namespace TORTEVIO.Json
 
         public static void Sort(JArray obj)
         {
-            var jTokenList = obj.ToList();
+            var jTokenList = obj.OrderBy(p => p).ToList();
             obj.Clear();
-            foreach (var item in jTokenList.OrderBy(p => p))
+            foreach (var item in jTokenList)
             {
                 obj.Add(item);                
             }
