@@ -202,7 +202,7 @@ namespace TORTEVIO.R {
                 if (third == spriteName.Length) {
                     break;
                 }
-                first = third + 1;
+                first = third;
             }
             return true;
         }
