@@ -819,11 +819,10 @@ namespace TORTEVIO.R.TSample
         {
             this.SpriteName = spriteName;
             this.Group = group;
-            // Runs while the old info is still cached, then the cache is cleared and the info for
-            // the new name is looked up.
-            this.ResetValues();
-
+            // The cache is cleared first, so the values are reset from the info for the new name.
             this._spriteRuntimeInfo = null;
+
+            this.ResetValues();
 
             if (this.SpriteRuntimeInfo != null)
             {
@@ -847,7 +846,7 @@ namespace TORTEVIO.R.TSample
                 return other.SpriteRuntimeInfo == null;
             }
 
-            if (this.SpriteRuntimeInfo.IsPerpectEqual(other.SpriteRuntimeInfo))
+            if (other.SpriteRuntimeInfo != null && this.SpriteRuntimeInfo.IsPerpectEqual(other.SpriteRuntimeInfo))
             {
                 int validCount = this.ValidValueCount();
 
