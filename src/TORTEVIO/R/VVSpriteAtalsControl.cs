@@ -24,7 +24,7 @@ namespace TORTEVIO.R
         {
             get
             {
-                if (_spriteAtalsControl == null) 
+                if (ReferenceEquals(_spriteAtalsControl, null)) 
                 {
                     // Looks for a type named SpriteAtalsControl in the same namespace.
                     // Type.GetType without an assembly name searches only the calling assembly and
