@@ -63,10 +63,10 @@ namespace TORTEVIO.Reflection
                 // Scalars come back as their JSON value types, e.g. long for integers, and are
                 // assigned directly. A property of another type, such as int, makes SetValue
                 // throw.
-                var value = token.ToObject(typeof(object));
+                var value = token is JObject ? token.ToObject(info.PropertyType) : token.ToObject(typeof(object));
 
                 //리스트가 아닐경우
-                if (!(value is IList))
+                if (!(token is JArray))
                 {
                     info.SetValue(lhs, value, null);
                 }
@@ -133,10 +133,10 @@ namespace TORTEVIO.Reflection
                     continue;
                 }
 
-                var value = token.ToObject(typeof(object));
+                var value = token is JObject ? token.ToObject(info.FieldType) : token.ToObject(typeof(object));
 
                 //리스트가 아닐경우
-                if (!(value is IList))
+                if (!(token is JArray))
                 {
                     info.SetValue(lhs, value);
                 }
@@ -176,6 +176,11 @@ namespace TORTEVIO.Reflection
 
             foreach (var info in allProp)
             {
+                if (!info.CanWrite)
+                {
+                    continue;
+                }
+
                 var value = info.GetValue(rhs, null);
 
                 //리스트가 아닐경우
