@@ -27,7 +27,8 @@ namespace TORTEVIO.ResourceData
             if (datas == null || datas.List == null) return null;
             if (category == 0) return datas.List[index];
 
-            if (category >= datas.Categories.Length) return default;
+            ResetCategory(datas);
+            if (datas.Categories == null || category >= datas.Categories.Length) return default;
             if (datas.Categories[category] == null || index >= datas.Categories[category].Count) return default;
 
             var trueIndex = datas.Categories[category][index];
@@ -138,6 +139,7 @@ namespace TORTEVIO.ResourceData
 
             if (newValue.Id == 0) newValue.Id = datas.List == null || datas.List.Count == 0 ? 1 : datas.List[datas.List.Count - 1].Id + 1;
             datas.List.Add(newValue);
+            datas.IsAdd = true;
         }
 
 
