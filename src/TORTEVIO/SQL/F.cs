@@ -31,7 +31,7 @@ namespace TORTEVIO.SQL
         }
         public static int ComputeByteLength(long value)
         {
-            return KindToByteLength[(int)K.NoSearchType.Int];
+            return KindToByteLength[(int)K.NoSearchType.Int64];
         }
         /// <summary>
         /// The length is the fixed Int slot plus the byte length of the text as converted by
