@@ -61,8 +61,10 @@ namespace TORTEVIO.Text
                 if (upper)
                 {
                     sb.Insert(i, '-');
+                    var runStart = i;
+                    i = sb.Length;
                    
-                    for (int j = i + 2; j < sb.Length; ++j)
+                    for (int j = runStart + 2; j < sb.Length; ++j)
                     {
                         if (Char.IsUpper(sb[j]))
                         {
@@ -101,7 +103,9 @@ namespace TORTEVIO.Text
                 if (upper)
                 {
                     sb.Insert(i, '-');
-                    for (int j = i + 2; j < sb.Length; ++j)
+                    var runStart = i;
+                    i = sb.Length;
+                    for (int j = runStart + 2; j < sb.Length; ++j)
                     {
                         if (Char.IsUpper(sb[j]))
                         {
@@ -298,10 +302,11 @@ namespace TORTEVIO.Text
 
             // Cuts after the last '.' at or before the end of the shared start, e.g. "A.B.C"
             // against "A.B.D" gives "C".
-            var lastIndex = toGet.LastIndexOf('.', sameIndex + 1);
+            var lastIndex = toGet.LastIndexOf('.', System.Math.Min(sameIndex + 1, toGet.Length - 1));
             if (lastIndex == -1)
             {
-                return toGet.Substring(sameIndex + 2);
+                // Without a '.', the character after the shared start (a path's separator) goes too.
+                return toGet.Substring(System.Math.Min(sameIndex + 2, toGet.Length));
             }
 
             return toGet.Substring(lastIndex + 1);
