@@ -16,6 +16,7 @@ namespace TORTEVIO.Types
             if (accessType == MemberValueConfigs.AccessType.Int ||
                 accessType == MemberValueConfigs.AccessType.Long ||
                 accessType == MemberValueConfigs.AccessType.UInt ||
+                accessType == MemberValueConfigs.AccessType.Float ||
                 accessType == MemberValueConfigs.AccessType.Enum)
             {
                 return string.Format("{0} == Newtonsoft.Json.Linq.JTokenType.Float || {0} == Newtonsoft.Json.Linq.JTokenType.Integer", compareText);
