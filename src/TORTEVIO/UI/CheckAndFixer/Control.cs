@@ -37,13 +37,13 @@ namespace TORTEVIO.UI.CheckAndFixer
 
             if (srcTransfrom == null)
             {
-                check += string.Format( "{0}은 RectTransform이 아니다\n", srcTransfrom.name);
+                check += string.Format( "{0}은 RectTransform이 아니다\n", "srcTransfrom");
                 return check;
             }
 
             if (destTransform == null)
             {
-                check += string.Format("{0}은 RectTransform이 아니다\n", destTransform.name);
+                check += string.Format("{0}은 RectTransform이 아니다\n", "destTransform");
                 return check;
             }
 
