@@ -667,9 +667,10 @@ namespace TORTEVIO.UI.Group.DessertRunner
                 return;
             }
 
-            if (_moveState != AlayMoveState.Answer)
+            if (_moveState != AlayMoveState.Answer || _clear)
             {
-                // Taps outside the answer phase only give the disabled-button feedback.
+                // Taps outside the answer phase, or once the sequence is complete, only give the
+                // disabled-button feedback.
                 Api.Events.AddEvent(E.ButtonClick.GetFromPool(E.ButtonClickType.DisableButton));
                 return;
             }
