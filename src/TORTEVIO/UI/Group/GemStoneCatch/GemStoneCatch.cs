@@ -935,7 +935,7 @@ namespace TORTEVIO.UI.Group.GemStoneCatch
         {
             List<global::T.Data.LocalRanking> ranks = UserData.Instance.LocalCatchValue.Ranks;
             
-            if(ranks == null)
+            if(ranks == null || ranks.Count == 0)
             {
                 _preScore = int.MaxValue;
 
