@@ -352,7 +352,7 @@ namespace TORTEVIO.UI.Group
                 }
                 Animator animator = controlAnimation.Control.GetComponent<Animator>();
 
-                if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime < 1)
+                if (animator != null && animator.GetCurrentAnimatorStateInfo(0).normalizedTime < 1)
                 {
                     return false;
                 }
