@@ -45,6 +45,8 @@ namespace Game.Tests
             string refused = PlayRunner.After(output, "tap SelectGame.Button", 6);
             Assert.Contains("popup NotEnoughVenus", refused);
             Assert.DoesNotContain("[ShiningStar]", refused);
+            // The ad question shows Ilenoar beside it.
+            Assert.Contains("Ilenoar sprite=", PlayRunner.After(output, "tap ExplainGame.ViewAdsButton"));
             Assert.Equal(1, Hearts(PlayRunner.After(output, "wait 1")));
 
             Assert.DoesNotContain("popup GameReview", PlayRunner.After(output, "tap PauseWindow.MainMenu", 9));

@@ -209,6 +209,7 @@ namespace TORTEVIO.UI.Group.PopupWindow
                     break;
 
                 case TORTEVIO.Game.PopupType.ViewVenusAds:
+                    isVenusAds = true;
                     message = global::R.Lang.Text(global::T.Lang.UI.AlertMessage.광고를_보고_샛별을_받으시겠습니까);
                     break;
 
@@ -267,7 +268,7 @@ namespace TORTEVIO.UI.Group.PopupWindow
                     break;
 
                 case TORTEVIO.Game.PopupType.GameReview:
-                    // Only GameReview turns the Ilenoar image on; every other type hides it.
+                    // Only ViewVenusAds and GameReview turn the Ilenoar image on; every other type hides it.
                     isVenusAds = true;
                     message = global::R.Lang.Text(global::T.Lang.UI.AlertMessage.게임을_재밌게_즐기셨나요);
                     break;
