@@ -881,7 +881,7 @@ namespace TORTEVIO.UI.Group.ShiningStar
             List<LocalRanking>  ranks = UserData.Instance.LocalStarValue.Ranks;
 
             // 최고점수 갱신
-            if (ranks == null)
+            if (ranks == null || ranks.Count == 0)
             {
                 _preScore = int.MaxValue;
                 NextRank.SetText(F.RankText(1));
