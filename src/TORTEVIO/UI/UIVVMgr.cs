@@ -1202,6 +1202,7 @@ namespace TORTEVIO.UI
                             {
                                 G.UserId = userId;
                                 G.Token = accessToken;
+                                G.IdToken = idToken;
                                 var ca =  Casting.GetCAFromUserId(G.UserId);
                                 // After linking, the login type follows the account prefix read
                                 // from the new user id. Unknown prefixes fall back to Google.
