@@ -67,6 +67,7 @@ namespace TORTEVIO.UnityShare
             else
             {
                 DontDestroyOnLoad(gameObject);
+                _instatnce = this as T;
                 MgrStaticInit();
             }
         }
