@@ -69,28 +69,27 @@ namespace TORTEVIO.User.T
     // 모든 멤버 속성 JObject 화 ----------------------------
     public LocalRanking FromJson(string json)
     {
-      // Each field keeps its current value if its token has the wrong type; a missing key makes jt
-      // null and throws.
+      // Each field keeps its current value if its token is missing or has the wrong type.
       JObject jo = JObject.Parse(json);
       {
-        JToken jt = jo["Rank"];
+        JToken jt = jo["Rank"] ?? JValue.CreateNull();
         this.SetRank((jt.Type == JTokenType.Integer || jt.Type == JTokenType.Float) ?
           (int)jt : this.Rank);
       }
       {
-        JToken jt = jo["RankingType"];
+        JToken jt = jo["RankingType"] ?? JValue.CreateNull();
         this.SetRankingType((jt.Type == JTokenType.Integer || jt.Type == JTokenType.Float) ?
           (RankingType)(int)jt : this.RankingType);
       }
       {
-        JToken jt = jo["RecordTime"];
-        // The time is read back only when it is a string token; a token already parsed as a date
-        // keeps the old value.
-        this.SetRecordTime(jt.Type == JTokenType.String ?
+        JToken jt = jo["RecordTime"] ?? JValue.CreateNull();
+        // The time is read back when it is a string or date token; any other token keeps the old
+        // value.
+        this.SetRecordTime((jt.Type == JTokenType.String || jt.Type == JTokenType.Date) ?
           (System.DateTime)jt : this.RecordTime);
       }
       {
-        JToken jt = jo["Score"];
+        JToken jt = jo["Score"] ?? JValue.CreateNull();
         this.SetScore((jt.Type == JTokenType.Integer || jt.Type == JTokenType.Float) ?
           (int)jt : this.Score);
       }
