@@ -124,64 +124,64 @@ namespace TORTEVIO.User.T
         {
             JObject dex = JObject.Parse(json);
             {
-                JToken jo = dex[ "AccessToken"];
+                JToken jo = dex[ "AccessToken"] ?? JValue.CreateNull();
                 SetAccessToken( jo.Type == JTokenType.String ? (string)( jo) : AccessToken);
             }
             {
-                JToken jo = dex[ "Country"];
+                JToken jo = dex[ "Country"] ?? JValue.CreateNull();
                 // A Float token is also accepted. The (int) cast drops the fraction, so 3.7 loads
                 // as enum value 3.
                 SetCountry( (Country)( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : (int)Country));
             }
             {
-                JToken jo = dex[ "CreateTime"];
+                JToken jo = dex[ "CreateTime"] ?? JValue.CreateNull();
                 // Both Date and String tokens are accepted, since JObject.Parse may or may not
                 // turn ISO date text into a Date token.
                 SetCreateTime( jo.Type == JTokenType.String || jo.Type == JTokenType.Date ? (DateTime)( jo) : CreateTime);
             }
             {
-                JToken jo = dex[ "DayTime"];
+                JToken jo = dex[ "DayTime"] ?? JValue.CreateNull();
                 SetDayTime( jo.Type == JTokenType.String || jo.Type == JTokenType.Date ? (DateTime)( jo) : DayTime);
             }
             {
-                JToken jo = dex[ "HeartTime"];
+                JToken jo = dex[ "HeartTime"] ?? JValue.CreateNull();
                 SetHeartTime( jo.Type == JTokenType.String || jo.Type == JTokenType.Date ? (DateTime)( jo) : HeartTime);
             }
             {
-                JToken jo = dex[ "LoginTime"];
+                JToken jo = dex[ "LoginTime"] ?? JValue.CreateNull();
                 SetLoginTime( jo.Type == JTokenType.String || jo.Type == JTokenType.Date ? (DateTime)( jo) : LoginTime);
             }
             {
-                JToken jo = dex[ "MiniGameKey"];
+                JToken jo = dex[ "MiniGameKey"] ?? JValue.CreateNull();
                 // A Float token is truncated by the (int) cast, so 12.9 becomes 12.
                 SetMiniGameKey( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : MiniGameKey);
             }
             {
-                JToken jo = dex[ "MiniGameScore1"];
+                JToken jo = dex[ "MiniGameScore1"] ?? JValue.CreateNull();
                 SetMiniGameScore1( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : MiniGameScore1);
             }
             {
-                JToken jo = dex[ "MiniGameScore2"];
+                JToken jo = dex[ "MiniGameScore2"] ?? JValue.CreateNull();
                 SetMiniGameScore2( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : MiniGameScore2);
             }
             {
-                JToken jo = dex[ "MiniGameScore3"];
+                JToken jo = dex[ "MiniGameScore3"] ?? JValue.CreateNull();
                 SetMiniGameScore3( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : MiniGameScore3);
             }
             {
-                JToken jo = dex[ "MiniGameScore4"];
+                JToken jo = dex[ "MiniGameScore4"] ?? JValue.CreateNull();
                 SetMiniGameScore4( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : MiniGameScore4);
             }
             {
-                JToken jo = dex[ "Nickname"];
+                JToken jo = dex[ "Nickname"] ?? JValue.CreateNull();
                 SetNickname( jo.Type == JTokenType.String ? (string)( jo) : Nickname);
             }
             {
-                JToken jo = dex[ "UserId"];
+                JToken jo = dex[ "UserId"] ?? JValue.CreateNull();
                 SetUserId( jo.Type == JTokenType.String ? (string)( jo) : UserId);
             }
             {
-                JToken jo = dex[ "UserState"];
+                JToken jo = dex[ "UserState"] ?? JValue.CreateNull();
                 SetUserState( (UserState)( jo.Type == JTokenType.Integer ||  jo.Type == JTokenType.Float ? (int)( jo) : (int)UserState));
             }
             return  this;
