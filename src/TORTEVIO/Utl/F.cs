@@ -22,8 +22,7 @@ namespace TORTEVIO.Utl
         }
         #region [point bool]
         /// <summary>
-        /// Returns whether the text parsed as a bool, not the parsed value. The caller cannot see
-        /// the new value, because lhs is passed by value and the assignment stays local.
+        /// Returns the parsed value when the text parses as a bool, otherwise lhs.
         /// </summary>
         public static bool GetValueByText(string ori, bool lhs)
         {
@@ -33,15 +32,15 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return isParse;
+            return lhs;
         }
         #endregion  //#region [point bool]
 
 
         /// <summary>
         /// The short, int, long, unsigned, float, double and DateTime overloads that follow all
-        /// return the value from TryParse. That value is the type's default when parsing fails, for
-        /// example 0 for "abc".
+        /// return the value from TryParse, or lhs when parsing fails, for
+        /// example for "abc".
         /// </summary>
         public static short GetValueByText(string ori, short lhs)
         {
@@ -51,7 +50,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -63,7 +62,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -75,7 +74,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -87,7 +86,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -99,7 +98,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -111,7 +110,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -125,7 +124,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -137,7 +136,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
@@ -149,7 +148,7 @@ namespace TORTEVIO.Utl
             {
                 lhs = rhs;
             }
-            return rhs;
+            return lhs;
         }
 
 
