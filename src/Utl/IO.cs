@@ -5,7 +5,7 @@ namespace Utl {
     public class IO {
         public static WWW SyncReadStreamAsset(string filePathFromStreamingAssetsFolder) {
             StringBuilder sb = new StringBuilder();
-            if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor) {
+            if (!Application.streamingAssetsPath.Contains("://")) {
                 sb.Append("file://");
             }
             sb.Append(Application.streamingAssetsPath + "/" + filePathFromStreamingAssetsFolder);
