@@ -123,14 +123,14 @@ namespace Utl {
             return is_true;
         }
         public static long AddFlag(long dest, int position) {
-            // This uses 2^position, so position 3 ORs in 8.
-            long val = Number.Pow(2, position);
+            // This uses 2^(position-1), so position 3 ORs in 4.
+            long val = Number.Pow(2, position-1);
             long result = dest | val;
             return result;
         }
         public static long RemoveFlag(long dest,int position) {
-            // Clears the bit 2^position. Position 3 clears the value 8.
-            long val = Number.Pow(2, position);
+            // Clears the bit 2^(position-1). Position 3 clears the value 4.
+            long val = Number.Pow(2, position-1);
             long result = dest & ~val;
             return result;
         }
@@ -145,12 +145,12 @@ namespace Utl {
             return is_true;
         }
         public static int AddFlag(int dest, int position) {
-            int val = (int)Math.Pow(2, position);
+            int val = (int)Math.Pow(2, position-1);
             int result = dest | val;
             return result;
         }
         public static int RemoveFlag(int dest,int position) {
-            int val = (int)Math.Pow(2, position);
+            int val = (int)Math.Pow(2, position-1);
             int result = dest & ~val;
             return result;
         }
