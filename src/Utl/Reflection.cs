@@ -42,6 +42,8 @@ namespace Utl {
                         return (_value as IList)[index];
                     } catch(ArgumentOutOfRangeException) {
                         return null;
+                    } catch(IndexOutOfRangeException) {
+                        return null;
                     }
                 } else if(_value is Array) {
                     try {
@@ -82,6 +84,8 @@ namespace Utl {
                     try  {
                         (_value as IList)[index] = value;
                     } catch(ArgumentOutOfRangeException)
+                    {}
+                    catch(IndexOutOfRangeException)
                     {}
                 }  else if(_value is Array)   {
                     try {
