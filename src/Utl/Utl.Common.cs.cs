@@ -465,9 +465,8 @@ namespace Utl
 
         public static bool KoreaTimeIsFriday(DateTime utcCurrent)
         {
-            // Only the UTC date plus 9 hours is used, so the hour of day does not change the
-            // Korean weekday computed here.
-            var koreaDate = utcCurrent.Date.AddHours(9);
+            // The UTC time plus 9 hours gives the Korean local time, whose weekday is used here.
+            var koreaDate = utcCurrent.AddHours(9);
             return koreaDate.DayOfWeek == DayOfWeek.Friday;
         }
 
@@ -485,8 +484,8 @@ namespace Utl
             gap += (int)DayOfWeek.Friday - (int)koreaDate.DayOfWeek;
 
             var resetTime = utcCurrent.Date.AddHours(15).AddDays(gap);
-            // Moves current by the same gap so it can be compared with the shifted reset.
-            var serverTime = utcCurrent.AddDays(gap);
+            // Current is compared with the reset as it is, without shifting.
+            var serverTime = utcCurrent;
             // The reset one day before the Friday one; previous earlier than that counts as
             // passed.
             var backTime = resetTime.AddHours(-24);
