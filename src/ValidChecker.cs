@@ -116,12 +116,11 @@ public sealed class ValidChecker
             // Array라면 Enum이나 IEnumerable보다 먼저 체크해야 한다.
             Type checkType = null;
             // Arrays must be tested before IList, because every array also implements IList.
-            if (Melvania.CSharp.BaseType(memberProxyType) == typeof(Array)
-                && Melvania.CSharp.IsGenericType(memberProxyType))
+            if (Melvania.CSharp.BaseType(memberProxyType) == typeof(Array))
             {
-                // The first generic argument picks the rule. An element type not listed here
+                // The element type picks the rule. An element type not listed here
                 // leaves checkType null, and the table below is tried.
-                var genericType = memberProxyType.GetGenericArguments()[0];
+                var genericType = memberProxyType.GetElementType();
 
                 if (genericType == typeof(string))
                     checkType = typeof(ValidTypes.StringArrayCheck);
@@ -133,7 +132,7 @@ public sealed class ValidChecker
                     checkType = typeof(ValidTypes.LongArrayCheck);
                 else if (genericType == typeof(float))
                     checkType = typeof(ValidTypes.FloatArrayCheck);
-                else if (Melvania.CSharp.BaseType(genericType) == typeof(T.IBsData))
+                else if (typeof(T.IBsData).IsAssignableFrom(genericType))
                     checkType = typeof(ValidTypes.ObjectArrayCheck);
                 else if (Melvania.CSharp.BaseType(genericType) == typeof(Enum))
                     checkType = typeof(ValidTypes.EnumArrayCheck);
@@ -156,7 +155,7 @@ public sealed class ValidChecker
                         checkType = typeof(ValidTypes.LongListCheck);
                     else if (genericType == typeof(float))
                         checkType = typeof(ValidTypes.FloatListCheck);
-                    else if (Melvania.CSharp.BaseType(genericType) == typeof(T.IBsData))
+                    else if (typeof(T.IBsData).IsAssignableFrom(genericType))
                         checkType = typeof(ValidTypes.ObjectListCheck);
                     else if (Melvania.CSharp.BaseType(genericType) == typeof(Enum))
                         checkType = typeof(ValidTypes.EnumListCheck);
