@@ -312,7 +312,11 @@ public sealed class ValidTypes
 
         public bool IsValid(Enum e)
         {
-            // Throws if called before MakeValidEnum has filled _validEnums.
+            // Builds _validEnums from the type of the first value passed in, if not built yet.
+            if (_validEnums == null)
+            {
+                MakeValidEnum(e);
+            }
             for (int i = 0; i < _validEnums.Count; i++)
             {
                 // Compares by the Int32 value, not by enum type, so a value from a different enum
