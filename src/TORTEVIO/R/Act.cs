@@ -191,14 +191,14 @@ namespace TORTEVIO.R {
                     Debug.LogErrorFormat("{0}의 타입 {1}은 ParamInfos에 등록되지 않았다", spriteName, spriteName.Substring(start, second - start));
                     return false;
                 }
-                short value = 0;
+                short valueFormat = 0;
                 if (spriteName[end] >= '0' && spriteName[end] <= '9') {
-                    value = (short)(third - end);
+                    valueFormat = (short)(third - end);
                 } else if (paramInfo.ParamType == null) {
                     Debug.LogErrorFormat("{0}의 타입 {1}은 IntParamInfo이므로 value format은 숫자여야 한다.", spriteName, paramInfo.Name);
                     return false;
                 }
-                info.AddInfo(paramInfo, value);
+                info.AddInfo(paramInfo, valueFormat);
                 if (third == spriteName.Length) {
                     break;
                 }
