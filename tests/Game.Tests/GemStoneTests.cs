@@ -91,7 +91,7 @@ namespace Game.Tests
 
         // play, one command at a time: each command is followed by "screen", whose echo marks the end of
         // what the command printed.
-        sealed class Session : IDisposable
+        internal sealed class Session : IDisposable
         {
             readonly Process _process;
             readonly System.Threading.Tasks.Task<string> _error;

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -33,6 +35,41 @@ namespace Game.Tests
             Assert.Contains("  Score \"" + score + "\"", result);
             Assert.Contains("LocalRankingScroll[0].Score \"" + score + "\"", result);
             Assert.Contains("\"Dessert Runner score " + points + "\"", PlayRunner.After(output, "tap ResultGame.Button"));
+        }
+
+        [Fact]
+        public void DessertRunner_a_miss_at_stage_37_brings_back_the_3_s_run_of_stage_1()
+        {
+            using (var play = new GemStoneTests.Session(PlayRunner.NewPrefs()))
+            {
+                // Half a second at a time until the screen shows what is asked for.
+                Func<string, string> until = shown =>
+                {
+                    for (int waits = 0; waits < 30; waits++)
+                    {
+                        string screen = play.Do("wait 0.5");
+                        if (screen.Contains(shown)) return screen;
+                    }
+                    throw new Xunit.Sdk.XunitException("no " + shown);
+                };
+                play.ToMainPage();
+                play.Do("tap MainPage.Banner3");
+                play.Do("tap SelectGame.Button");
+                // Every stage up to 36 cleared: the dishes asked for, tapped once Alay has run past them.
+                for (int stage = 1; stage <= 37; stage++)
+                {
+                    string screen = until("Question01 sprite=IconFoodB#");
+                    var dishes = Regex.Matches(screen, @"Question\d\d sprite=IconFoodB#(\d+)\n")
+                        .Select(q => Regex.Match(screen, @"Food(\d\d) sprite=IconFood#" + q.Groups[1].Value + "\n").Groups[1].Value).ToList();
+                    until("Question01 sprite=Qmark");
+                    if (stage == 37) break;
+                    foreach (var dish in dishes) screen = play.Do("tap DessertRunner.Dish" + dish);
+                    Assert.Contains("Finished sprite=Success", screen);
+                }
+                // Stage 37 runs out of time: back at stage 1, Alay takes her 3 s again after the 2 s wait.
+                Assert.Contains("Step02 sprite=EmptyBar", until("Question01 sprite=IconFoodB#"));
+                Assert.DoesNotContain("Qmark", play.Do("wait 2.5"));
+            }
         }
 
         [Fact]

@@ -762,13 +762,17 @@ namespace TORTEVIO.UI.Group.DessertRunner
                 else
                     _steps[i].SetSprite(LocalSprite.EmptyBar);
             }
-            // Up to stage 7 a run takes 3 s. Each stage past 7 takes 0.1 s off. For example, stage
-            // 10 gives 3 - 0.3 = 2.7 s, so DeltaRunning is about 0.37.
+            // Up to stage 7 a run takes 3 s. Each stage past 7 takes 0.1 s off, down to 0.1 s from
+            // stage 36 on. For example, stage 10 gives 3 - 0.3 = 2.7 s, so DeltaRunning is about 0.37.
             float speed = 3f;
             int mod = Stage - MaxShowList;
             if (mod > 0)
             {
                 speed -= 0.1f * mod;
+            }
+            if (speed < 0.1f)
+            {
+                speed = 0.1f;
             }
             DeltaRunning = 1f / speed;
 
