@@ -449,14 +449,14 @@ public sealed class Server : MonoBehaviour
                         Utl.BsData.SaveUserDataAtDisk(T.IBsData.Kind.Ud_PlayerData);
                     }
 
-                    if (pi.IResData != null)
+                    if (pi.IResData != null && pi.PacketType != P.Packet.AccountLink)
                     {
                         pi.CallBack(pi.IResData);
                     }
                 }
 
                 // The popup branches also reach Close without calling the callback, except
-                // AccountLink, which gets its callback here.
+                // AccountLink, which gets its callback here, once, whatever the result.
                 if (isNeedRetry == false)
                 {
                     pi.SetPacketState(PacketState.Close);

@@ -194,13 +194,12 @@ namespace Api
             var www = new WWW(string.Format("https://www.googleapis.com/oauth2/v3/tokeninfo?id_token={0}", idToken));
             yield return www;
 
-            JObject j = JObject.Parse(www.text);
             string userId = string.Empty;
             try
             {
-                // The cast fails on an unexpected response shape; the popup is shown but the
-                // callback still runs with an empty user id.
-                userId = (string)j["sub"];
+                // The parse or the cast fails on a failed request or an unexpected response shape;
+                // the popup is shown but the callback still runs with an empty user id.
+                userId = (string)JObject.Parse(www.text)["sub"];
             }
             catch (Exception)
             {

@@ -18,7 +18,7 @@ namespace TORTEVIO.SpriteAtlas
 		/// Starts loading only from LoadState.None. It then finds the sprite whose name encodes
 		/// index0 and caches its position. index0 must be below MaxIndexBuffer.
 		/// </summary>
-		public static void SetSprite(ISpriteAtlas atlas, UnityEngine.Sprite lhs, int index0, GetSpriteFromAtlasInfo info)
+		public static void SetSprite(ISpriteAtlas atlas, ref UnityEngine.Sprite lhs, int index0, GetSpriteFromAtlasInfo info)
 		{
             if (atlas.LoadState != LoadState.Complete && atlas.LoadState == LoadState.None)
             {

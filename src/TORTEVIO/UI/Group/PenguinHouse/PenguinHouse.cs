@@ -874,10 +874,13 @@ namespace TORTEVIO.UI.Group.PenguinHouse
         {
             if (combo > _combo)
             {
-                // A new combo step more than 5000 ms after the last recorded step restarts the
-                // count at 1, but only when the running combo was above 1.
+                // A new combo step more than 5000 ms after the last recorded step records the
+                // running combo and restarts the count at 1, but only when it was above 1.
                 if ((DateTime.UtcNow - LastRecodeComboTime).TotalMilliseconds > 5000 && _combo > 1)
+                {
+                    _combos.Add(_combo);
                     combo = 1;
+                }
                 
                 LastRecodeComboTime = DateTime.UtcNow;
             }
@@ -980,8 +983,9 @@ namespace TORTEVIO.UI.Group.PenguinHouse
         void SetPreScoreText()
         {
             var l = UserData.Instance.LocalHouseValue.Ranks;
-            // With no rank list, first place is shown and int.MaxValue blocks further lookups.
-            if (l == null)
+            // With no rank list, or an empty one, first place is shown and int.MaxValue blocks
+            // further lookups.
+            if (l == null || l.Count == 0)
             {
                 _preScore = int.MaxValue;
                 NextRank.SetText(Melvania.Game.F.RankText(1));
